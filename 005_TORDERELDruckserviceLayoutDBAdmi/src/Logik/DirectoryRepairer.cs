@@ -1,0 +1,46 @@
+/*
+ * Recreates a data path directory that the configuration knows but that is missing on disk. Writes
+ * a cdbinfo.ini describing it as a print data path for the item's component.
+ */
+using System;
+using System.IO;
+using Torderel.ConfigDB;
+
+namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
+{
+    internal class DirectoryRepairer
+    {
+        public static String Repair(DatapathItem itemToRepair)
+        {
+            var a = itemToRepair.Analyser;
+            try
+            {
+                // Acts only with an available directory, no path lookup error and no directory on
+                // disk; every exception is swallowed and the result is always null.
+                if (a.ExistsAvailDir)
+                {
+                    if (a.DataPathException == null)
+                    {
+                        if (!Directory.Exists(a.DataPath_LDB))
+                        {
+                            Directory.CreateDirectory(a.DataPath_LDB);
+                            var cdbinfoFilepath = Path.Combine(a.DataPath_LDB, "cdbinfo.ini");
+                            // TYPE depends only on whether the analyser found a network path.
+                            var contend = "[DP_INFO]\r\n" +
+                                "CAT=DRUCKKOMPONENTEN\r\n" +
+                                String.Format("COMP_ID={0}\r\n", itemToRepair.ComponentID) +
+                                "DESC=Datenpfad für Druckdaten\r\n" +
+                                "TYPE=" + (a.IsNetworkPath ? "16" : "8");
+                            File.WriteAllText(cdbinfoFilepath, contend);
+                            CdbAccess.Instance.ClearAllRuntimeStorages();
+                        }
+                    }
+                }
+            }
+            catch(Exception)
+            {
+            }            
+            return null;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Declares two parameterless, void-returning delegate types visible only within this assembly.
+ */
+namespace Torderel.PDFToolsSDK.PDFViewer.business
+{
+    internal delegate void BarCollectionHandler();
+
+    internal delegate void BarHandler();
+}
