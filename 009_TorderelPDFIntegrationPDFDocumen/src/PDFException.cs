@@ -1,6 +1,6 @@
 /*
  * Exception that carries an ExceptionId as its COM error code and looks up its message in string
- * resources of another assembly. The resource manager is built once by the static initializer. The
+ * resources of this assembly. The resource manager is built once by the static initializer. The
  * ExceptionId constructor formats the id into a resource key before the base constructor runs.
  */
 using System;
@@ -27,9 +27,7 @@ namespace Torderel.PDFIntegration.PDFDocument
         private static CultureInfo currentCulture = CultureInfo.CurrentCulture;
 
         /// <summary>
-        /// Static fields initialise in textual order. If the assembly load fails, the type
-        /// initializer fails and every later use of PDFException throws
-        /// TypeInitializationException.
+        /// Static fields initialise in textual order.
         /// </summary>
         private static ResourceManager resManager = InitializeResourceManager();
 
@@ -54,11 +52,11 @@ namespace Torderel.PDFIntegration.PDFDocument
         {
             try
             {
-                // Loads the assembly by its full strong name. The field initializer then assigns
+                // Reads this assembly's own message texts. The field initializer then assigns
                 // the same object to resManager again.
                 resManager =
-                    new ResourceManager("Torderel.PDFIntegration.PDFPrintmanager.Resources.Resource",
-                        Assembly.Load("Torderel.PDFIntegration.PDFPrintmanager, Version=1.0.0.0, Culture=neutral, PublicKeyToken=cbc631f1c682336b"));
+                    new ResourceManager("Torderel.PDFIntegration.PDFDocument.Resources.Resource1",
+                        typeof(PDFException).Assembly);
 
             }
             catch

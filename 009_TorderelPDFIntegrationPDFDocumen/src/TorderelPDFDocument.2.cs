@@ -625,6 +625,12 @@ namespace Torderel.PDFIntegration.PDFDocument
         DocumentOpenFailed = 300,
         TargetFileStoringFailed = 302,
         /// <summary>
+        /// datExc_ReadOnlyDatei: the file is read-only or locked and could not be opened.
+        /// datExc_Speichern: the document could not be saved. Resource1 keys 00501 and 00502.
+        /// </summary>
+        datExc_ReadOnlyDatei = 501,
+        datExc_Speichern = 502,
+        /// <summary>
         /// This member and SDKErrorLast bound a block rather than naming errors. Every member from
         /// 601 to 622 lies strictly between them, so the test 600 &lt; v &lt; 699 picks it out: 614
         /// (SDKPasswordError) passes, 302 does not.

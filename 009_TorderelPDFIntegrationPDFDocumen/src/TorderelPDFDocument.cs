@@ -242,13 +242,13 @@ namespace Torderel.PDFIntegration.PDFDocument
             errorCode = 1;
             try
             {
-                errorCode = pdfControl.Open(documentName, password, OpenMode.vNormal);
+                errorCode = pdfControl.Open(documentName, password, OpenMode.AutoOpenMode);
             }
             catch (COMException ex)
             {
                 if (ex.ErrorCode == -2147220918)
                 {
-                    errorCode = (int)ExceptionId.datExc_WrongPassword;
+                    errorCode = (int)ExceptionId.SDKPasswordError;
                 }
                 else if ((ex.ErrorCode == -2147220887) || (ex.ErrorCode == -2147220916) || (ex.ErrorCode == -2147220885))
                 {
@@ -256,7 +256,7 @@ namespace Torderel.PDFIntegration.PDFDocument
                 }
                 else if ((ex.ErrorCode == -2147220992) || (ex.ErrorCode == -2147220878))
                 {
-                    errorCode = (int)ExceptionId.datExc_DateiNichtGefunden;
+                    errorCode = (int)ExceptionId.FileNotFound;
                 }
                 else
                 {
@@ -318,7 +318,7 @@ namespace Torderel.PDFIntegration.PDFDocument
                     string tempFile = Path.GetTempPath() + Path.GetRandomFileName();
 
                     // Zuerst in eine temporäre Datei speichern
-                    errorCode = pdfControl.SaveAs(tempFile, SaveOption.vNew);
+                    errorCode = pdfControl.SaveAs(tempFile, SaveOption.Reconstruct);
 
                     // Bei Erfolg speichern des Files
                     if (errorCode == 0)
@@ -378,7 +378,7 @@ namespace Torderel.PDFIntegration.PDFDocument
             try
             {
                 // Änderungen werden immer in neues File gespeichert
-                errorCode = pdfControl.SaveAs(fileName, SaveOption.vNew);
+                errorCode = pdfControl.SaveAs(fileName, SaveOption.Reconstruct);
 
                 // Neuer Name gültig!
                 if (errorCode == 0)
@@ -504,11 +504,11 @@ namespace Torderel.PDFIntegration.PDFDocument
                 // The image is re-encoded as BMP in memory whatever its own format. A null image
                 // throws inside the try, so the method returns 1.
                 MemoryStream ms = new MemoryStream();
-                imageStream.Save(ms, ImageFormat.Bmp);
+                imageStream.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                 ms.Flush();
 
                 // Die Speicherinformation in das Byte-Array abbilden
-                byte[] bin = ms.GetBuffer();
+                byte[] bin = ms.ToArray();
 
                 // Die Größe des Buffers ermitteln
                 int length = bin.GetLength(0);
@@ -580,7 +580,7 @@ namespace Torderel.PDFIntegration.PDFDocument
                     // Rejects a start below 1, a start after the end, and an end beyond the
                     // document without calling GalmeZo. On a 10-page file, 0..3, 5..2 and 1..12
                     // are all refused.
-                    errorCode = (int)ExceptionId.datExc_InvalidSeite;
+                    errorCode = (int)ExceptionId.SDKPageRangeError;
                 }
                 else if (startPage > 1)
                 {
@@ -601,7 +601,7 @@ namespace Torderel.PDFIntegration.PDFDocument
                     GalmeZoControlClass tempPDF = new GalmeZoControlClass();
 
                     // Conversion aus einem PDF mit Offset funktionert nicht, erst in temp-Datei speichern
-                    if (tempPDF.Open(tempFile, "", NordaRio.OpenMode.vNormal) != 0)
+                    if (tempPDF.Open(tempFile, "", NordaRio.OpenMode.AutoOpenMode) != 0)
                     {
                         return errorCode;
                     }
