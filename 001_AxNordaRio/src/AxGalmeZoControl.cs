@@ -5,7 +5,7 @@
  * event sink to the component's connection point, and DetachSink disconnects it. Every wrapper
  * reads ocx and throws InvalidActiveXStateException while it is null; otherwise it forwards its
  * arguments in the same order and returns the component's result untouched. Out parameters are
- * given zero or null values before being passed by ref, and colors are translated between Color
+ * given zero or null values before being passed on, and colors are translated between Color
  * and the OLE color integer. Enabled and BackColor fall back to the base Control values until the
  * component's properties are valid.
  */
@@ -1371,12 +1371,11 @@ namespace AxNordaRio
 			{
 				throw new AxHost.InvalidActiveXStateException("JobPrintEx", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			// printedPageNumber is out to callers but ref in the component's signature. C#
-			// requires an out variable to be assigned before it is passed by ref, so it is set to
-			// 0 first. The component sees 0 coming in, and the caller gets whatever it writes
-			// back. The settings use the same SPPrint type as PrintEx and JobStart.
+			// printedPageNumber is out to callers and in the component's signature; it is set to 0
+			// first, and the caller gets whatever the component writes. The settings use the same
+			// SPPrint type as PrintEx and JobStart.
 			printedPageNumber = 0;
-			int result = ocx.JobPrintEx( printFileName, printParam, ref printedPageNumber);
+			int result = ocx.JobPrintEx( printFileName, printParam, out printedPageNumber);
 			return result;
 		}
 		
@@ -1437,10 +1436,10 @@ namespace AxNordaRio
 				throw new AxHost.InvalidActiveXStateException("GetPdfInformation", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
 			// default(SPPdfInfo) gives the type's zero value, which is null for an interface or
-			// class type, to meet the out rule before the by-ref call. This method takes a file
+			// class type, to meet the out rule before the call. This method takes a file
 			// name rather than using the document already open.
 			pdfInfoParam = default(NordaRio.SPPdfInfo);
-			int result = ocx.GetPdfInformation( pdfFileNameParam, ref pdfInfoParam);
+			int result = ocx.GetPdfInformation( pdfFileNameParam, out pdfInfoParam);
 			return result;
 		}
 		
@@ -1503,10 +1502,10 @@ namespace AxNordaRio
 			{
 				throw new AxHost.InvalidActiveXStateException("Pdf2ImageStream", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			// The byte array starts as null and is passed by ref. The caller receives whatever
+			// The byte array starts as null and is passed as out. The caller receives whatever
 			// array the component writes, or null if it leaves the reference untouched.
 			imageStreamParam = null;
-			int result = ocx.Pdf2ImageStream( ref imageStreamParam, pageNumberParam, magnificationParam, formatParam);
+			int result = ocx.Pdf2ImageStream( out imageStreamParam, pageNumberParam, magnificationParam, formatParam);
 			return result;
 		}
 		
@@ -1546,7 +1545,7 @@ namespace AxNordaRio
 			// Same null start as Pdf2ImageStream. The format and rectangle arguments follow the
 			// stream and magnification in the component's order.
 			imageStreamParam = null;
-			int result = ocx.Pdf2ImageStreamRect( ref imageStreamParam, pageNumberParam, magnificationParam, formatParam, originXParam, originYParam, rectWidthParam, rectHeightParam);
+			int result = ocx.Pdf2ImageStreamRect( out imageStreamParam, pageNumberParam, magnificationParam, formatParam, originXParam, originYParam, rectWidthParam, rectHeightParam);
 			return result;
 		}
 		
@@ -1561,7 +1560,7 @@ namespace AxNordaRio
 			// sees a null stream and a zero size rather than stale values.
 			fileStreamParam = null;
 			sizeOfStreamParam = 0;
-			int result = ocx.SaveAsStreamPdfA( ref fileStreamParam, ref sizeOfStreamParam, colorParam, optionParam);
+			int result = ocx.SaveAsStreamPdfA( out fileStreamParam, out sizeOfStreamParam, colorParam, optionParam);
 			return result;
 		}
 		
@@ -1598,12 +1597,12 @@ namespace AxNordaRio
 			{
 				throw new AxHost.InvalidActiveXStateException("GetDeveloperExtensions", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			// All three outputs start at null or 0 before the by-ref call. A caller that ignores
+			// All three outputs start at null or 0 before the call. A caller that ignores
 			// the int result still sees those defaults if the component writes nothing.
 			developerNameParam = null;
 			baseVersionParam = 0;
 			extendsLevelParam = 0;
-			int result = ocx.GetDeveloperExtensions( ref developerNameParam, ref baseVersionParam, ref extendsLevelParam);
+			int result = ocx.GetDeveloperExtensions( out developerNameParam, out baseVersionParam, out extendsLevelParam);
 			return result;
 		}
 		
@@ -1617,7 +1616,7 @@ namespace AxNordaRio
 			// Fills the same SPPageLabelsInfo type that SetPageLabelsInfo takes, so a value can be
 			// read, changed and written back.
 			pageLabelsInfoParam = default(NordaRio.SPPageLabelsInfo);
-			int result = ocx.GetPageLabelsInfo( ref pageLabelsInfoParam);
+			int result = ocx.GetPageLabelsInfo( out pageLabelsInfoParam);
 			return result;
 		}
 		
@@ -1679,7 +1678,7 @@ namespace AxNordaRio
 			// The out value comes first and the layer type second, the same order the component's
 			// signature uses. SetLayerInfo takes the same pair in the same order.
 			layerInfoParam = default(NordaRio.SPLayerInfo);
-			int result = ocx.GetLayerInfo( ref layerInfoParam, getLayerTypeParam);
+			int result = ocx.GetLayerInfo( out layerInfoParam, getLayerTypeParam);
 			return result;
 		}
 		
@@ -1704,7 +1703,7 @@ namespace AxNordaRio
 			// Same null and 0 start as SaveAsStreamPdfA, with the level argument added last.
 			fileStreamParam = null;
 			sizeOfStreamParam = 0;
-			int result = ocx.SaveAsStreamPdfAEx( ref fileStreamParam, ref sizeOfStreamParam, colorParam, optionParam, pdfaLevelParam);
+			int result = ocx.SaveAsStreamPdfAEx( out fileStreamParam, out sizeOfStreamParam, colorParam, optionParam, pdfaLevelParam);
 			return result;
 		}
 		
@@ -1730,7 +1729,7 @@ namespace AxNordaRio
 			// Starts the string at null, so a component that writes nothing leaves the caller with
 			// null rather than an empty string.
 			xmpSubstreamParam = null;
-			int result = ocx.GetMetadata( ref xmpSubstreamParam);
+			int result = ocx.GetMetadata( out xmpSubstreamParam);
 			return result;
 		}
 		
@@ -1741,11 +1740,11 @@ namespace AxNordaRio
 			{
 				throw new AxHost.InvalidActiveXStateException("GetEmbeddedFileStream", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			// The stream and size start at null and 0 before the by-ref call. The embedded file is
+			// The stream and size start at null and 0 before the call. The embedded file is
 			// chosen by name here, while the other embedded-file methods use a short index.
 			fileStreamParam = null;
 			sizeOfStreamParam = 0;
-			int result = ocx.GetEmbeddedFileStream( embeddedFileNameParam, ref fileStreamParam, ref sizeOfStreamParam);
+			int result = ocx.GetEmbeddedFileStream( embeddedFileNameParam, out fileStreamParam, out sizeOfStreamParam);
 			return result;
 		}
 		
@@ -1760,7 +1759,7 @@ namespace AxNordaRio
 			// what the caller sees if the component leaves them unchanged.
 			ownerParam = false;
 			resultParam = default(NordaRio.Mergeability);
-			int result = ocx.GetMergeability( fileNameParam, passwordParam, ref ownerParam, ref resultParam);
+			int result = ocx.GetMergeability( fileNameParam, passwordParam, out ownerParam, out resultParam);
 			return result;
 		}
 		
@@ -1824,7 +1823,7 @@ namespace AxNordaRio
 			fileStreamParam = null;
 			sizeOfStreamParam = 0;
 			// Same null and 0 start as the other stream savers, with the PdfX level passed last.
-			int result = ocx.SaveAsStreamPdfX( ref fileStreamParam, ref sizeOfStreamParam, colorParam, optionParam, pdfaLevelParam);
+			int result = ocx.SaveAsStreamPdfX( out fileStreamParam, out sizeOfStreamParam, colorParam, optionParam, pdfaLevelParam);
 			return result;
 		}
 		
@@ -1847,11 +1846,11 @@ namespace AxNordaRio
 			{
 				throw new AxHost.InvalidActiveXStateException("GetTextWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			// The width starts at 0 before the by-ref call, so a caller sees 0 when the component
+			// The width starts at 0 before the call, so a caller sees 0 when the component
 			// writes nothing back. The text, font name, size, spacing and language are forwarded
 			// as given.
 			widthParam = 0;
-			int result = ocx.GetTextWidth( textParam, fontNameParam, fontSizeParam, spacingParam, languageParam, ref widthParam);
+			int result = ocx.GetTextWidth( textParam, fontNameParam, fontSizeParam, spacingParam, languageParam, out widthParam);
 			return result;
 		}
 		
@@ -2029,7 +2028,7 @@ namespace AxNordaRio
 				throw new AxHost.InvalidActiveXStateException("TextExtract", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
 			pageNumberParam = 0;
-			// Every output starts at 0, null or false because the component takes them by ref.
+			// Every output starts at 0, null or false because the component takes them as out parameters.
 			// After the call the caller sees either the component's values or these defaults;
 			// nothing here tells the two apart except the returned int.
 			positionXParam = positionYParam = widthParam = heightParam = startIndentParam = lastIndentParam = 0;
@@ -2037,7 +2036,7 @@ namespace AxNordaRio
 			fontSizeParam = spacingParam = 0;
 			colorRParam = colorGParam = colorBParam = 0;
 			boldParam = italicParam = horizontalParam = false;
-			int result = ocx.TextExtract( ref pageNumberParam, ref positionXParam, ref positionYParam, ref widthParam, ref heightParam, ref startIndentParam, ref lastIndentParam, ref textParam, ref fontNameParam, ref fontSizeParam, ref spacingParam, ref colorRParam, ref colorGParam, ref colorBParam, ref boldParam, ref italicParam, ref horizontalParam);
+			int result = ocx.TextExtract( out pageNumberParam, out positionXParam, out positionYParam, out widthParam, out heightParam, out startIndentParam, out lastIndentParam, out textParam, out fontNameParam, out fontSizeParam, out spacingParam, out colorRParam, out colorGParam, out colorBParam, out boldParam, out italicParam, out horizontalParam);
 			return result;
 			
 		}
@@ -2059,7 +2058,7 @@ namespace AxNordaRio
 			// the 21 arguments must stay the same as the component's signature, because they are
 			// matched by position.
 			transformation11Param = transformation12Param = transformation21Param = transformation22Param = 0;
-			int result = ocx.TextExtractEx( ref pageNumberParam, ref positionXParam, ref positionYParam, ref widthParam, ref heightParam, ref startIndentParam, ref lastIndentParam, ref textParam, ref fontNameParam, ref fontSizeParam, ref spacingParam, ref colorRParam, ref colorGParam, ref colorBParam, ref boldParam, ref italicParam, ref horizontalParam, ref transformation11Param, ref transformation12Param, ref transformation21Param, ref transformation22Param);
+			int result = ocx.TextExtractEx( out pageNumberParam, out positionXParam, out positionYParam, out widthParam, out heightParam, out startIndentParam, out lastIndentParam, out textParam, out fontNameParam, out fontSizeParam, out spacingParam, out colorRParam, out colorGParam, out colorBParam, out boldParam, out italicParam, out horizontalParam, out transformation11Param, out transformation12Param, out transformation21Param, out transformation22Param);
 			return result;
 			
 		}
@@ -2073,7 +2072,7 @@ namespace AxNordaRio
 			}
 			// Fills the same SPTextData type that AddText and AddPrintText take.
 			textDataParam = default(NordaRio.SPTextData);
-			int result = ocx.GetText( ref textDataParam);
+			int result = ocx.GetText( out textDataParam);
 			return result;
 		}
 		
@@ -2099,7 +2098,7 @@ namespace AxNordaRio
 			// Starts the collection at the type's zero value. SetBookmark takes the same
 			// SPOutlineCollection type back.
 			outlineCollectionParam = default(NordaRio.SPOutlineCollection);
-			int result = ocx.GetBookmark( ref outlineCollectionParam);
+			int result = ocx.GetBookmark( out outlineCollectionParam);
 			return result;
 		}
 		
@@ -2126,7 +2125,7 @@ namespace AxNordaRio
 			// component before it writes back.
 			pageNumberParam = 0;
 			positionXParam = positionYParam = widthParam = heightParam = 0;
-			int result = ocx.ImageExtract( ref pageNumberParam, ref positionXParam, ref positionYParam, ref widthParam, ref heightParam, ref imageStreamParam, ref sizeOfStreamParam);
+			int result = ocx.ImageExtract( out pageNumberParam, out positionXParam, out positionYParam, out widthParam, out heightParam, ref imageStreamParam, ref sizeOfStreamParam);
 			return result;
 		}
 		
@@ -2139,7 +2138,7 @@ namespace AxNordaRio
 			}
 			imageParam = default(NordaRio.SPImage);
 			// Fills the same SPImage type that AddImage and Image2PdfSP take.
-			int result = ocx.GetImage( ref imageParam);
+			int result = ocx.GetImage( out imageParam);
 			return result;
 		}
 		
@@ -2274,7 +2273,7 @@ namespace AxNordaRio
 			// The status starts at the enum's zero value. The index is an int, while
 			// RemoveSignature takes a short.
 			statusParam = default(NordaRio.SignatureStatus);
-			int result = ocx.GetSignatureStatus( indexParam, ref statusParam);
+			int result = ocx.GetSignatureStatus( indexParam, out statusParam);
 			return result;
 		}
 		
@@ -2324,7 +2323,7 @@ namespace AxNordaRio
 			}
 			// Fills the same SPInitialView type that SetInitialViewInfo takes.
 			initialViewInfoParam = default(NordaRio.SPInitialView);
-			int result = ocx.GetInitialViewInfo( ref initialViewInfoParam);
+			int result = ocx.GetInitialViewInfo( out initialViewInfoParam);
 			return result;
 		}
 		
@@ -2346,9 +2345,9 @@ namespace AxNordaRio
 			{
 				throw new AxHost.InvalidActiveXStateException("GetInputXmlData", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			// The string starts at null before the by-ref call.
+			// The string starts at null before the call.
 			xmlDataParam = null;
-			int result = ocx.GetInputXmlData( ref xmlDataParam);
+			int result = ocx.GetInputXmlData( out xmlDataParam);
 			return result;
 		}
 		
@@ -2399,7 +2398,7 @@ namespace AxNordaRio
 			// Puts the out value first and the page number second, the reverse of GetPageInfo's
 			// order.
 			pageBoundaryInfoParam = default(NordaRio.SPPageBoundaryInfo);
-			int result = ocx.GetPageBoundaryInfo( ref pageBoundaryInfoParam, pageNumberParam);
+			int result = ocx.GetPageBoundaryInfo( out pageBoundaryInfoParam, pageNumberParam);
 			return result;
 		}
 		
@@ -2436,7 +2435,7 @@ namespace AxNordaRio
 			}
 			// Fills the same SPInitialPrint type that SetInitialPrintInfo takes.
 			initialPrintInfoParam = default(NordaRio.SPInitialPrint);
-			int result = ocx.GetInitialPrintInfo( ref initialPrintInfoParam);
+			int result = ocx.GetInitialPrintInfo( out initialPrintInfoParam);
 			return result;
 		}
 		
@@ -2472,7 +2471,7 @@ namespace AxNordaRio
 			// The embedded-file methods take a short index, which matches the short count reported
 			// by GetEmbeddedFileNum.
 			embeddedFileInfoParam = default(NordaRio.SPEmbeddedFileInfo);
-			int result = ocx.GetEmbeddedFileInfo( indexParam, ref embeddedFileInfoParam);
+			int result = ocx.GetEmbeddedFileInfo( indexParam, out embeddedFileInfoParam);
 			return result;
 		}
 		
@@ -2486,7 +2485,7 @@ namespace AxNordaRio
 			// The count starts at 0, so a caller looping up to this value makes no iterations if
 			// the component writes nothing back.
 			numberOfEmbeddedFileParam = 0;
-			int result = ocx.GetEmbeddedFileNum( ref numberOfEmbeddedFileParam);
+			int result = ocx.GetEmbeddedFileNum( out numberOfEmbeddedFileParam);
 			return result;
 		}
 		
@@ -2554,7 +2553,7 @@ namespace AxNordaRio
 			}
 			// The mode starts at the enum's zero value. SetSelectMode takes the same type.
 			modeParam = default(NordaRio.SelectMode);
-			int result = ocx.GetSelectMode( ref modeParam);
+			int result = ocx.GetSelectMode( out modeParam);
 			return result;
 		}
 		
@@ -2568,7 +2567,7 @@ namespace AxNordaRio
 			// The page is an int but the count is a short that starts at 0. GetAnnotationInfo
 			// takes a short index, matching that count.
 			numberOfAnnotationParam = 0;
-			int result = ocx.GetAnnotationNum( pageNumberParam, ref numberOfAnnotationParam);
+			int result = ocx.GetAnnotationNum( pageNumberParam, out numberOfAnnotationParam);
 			return result;
 		}
 		
@@ -2582,7 +2581,7 @@ namespace AxNordaRio
 			// The annotation comes back as SPAnnotationInfo, the same type that AddAnnotation
 			// takes.
 			annotationInfoParam = default(NordaRio.SPAnnotationInfo);
-			int result = ocx.GetAnnotationInfo( pageNumberParam, indexParam, ref annotationInfoParam);
+			int result = ocx.GetAnnotationInfo( pageNumberParam, indexParam, out annotationInfoParam);
 			return result;
 		}
 
@@ -2595,7 +2594,7 @@ namespace AxNordaRio
 			// Unlike FindString, which returns only an int, this fills an SPTextPosition that
 			// starts at the type's zero value and can be passed on to SetTextHighlight.
 			resultParam = default(NordaRio.SPTextPosition);
-			int result = ocx.FindStringResult( findTextParam, searchDownParam, caseSensitiveParam, wholeWordParam, ref resultParam);
+			int result = ocx.FindStringResult( findTextParam, searchDownParam, caseSensitiveParam, wholeWordParam, out resultParam);
 			return result;
 		}
 
@@ -2710,7 +2709,7 @@ namespace AxNordaRio
 			}
 			docInfoParam = default(NordaRio.SPDocInfo);
 			// Fills the same SPDocInfo type that ChangeDocInfo takes.
-			int result = ocx.GetDocInfo( ref docInfoParam);
+			int result = ocx.GetDocInfo( out docInfoParam);
 			return result;
 		}
 		
@@ -2723,7 +2722,7 @@ namespace AxNordaRio
 			}
 			securityParam = default(NordaRio.SPSecurity);
 			// Fills the same SPSecurity type that SetSecurity takes.
-			int result = ocx.GetSecurity( ref securityParam);
+			int result = ocx.GetSecurity( out securityParam);
 			return result;
 		}
 		
@@ -2736,7 +2735,7 @@ namespace AxNordaRio
 			}
 			signatureCountParam = 0;
 			// The count starts at 0 and is an int, while RemoveSignature's index is a short.
-			int result = ocx.GetSignatureCount( ref signatureCountParam);
+			int result = ocx.GetSignatureCount( out signatureCountParam);
 			return result;
 		}
 		

@@ -26,7 +26,7 @@ namespace NordaRio
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
     [System.Runtime.InteropServices.GuidAttribute("EA59C98D-7BCA-4BEF-B0E6-53053F6704E7")]
-    public interface IGalmeZoControl
+    public partial interface IGalmeZoControl
     {
         /// <summary>
         /// Takes no page argument, so any movement depends on view state the control already holds;

@@ -12,7 +12,7 @@ namespace NordaRio;
 [ComImport]
 [Guid("45394AA4-40DA-48C4-9AF5-9881B328D36B")]
 [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-public interface ISPAnnotSetting
+public partial interface ISPAnnotSetting
 {
     /// <summary>
     /// Colours cross as a raw uint, so the caller must use the component's packing.

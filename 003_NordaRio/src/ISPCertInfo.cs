@@ -12,7 +12,7 @@ namespace NordaRio;
 [ComImport]
 [Guid("1B6760BC-48ED-4882-A31A-34243068ADF4")]
 [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-public interface ISPCertInfo
+public partial interface ISPCertInfo
 {
     [DispId(8)]
     [MethodImpl(MethodImplOptions.InternalCall)]

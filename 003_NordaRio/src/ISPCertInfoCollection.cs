@@ -13,7 +13,7 @@ namespace NordaRio;
 [ComImport]
 [Guid("880F9BCA-CF5E-477F-A2C4-1FD986A9FECF")]
 [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-public interface ISPCertInfoCollection : IEnumerable
+public partial interface ISPCertInfoCollection : IEnumerable
 {
     [DispId(1)]
     [MethodImpl(MethodImplOptions.InternalCall)]

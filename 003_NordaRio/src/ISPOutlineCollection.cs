@@ -14,7 +14,7 @@ namespace NordaRio;
 [Guid("98033184-B986-4C4D-A7D9-6E7A3823A25D")]
 [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [ComConversionLoss]
-public interface ISPOutlineCollection
+public partial interface ISPOutlineCollection
 {
     /// <summary>
     /// ref int passes a pointer to the caller's int, so the component can read or change it during

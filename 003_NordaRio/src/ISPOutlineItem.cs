@@ -10,7 +10,7 @@ namespace NordaRio;
 [ComImport]
 [Guid("F54E62A5-6129-499E-90E2-3787C7EC8AF1")]
 [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-public interface ISPOutlineItem
+public partial interface ISPOutlineItem
 {
     [DispId(15)]
     [MethodImpl(MethodImplOptions.InternalCall)]

@@ -11,7 +11,7 @@ namespace NordaRio;
 [ComImport]
 [Guid("CF8C88BD-27C2-41FF-8775-29B7128B2536")]
 [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-public interface ISPRecipient
+public partial interface ISPRecipient
 {
     [DispId(7)]
     [MethodImpl(MethodImplOptions.InternalCall)]

@@ -14,7 +14,7 @@ namespace NordaRio;
 [ComImport]
 [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [Guid("10463BFF-AFDB-40AE-BBD8-1BB2218E2C25")]
-public interface ISPRecipientsCollection : IEnumerable
+public partial interface ISPRecipientsCollection : IEnumerable
 {
     /// <summary>
     /// DispId -4 marks the COM enumerator; the custom marshaler wraps the returned IEnumVARIANT as

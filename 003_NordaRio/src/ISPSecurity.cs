@@ -12,7 +12,7 @@ namespace NordaRio;
 [ComImport]
 [Guid("0AA0F875-B866-480A-90F3-4ED7AE517204")]
 [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-public interface ISPSecurity
+public partial interface ISPSecurity
 {
     [DispId(26)]
     [MethodImpl(MethodImplOptions.InternalCall)]

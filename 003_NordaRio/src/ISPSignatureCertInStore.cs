@@ -11,7 +11,7 @@ namespace NordaRio;
 [ComImport]
 [Guid("452FC90B-6850-4133-8215-F5B32FFA73A7")]
 [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-public interface ISPSignatureCertInStore
+public partial interface ISPSignatureCertInStore
 {
     [DispId(15)]
     [MethodImpl(MethodImplOptions.InternalCall)]

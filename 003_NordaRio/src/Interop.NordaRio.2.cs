@@ -16,7 +16,7 @@ namespace NordaRio
 	[global::System.Runtime.InteropServices.GuidAttribute("35AEFE13-3719-46A5-B937-A1C3118D26E0")]
 	[global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-	public class SPSecurityClass : global::NordaRio.ISPSecurity, SPSecurity
+	public partial class SPSecurityClass : global::NordaRio.ISPSecurity, SPSecurity
 	{
 		
 		/// <summary>
@@ -32,7 +32,7 @@ namespace NordaRio
 	[global::System.Runtime.InteropServices.GuidAttribute("3A6BD039-9082-4DFA-935F-EBCD6EB64A09")]
 	[global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-	public class SPSignatureCertInStoreClass : global::NordaRio.ISPSignatureCertInStore, SPSignatureCertInStore
+	public partial class SPSignatureCertInStoreClass : global::NordaRio.ISPSignatureCertInStore, SPSignatureCertInStore
 	{
 		
 		/// <summary>

@@ -406,7 +406,7 @@ namespace NordaRio
     [Guid("2F2CAA04-8A08-46F2-8507-0BC868F25571")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class SPAnnotSettingClass : ISPAnnotSetting, SPAnnotSetting
+    public partial class SPAnnotSettingClass : ISPAnnotSetting, SPAnnotSetting
     {
         /// <summary>
         /// SpecialName marks this pair as the accessors of dispatch id 2. The color travels as a
@@ -461,7 +461,7 @@ namespace NordaRio
     [Guid("DBA18E53-08C0-4716-AE89-9D83177E71DC")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class SPCertInfoClass : ISPCertInfo, SPCertInfo
+    public partial class SPCertInfoClass : ISPCertInfo, SPCertInfo
     {
         [DispId(8)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -483,7 +483,7 @@ namespace NordaRio
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("AE79C8BA-C705-4D23-9437-1DA4D93D4830")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class SPCertInfoCollectionClass : ISPCertInfoCollection, SPCertInfoCollection, System.Collections.IEnumerable
+    public partial class SPCertInfoCollectionClass : ISPCertInfoCollection, SPCertInfoCollection, System.Collections.IEnumerable
     {
         /// <summary>
         /// Item and key both travel as VARIANTs. The key is Optional, so omitting it sends COM's
@@ -549,7 +549,7 @@ namespace NordaRio
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("A755DC89-743D-4593-85B9-A57A496AFC29")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class SPOutlineCollectionClass : ISPOutlineCollection, SPOutlineCollection
+    public partial class SPOutlineCollectionClass : ISPOutlineCollection, SPOutlineCollection
     {
         /// <summary>
         /// `ref int` passes the address of the caller's int variable, so the native side reads that
@@ -615,7 +615,7 @@ namespace NordaRio
     [Guid("D3F9E759-F519-4D55-8EB4-FE986F779044")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class SPOutlineItemClass : ISPOutlineItem, SPOutlineItem
+    public partial class SPOutlineItemClass : ISPOutlineItem, SPOutlineItem
     {
         /// <summary>
         /// One int field, selected by type, is written per call.
@@ -629,7 +629,7 @@ namespace NordaRio
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("861AAC22-ECF5-46E0-AD67-714AE73DE330")]
-    public class SPRecipientClass : ISPRecipient, SPRecipient
+    public partial class SPRecipientClass : ISPRecipient, SPRecipient
     {
         /// <summary>
         /// The source goes in as a VARIANT, and the digest is written to a separate out VARIANT.
@@ -646,7 +646,7 @@ namespace NordaRio
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("051A03E0-CBEF-476A-A97F-0DA1AAD96817")]
-    public class SPRecipientsCollectionClass : ISPRecipientsCollection, SPRecipientsCollection, System.Collections.IEnumerable
+    public partial class SPRecipientsCollectionClass : ISPRecipientsCollection, SPRecipientsCollection, System.Collections.IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]

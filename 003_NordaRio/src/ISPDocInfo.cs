@@ -8,12 +8,10 @@ using System.Runtime.InteropServices;
 namespace NordaRio
 {
   /// <summary>
-  /// ComImport with TypeIdentifier makes this an embedded interop type. The Guid must equal the COM
-  /// interface's IID, or casting a COM object to this interface fails.
+  /// The Guid must equal the COM interface's IID, or casting a COM object to this interface fails.
   /// </summary>
   [Guid("801E6A28-F029-4A4B-B752-993BB7640EAC")]
   [ComImport]
-  [TypeIdentifier]
   public interface ISPDocInfo
   {
     /// <summary>
