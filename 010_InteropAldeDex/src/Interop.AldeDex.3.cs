@@ -26,7 +26,7 @@ namespace Interop.AldeDex
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Interop.AldeDex._IPDFPropertyEvents\0\0")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class PDFPropertyClass : IPDFProperty, PDFProperty, _IPDFPropertyEvents_Event
+    public partial class PDFPropertyClass : IPDFProperty, PDFProperty, _IPDFPropertyEvents_Event
     {
         /// <summary>
         /// Takes the printer name as a BSTR. DispId values such as this 1 are what the COM object
