@@ -214,6 +214,32 @@ public interface ISPPage
 
 public interface ISPTextData
 {
+    int PageNumber { get; set; }
+    double PositionX { get; set; }
+    double PositionY { get; set; }
+    double Width { get; set; }
+    double Height { get; set; }
+    double StartIndent { get; set; }
+    double LastIndent { get; set; }
+    string Text { get; set; }
+    string FontName { get; set; }
+    double FontSize { get; set; }
+    double Spacing { get; set; }
+    short ColorR { get; set; }
+    short ColorG { get; set; }
+    short ColorB { get; set; }
+    bool Bold { get; set; }
+    bool Italic { get; set; }
+    bool Horizontal { get; set; }
+    double Transformation11 { get; set; }
+    double Transformation12 { get; set; }
+    double Transformation21 { get; set; }
+    double Transformation22 { get; set; }
+    Language Language { get; set; }
+    TextRenderingMode RenderingMode { get; set; }
+    bool Behind { get; set; }
+    double TransparentRatio { get; set; }
+    BlendMode BlendMode { get; set; }
 }
 
 public interface ISPPageNumber
