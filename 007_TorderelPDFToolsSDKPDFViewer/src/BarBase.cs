@@ -23,7 +23,7 @@ namespace Torderel.PDFToolsSDK.PDFViewer
         private event BarHandler onEnabledChange;
         internal event BarHandler OnEnabledChange
         {
-            add { this.onEnabledChange = value; }
+            add { this.onEnabledChange += value; }
             remove { this.onEnabledChange -= value; }
         }
 

@@ -523,8 +523,8 @@ namespace Torderel.PDFToolsSDK.PDFViewer.business
             get
             {
                 NordaRio.SelectMode selectModeValue = new NordaRio.SelectMode();
-                // The control returns the current mode through the ref argument.
-                this.pdfControl.GetSelectMode(ref selectModeValue);
+                // The control returns the current mode through the out argument.
+                this.pdfControl.GetSelectMode(out selectModeValue);
                 switch (selectModeValue)
                 {
                     case NordaRio.SelectMode.SelectText:
