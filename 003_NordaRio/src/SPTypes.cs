@@ -206,22 +206,81 @@ public interface ISPPen
 
 public interface ISPPrint
 {
+    string JobName { get; set; }
+    string PrinterName { get; set; }
+    uint Devmode { get; set; }
+    bool UseDevmode { get; set; }
+    string OutputFile { get; set; }
+    int StartPage { get; set; }
+    int EndPage { get; set; }
+    int Copies { get; set; }
+    bool Collate { get; set; }
 }
 
 public interface ISPPage
 {
+    double Width { get; set; }
+    double Height { get; set; }
+    int NumberOfPages { get; set; }
 }
 
 public interface ISPTextData
 {
+    int PageNumber { get; set; }
+    double PositionX { get; set; }
+    double PositionY { get; set; }
+    double Width { get; set; }
+    double Height { get; set; }
+    double StartIndent { get; set; }
+    double LastIndent { get; set; }
+    string Text { get; set; }
+    string FontName { get; set; }
+    double FontSize { get; set; }
+    double Spacing { get; set; }
+    short ColorR { get; set; }
+    short ColorG { get; set; }
+    short ColorB { get; set; }
+    bool Bold { get; set; }
+    bool Italic { get; set; }
+    bool Horizontal { get; set; }
+    double Transformation11 { get; set; }
+    double Transformation12 { get; set; }
+    double Transformation21 { get; set; }
+    double Transformation22 { get; set; }
+    Language Language { get; set; }
+    TextRenderingMode RenderingMode { get; set; }
+    bool Behind { get; set; }
+    double TransparentRatio { get; set; }
+    BlendMode BlendMode { get; set; }
 }
 
 public interface ISPPageNumber
 {
+    Position Position { get; set; }
+    double TransparentRatio { get; set; }
+    NumberStyle NumberStyle { get; set; }
+    int StartNumber { get; set; }
+    int StartPage { get; set; }
+    string Prefix { get; set; }
+    string Postfix { get; set; }
+    string FontName { get; set; }
+    double FontSize { get; set; }
+    bool Bold { get; set; }
+    bool Italic { get; set; }
+    ushort TextColorR { get; set; }
+    ushort TextColorG { get; set; }
+    ushort TextColorB { get; set; }
 }
 
 public interface ISPEmbeddedFileInfo
 {
+    string Name { get; set; }
+    string Description { get; set; }
+    string CreationDate { get; set; }
+    string ModifiedDate { get; set; }
+    short FileType { get; set; }
+    uint CompressedSize { get; set; }
+    uint SizeOfStream { get; set; }
 }
 
 public interface ISPSignature

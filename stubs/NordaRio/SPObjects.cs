@@ -40,6 +40,13 @@ public partial class SPDocInfoClass : SPDocInfo
 
 public partial class SPEmbeddedFileInfoClass : SPEmbeddedFileInfo
 {
+    public string Name { get; set; }
+    public string Description { get; set; }
+    public string CreationDate { get; set; }
+    public string ModifiedDate { get; set; }
+    public short FileType { get; set; }
+    public uint CompressedSize { get; set; }
+    public uint SizeOfStream { get; set; }
 }
 
 public partial class SPImageClass : SPImage
@@ -167,6 +174,9 @@ public partial class SPOutlineItemObject : SPOutlineItem
 
 public partial class SPPageClass : SPPage
 {
+    public double Width { get; set; }
+    public double Height { get; set; }
+    public int NumberOfPages { get; set; }
 }
 
 public partial class SPPageBoundaryInfoClass : SPPageBoundaryInfo
@@ -207,6 +217,20 @@ public partial class SPPageLabelsInfoClass : SPPageLabelsInfo
 
 public partial class SPPageNumberClass : SPPageNumber
 {
+    public Position Position { get; set; }
+    public double TransparentRatio { get; set; }
+    public NumberStyle NumberStyle { get; set; }
+    public int StartNumber { get; set; }
+    public int StartPage { get; set; }
+    public string Prefix { get; set; }
+    public string Postfix { get; set; }
+    public string FontName { get; set; }
+    public double FontSize { get; set; }
+    public bool Bold { get; set; }
+    public bool Italic { get; set; }
+    public ushort TextColorR { get; set; }
+    public ushort TextColorG { get; set; }
+    public ushort TextColorB { get; set; }
 }
 
 public partial class SPPdfInfoClass : SPPdfInfo
@@ -220,6 +244,15 @@ public partial class SPPenClass : SPPen
 
 public partial class SPPrintClass : SPPrint
 {
+    public string JobName { get; set; }
+    public string PrinterName { get; set; }
+    public uint Devmode { get; set; }
+    public bool UseDevmode { get; set; }
+    public string OutputFile { get; set; }
+    public int StartPage { get; set; }
+    public int EndPage { get; set; }
+    public int Copies { get; set; }
+    public bool Collate { get; set; }
 }
 
 public partial class SPRectClass : SPRect
@@ -250,6 +283,32 @@ public partial class SPSignatureClass : SPSignature
 
 public partial class SPTextDataClass : SPTextData
 {
+    public int PageNumber { get; set; }
+    public double PositionX { get; set; }
+    public double PositionY { get; set; }
+    public double Width { get; set; }
+    public double Height { get; set; }
+    public double StartIndent { get; set; }
+    public double LastIndent { get; set; }
+    public string Text { get; set; }
+    public string FontName { get; set; }
+    public double FontSize { get; set; }
+    public double Spacing { get; set; }
+    public short ColorR { get; set; }
+    public short ColorG { get; set; }
+    public short ColorB { get; set; }
+    public bool Bold { get; set; }
+    public bool Italic { get; set; }
+    public bool Horizontal { get; set; }
+    public double Transformation11 { get; set; }
+    public double Transformation12 { get; set; }
+    public double Transformation21 { get; set; }
+    public double Transformation22 { get; set; }
+    public Language Language { get; set; }
+    public TextRenderingMode RenderingMode { get; set; }
+    public bool Behind { get; set; }
+    public double TransparentRatio { get; set; }
+    public BlendMode BlendMode { get; set; }
 }
 
 public partial class SPTextFormClass : SPTextForm
