@@ -6,18 +6,6 @@ namespace NordaRio;
 
 public partial class GalmeZoControlClass
 {
-    public virtual int Next() => throw new NotSupportedException();
-
-    public virtual int Previous() => throw new NotSupportedException();
-
-    public virtual int FirstPage() => throw new NotSupportedException();
-
-    public virtual int LastPage() => throw new NotSupportedException();
-
-    public virtual int ViewNavigator(bool showParam) => throw new NotSupportedException();
-
-    public virtual int ViewToolbar(short itemParam) => throw new NotSupportedException();
-
     public virtual int Open(string openFileNameParam, string passwordParam, OpenMode openModeParam) => throw new NotSupportedException();
 
     public virtual int Close() => throw new NotSupportedException();
@@ -34,8 +22,6 @@ public partial class GalmeZoControlClass
 
     public virtual int ResetPassword(string passwordParam, bool retryEndParam) => throw new NotSupportedException();
 
-    public virtual int Print() => throw new NotSupportedException();
-
     public virtual int FindString(string findTextParam, bool searchDownParam, bool caseSensitiveParam, bool wholeWordParam) => throw new NotSupportedException();
 
     public virtual int SelectAllText() => throw new NotSupportedException();
@@ -43,8 +29,6 @@ public partial class GalmeZoControlClass
     public virtual int CopySelectedText() => throw new NotSupportedException();
 
     public virtual int UnselectText() => throw new NotSupportedException();
-
-    public virtual int SetUILanguage(string dllFileNameParam) => throw new NotSupportedException();
 
     public virtual int PrintEx(SPPrint printParam) => throw new NotSupportedException();
 
@@ -72,8 +56,6 @@ public partial class GalmeZoControlClass
 
     public virtual int Pdf2Image(string saveFileNameParam, int pageNumberParam, float magnificationParam) => throw new NotSupportedException();
 
-    public virtual int ShowFindDialog() => throw new NotSupportedException();
-
     public virtual int CreateNewDocument(SPPage pageParam) => throw new NotSupportedException();
 
     public virtual int Pdf2MultiPageTiff(string saveFileNameParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
@@ -91,10 +73,6 @@ public partial class GalmeZoControlClass
     public virtual int AddPageText(string xmlFileNameParam) => throw new NotSupportedException();
 
     public virtual int GetTextWidth(string textParam, string fontNameParam, double fontSizeParam, double spacingParam, Language languageParam, out double widthParam) => throw new NotSupportedException();
-
-    public virtual int SetMode(short modeParam) => throw new NotSupportedException();
-
-    public virtual int SetSelectMode(SelectMode modeParam) => throw new NotSupportedException();
 
     public virtual int BeginPath(int pageNumberParam) => throw new NotSupportedException();
 
@@ -201,8 +179,6 @@ public partial class GalmeZoControlClass
     public virtual int SetEmbeddedFileInfo(short indexParam, SPEmbeddedFileInfo embeddedFileInfoParam) => throw new NotSupportedException();
 
     public virtual int RemovePdfaAttribute() => throw new NotSupportedException();
-
-    public virtual int GetSelectMode(out SelectMode modeParam) => throw new NotSupportedException();
 
     public virtual int GetAnnotationNum(int pageNumberParam, out short numberOfAnnotationParam) => throw new NotSupportedException();
 

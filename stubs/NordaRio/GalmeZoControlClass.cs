@@ -19,23 +19,18 @@ public partial class GalmeZoControlClass : IGalmeZoControl, GalmeZoControl, _IGa
     public virtual int BorderWidth { get; set; }
     public virtual bool Enabled { get; set; } = true;
     public virtual bool BorderVisible { get; set; } = true;
-    public virtual uint BackColor { get; set; } = 0xFFFFFF;
-    public virtual float Magnification { get; set; } = 100;
     public virtual PdfOrientation PdfOrientation { get; protected set; }
-    public virtual float InitialDisplayType { get; set; }
     public virtual float PdfOriginX { get; set; }
     public virtual float PdfOriginY { get; set; }
     public virtual string PrintJobName { get; set; }
     public virtual bool PrintAutoMatchPaper { get; set; }
     public virtual bool PrintAutoPaperDirection { get; set; }
     public virtual bool PrintAutoPaperSize { get; set; }
-    public virtual bool PdfSmoothing { get; set; }
     public virtual short PdfViewAngle { get; set; }
     public virtual uint PrintJobPages { get; set; }
     public virtual MagnificationMode MagnificationMode { get; protected set; }
     public virtual PrintMode PrintMode { get; set; }
     public virtual bool RenderingProgressVisible { get; set; }
-    public virtual PageLayout PageLayout { get; set; }
     public virtual bool EnableOpenAction { get; set; }
     public virtual bool PrintProgressVisible { get; set; }
     public virtual CopyMode CopyMode { get; set; }
@@ -48,7 +43,6 @@ public partial class GalmeZoControlClass : IGalmeZoControl, GalmeZoControl, _IGa
     public virtual bool EnableTrustSite { get; set; }
     public virtual uint HighlightColor { get; set; }
     public virtual URIActionMode URIActionMode { get; set; }
-    public virtual int NavigatorMode { get; set; }
     public virtual bool EnablePrintOpenAction { get; set; }
     public virtual int PageCacheSize { get; set; }
     public virtual int DisableToolbarButton { get; set; }
