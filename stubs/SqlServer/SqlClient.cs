@@ -49,10 +49,32 @@ namespace System.Data.SqlClient
         }
     }
 
+    /// <summary>REPLACE as SQL Server's case-insensitive default collation does it (SQLite's is case-sensitive).</summary>
+    [SqliteFunction(Name = "REPLACE", Arguments = 3, FuncType = FunctionType.Scalar)]
+    internal sealed class ReplaceFunction : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            if (args.Any(a => a == null || a is DBNull))
+            {
+                return DBNull.Value;
+            }
+            var text = Convert.ToString(args[0], CultureInfo.InvariantCulture);
+            var pattern = Convert.ToString(args[1], CultureInfo.InvariantCulture);
+            return pattern.Length == 0 ? text : Text.RegularExpressions.Regex.Replace(text, Text.RegularExpressions.Regex.Escape(pattern),
+                Convert.ToString(args[2], CultureInfo.InvariantCulture).Replace("$", "$$"), Text.RegularExpressions.RegexOptions.IgnoreCase);
+        }
+    }
+
     public sealed class SqlConnection : IDisposable
     {
         internal SqliteConnection Sqlite;
         internal SqlTransaction Pending;
+
+        static SqlConnection()
+        {
+            SqliteFunction.RegisterFunction(typeof(ReplaceFunction));
+        }
 
         public SqlConnection(string connectionString)
         {
