@@ -55,13 +55,14 @@ namespace Torderel.PDFToolsSDK.PDFDocument
 				        .Concat(new[] {type})
 				        .OrderBy(i => i.FullName);
 
-				// A class qualifies when none of the required interfaces is missing from its own
-				// interfaces, so requesting IA : IFactoryInterface matches any class implementing
-				// both.
+				// A class qualifies when it can be created without arguments and none of the required
+				// interfaces is missing from its own interfaces, so requesting IA : IFactoryInterface
+				// matches any class implementing both.
 				var typesOfInterfaceAssemblyImplementingThisInterface = 
 				    interfaceAssembly.GetTypes()
 				                     .Where(type1 =>
 				                            type1.IsClass &&
+				                            type1.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null &&
 				                            !interfacesOfRequestedTypeByFullName
 				                                    .Except(type1.GetInterfaces())
 				                                    .Any());
@@ -70,9 +71,10 @@ namespace Torderel.PDFToolsSDK.PDFDocument
 
 				if (count == 0) throw new TypeLoadException("No suitable implementation was found for the given interface " + type.Name);
 
-				// When several classes qualify, the first in GetTypes order is used; true permits
-				// a non-public parameterless constructor.
-				var instance = Activator.CreateInstance(typesOfInterfaceAssemblyImplementingThisInterface.First(), true);
+				// When several classes qualify, the one implementing the fewest interfaces (the closest
+				// match, not a subclass made for another interface) is used; true permits a non-public
+				// parameterless constructor.
+				var instance = Activator.CreateInstance(typesOfInterfaceAssemblyImplementingThisInterface.OrderBy(type1 => type1.GetInterfaces().Length).First(), true);
 				if (instance == null) throw new TypeLoadException();
 
 				var result = (T) instance;

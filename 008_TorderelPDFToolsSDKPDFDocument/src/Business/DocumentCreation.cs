@@ -152,7 +152,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                         OpenParameter = new OpenParameterFile
                                         {
                                             Mode = OpenMode.Auto,
-                                            OpenMethod = () => PDFControl.Open(OpenParameter.Document, OpenParameter.Password.ConvertToUnsecureString(), (NordaRio.OpenMode)OpenParameter.Mode)
+                                            OpenMethod = () => PDFControl.Open((string)OpenParameter.Document, OpenParameter.Password.ConvertToUnsecureString(), (NordaRio.OpenMode)OpenParameter.Mode)
                                         };
                     }
 

@@ -502,7 +502,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                     Password = password,
                     Mode = openMode,
                     Document = filename,
-                    OpenMethod = () => PDFControl.Open(OpenParameter.Document,
+                    OpenMethod = () => PDFControl.Open((string)OpenParameter.Document,
                         OpenParameter.Password.ConvertToUnsecureString(), (NordaRio.OpenMode)OpenParameter.Mode)
                 };
                 // OpenIntern runs the lambda and, on success, resets cached info and state.
@@ -580,7 +580,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                     return;
 
                 var optValue = Store.Viewer.PdfControl.PrintJobNameValue;
-                if (optValue != PDFViewer.PrintJobNameValue.Filename)
+                if (optValue != PDFViewer.PrintJobNameValue.FilenameWithoutExtension)
                     return;
 
                 // Only the file name part is used; for example "C:\docs\report.pdf" becomes
@@ -1586,10 +1586,10 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                 // A password is marked for setting only when encryption is on and that password is
                 // not empty. With encryption off both settings are NoSetPassword.
                 var userPasswordSetting = securitySettings.IsEncrypted && securitySettings.UserPassword.Length > 0
-                    ? PasswordSettings.SetPassword
+                    ? PasswordSettings.ResetPassword
                     : PasswordSettings.NoSetPassword;
                 var ownerPasswordSetting = securitySettings.IsEncrypted && securitySettings.MasterPassword.Length > 0
-                    ? PasswordSettings.SetPassword
+                    ? PasswordSettings.ResetPassword
                     : PasswordSettings.NoSetPassword;
                 var userPW = securitySettings.UserPassword.ConvertToUnsecureString();
                 var ownerPW = securitySettings.MasterPassword.ConvertToUnsecureString();
@@ -1608,7 +1608,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                     // The public permissions are converted into the control's format. The Adobe
                     // filter is chosen only when encryption is requested.
                     var permission = (int)SecuritySettings.PermIItoIII(securitySettings.Permissions);
-                    var filter = securitySettings.IsEncrypted ? SecurityFilter.UseAdobeFilter : SecurityFilter.none;
+                    var filter = securitySettings.IsEncrypted ? SecurityFilter.PasswordSecurity : SecurityFilter.NoSecurityFilter;
                     var security = new SPSecurity
                     {
                         SetUserPassword = userPasswordSetting,
@@ -1716,11 +1716,10 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
         public IPDFDocumentInfo GetDocumentInfo(string filename)
         {
             IPDFDocumentInfo docInfo;
-            // The info object is created inside a using block and assigned before it is disposed.
-            // The trace call and the return happen after that disposal.
+            // The data is copied out before the reader is disposed.
             using (var pdfDocInfo = new PDFDocumentInfo(filename))
             {
-                docInfo = pdfDocInfo;
+                docInfo = new PDFDocumentInfoDummy(pdfDocInfo);
             }
             TraceDocumentInfo(docInfo);
             return docInfo;
@@ -1745,7 +1744,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                 // Unlike the public overload, the data is copied into a PDFDocumentInfoDummy
                 // before the source is disposed. The cached object therefore does not depend on
                 // the disposed reader.
-                using (var pdfDocInfo = new PDFDocumentInfo(open.Document))
+                using (var pdfDocInfo = new PDFDocumentInfo((string)open.Document))
                 {
                     docInfo = new PDFDocumentInfoDummy(pdfDocInfo);
                 }

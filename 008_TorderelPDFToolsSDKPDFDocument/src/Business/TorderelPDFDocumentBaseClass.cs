@@ -41,7 +41,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
             // Equal bounds yield exactly that one page number.
             IEnumerable<int> pagenumbers = (toPage == fromPage) ?
                                             Enumerable.Range(fromPage, 1) :
-                                            Enumerable.Range(fromPage, toPage - fromPage);
+                                            Enumerable.Range(fromPage, toPage - fromPage + 1);
             
             // EvenPages and OddPages filter by parity; AllPages and any other value keep every
             // number.

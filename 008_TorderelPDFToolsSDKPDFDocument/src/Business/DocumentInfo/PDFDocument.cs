@@ -361,7 +361,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                 {
                     if (Dict.ContainsKey(FLATEDECODE))
                     {
-                        b = Decoder.FlateDecode(data);
+                        b = Tools.Decoder.FlateDecode(data);
                     }
                 }
                 catch (Exception)
@@ -369,7 +369,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                 finally
                 {
                     if (b == null)
-                        b = Decoder.PasswordFlateDecode(data);
+                        b = Tools.Decoder.PasswordFlateDecode(data);
                 }
 
                 return b;

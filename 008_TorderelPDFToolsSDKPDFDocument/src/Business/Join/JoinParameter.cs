@@ -29,6 +29,10 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join
         /// </summary>
         private Int32 toPage;
         private Int32 fromPage;
+        /// <summary>
+        /// The whole document's page count; DocumentInfo.PageCount holds the chosen range's size.
+        /// </summary>
+        private Int32 pageCount;
 
         /// <summary>
         /// Gets or sets the start page from the input document which should be joined in the target document.
@@ -39,12 +43,10 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join
         public Int32 FromPage
         {
             get { return this.fromPage; }
-            // Accepts 1 up to one less than the current PageCount. After an earlier change
-            // PageCount already holds the range size, so later checks use the narrowed count: for
-            // a 10-page document, FromPage 3 sets PageCount to 8, and FromPage 9 is then ignored.
+            // Accepts 1 up to the document's last page.
             set
             {
-                if (value <= 0 || value >= this.DocumentInfo.PageCount)
+                if (value <= 0 || value > this.pageCount)
                 {
                     return;
                 }
@@ -72,9 +74,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join
                     this.UpdatePageCount();
                     return;
                 }
-                // Values below FromPage or above the current, possibly narrowed, PageCount are
-                // ignored.
-                if (value < this.fromPage || value > this.DocumentInfo.PageCount)
+                // Values below FromPage or above the document's page count are ignored.
+                if (value < this.fromPage || value > this.pageCount)
                 {
                     return;
                 }
@@ -187,7 +188,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join
             // The fields are set directly, bypassing the setters' checks and the PageCount
             // rewrite, so DocumentInfo starts as the full document's info.
             this.fromPage = 1;
-            this.toPage = this.DocumentInfo.PageCount;
+            this.toPage = this.pageCount = this.DocumentInfo.PageCount;
         }
 
         /// <summary>
@@ -198,7 +199,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join
         private void UpdatePageCount()
         {
             var destinationToPage = this.ToPage;
-            Validation.CheckForPageCountReplacement(ref destinationToPage, this.DocumentInfo.PageCount);
+            Validation.CheckForPageCountReplacement(ref destinationToPage, this.pageCount);
             var fromPage = this.FromPage - 1;
             this.DocumentInfo = new PDFDocumentInfoDummy(this.DocumentInfo)
             {

@@ -21,6 +21,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Text
     using Torderel.PDFToolsSDK.PDFDocument.Business.Helper;
 
     using NordaRio;
+    using Position = Torderel.PDFToolsSDK.PDFDocument.Position;
     using System.Runtime.InteropServices;
 
     /// <summary>
@@ -144,7 +145,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Text
                 // offset is saved, Location is overwritten with the absolute point the control
                 // needs, and the offset is put back after the control call so the caller's object
                 // keeps its relative value.
-                if (pdfText.Position != Position.Undefined)
+                if (pdfText.Position != Position.None)
                 {
                     originalPosition = new PointF(pdfText.Location.X, pdfText.Location.Y);
                     pdfText.Location = GetAbsoluteTextPosition(pdfText.Text, pdfText.Font, pdfText.CharacterSpacing,
@@ -186,7 +187,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Text
 
                     // The control reports success with 0, so any other value becomes false.
                     var addTextReturnValue = this.pdfDocument.PDFControl.AddText(xSpText) == 0;
-                    if (pdfText.Position != Position.Undefined)
+                    if (pdfText.Position != Position.None)
                     {
                         pdfText.Location = originalPosition;
                     }
@@ -374,7 +375,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Text
                     NordaRio.Position pos;
                     // Undefined defaults to the lower right; every other value is cast by number,
                     // so the two Position enums must keep matching values.
-                    if (pageNumber.Position == Position.Undefined)
+                    if (pageNumber.Position == Position.None)
                     {
                         pos = NordaRio.Position.UnderRight;
                     }

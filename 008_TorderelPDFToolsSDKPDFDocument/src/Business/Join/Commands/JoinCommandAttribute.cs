@@ -19,15 +19,15 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join.Commands
 
 
         public JoinCommandAttribute(
-            Int32 costs,
+            Int32 executionCosts,
             Frequency frequency,
-            JoinExecuteState state,
-            JoinExecuteStateDetail stateDetail)
+            JoinExecuteState currentState,
+            JoinExecuteStateDetail currentStateDetailed)
         {
             Frequence = frequency;
-            Costs = costs;
-            CurrentState = state;
-            CurrentStateDetailed = stateDetail;
+            Costs = executionCosts;
+            CurrentState = currentState;
+            CurrentStateDetailed = currentStateDetailed;
         }
     }
 }

@@ -10,7 +10,7 @@ using Torderel.PDFToolsSDK.PDFException.Tracing;
 
 namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join.Commands
 {
-	[JoinCommand(order: 1, frequency: Frequency.Once, state: JoinExecuteState.Finish, detail: JoinExecuteStateDetail.FinishSettingSecurity)]
+	[JoinCommand(executionCosts: 1, frequency: Frequency.Once, currentState: JoinExecuteState.Finish, currentStateDetailed: JoinExecuteStateDetail.FinishSettingSecurity)]
 	class SetSecurity : JoinCommand
 	{
 		public SetSecurity(Parameter parameter) : base(parameter)
