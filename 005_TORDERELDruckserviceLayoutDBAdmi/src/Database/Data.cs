@@ -45,17 +45,15 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
         #region Public
 
         /// <summary>
-        /// Removes every row of the given application from twelve dependent tables, inside a
-        /// transaction, in the fixed order shown. The method neither opens nor closes the
-        /// connection; ApplicationData.DeleteItem opens it before calling. On any failure it rolls
-        /// back and rethrows the original exception.
+        /// Removes every row of the given application from twelve dependent tables, inside the
+        /// transaction of the caller (DeleteItem, Copy), in the fixed order shown. The method
+        /// neither opens nor closes the connection; ApplicationData.DeleteItem opens it before
+        /// calling. On any failure it rolls back and rethrows the original exception.
         /// </summary>
         public void DeleteTables(int key)
         {
             try
             {
-                _connection.BeginTransaction();
-
                 // The integer key is written into the statement text as a quoted literal; key 7,
                 // for example, gives [AppId] = '7'.
                 _connection.CreateCommandProcedure("DELETE FROM [TORDEREL].[u_ps_User] WHERE [AppId] = '" + key + "'");
@@ -93,8 +91,6 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
 
                 _connection.CreateCommandProcedure("DELETE FROM [TORDEREL].[u_ps_LayoutVariant] WHERE [AppId] = '" + key + "'");
                 _connection.Execute();
-
-                _connection.Commit();
             }
             catch (Exception)
             {

@@ -80,12 +80,14 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
             // call them unconditionally.
             if (transaction != null) 
                 transaction.Commit();
+            transaction = null;
         }
 
         public void Rollback()
         {
             if (transaction != null) 
                 transaction.Rollback();
+            transaction = null;
         }
 
         public void CreateCommandProcedure(string procedure)
@@ -120,7 +122,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
             SqlParameter parameter;
             if (type != SqlDbType.BigInt)
             {
-                parameter = new SqlParameter("@ValueLong", SqlDbType.VarBinary) {Value = DBNull.Value};
+                parameter = new SqlParameter(parameterName, type) {Value = value ?? DBNull.Value};
             }
             else
             {

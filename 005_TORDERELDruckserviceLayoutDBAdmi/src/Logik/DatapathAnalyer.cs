@@ -28,7 +28,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
             String pathType = "Lokaler Datenpfad auf der eigenen Maschine " + analyser.Owner.MachineName;
             if (analyser.IsNetworkPath)
             {
-                pathType = String.Format("Netz-Datenpfad auf dem Server " + analyser.Owner.MachineName);
+                pathType = String.Format("Netz-Datenpfad auf dem Server {0}", analyser.Owner.MachineName);
                 if (!analyser.ServerVisible)
                 {
                     pathType += " [nicht sichtbar!]";

@@ -9,6 +9,7 @@
  * layer.
  */
 using System;
+using TORDEREL.Druckservice.LayoutDBAdministration.Database;
 
 namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
 {

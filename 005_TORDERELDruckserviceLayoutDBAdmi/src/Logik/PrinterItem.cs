@@ -65,11 +65,10 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
                 return printerData.PrinterName;
             }
 
-            // The new value is written only when the row already has a name; otherwise it is
-            // dropped.
+            // Name-only items have no row, so the new value is dropped for them.
             set
             {
-                if (printerData.PrinterName != null)
+                if (printerData != null)
                 {
                     printerData.PrinterName = value;
                 }

@@ -366,7 +366,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
             this.button2.TabIndex = 2;
             this.button2.Text = "Schließen";
             this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button1_Click);
+            this.button2.Click += (s, e) => this.Close();
             // 
             // listView
             // 
