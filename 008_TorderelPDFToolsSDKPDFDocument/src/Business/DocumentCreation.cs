@@ -104,12 +104,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
         {
             using (Tracer.TraceMethod("CreateDocument(IPage page, int numberOfPages)", page.Height, page.Width, numberOfPages))
             {
-                // Creates the page description COM object from its class ID and casts it to
-                // SPPage; the cast throws if the registered class does not implement that
-                // interface.
-                var skyPageType = Type.GetTypeFromCLSID(new Guid("{25B17392-B3ED-4D6F-97B7-24FD08391191}"));
-                var skyPageObject = Activator.CreateInstance(skyPageType);
-                var skyPage = (NordaRio.SPPage)skyPageObject;
+                // Creates the page description object through its coclass interface.
+                var skyPage = new NordaRio.SPPage();
               
                 // Height, width and page count are copied from the caller, so every new page gets
                 // the same size.

@@ -1,0 +1,308 @@
+// Stand-in for the GalmeZo PDF control (see GalmeZoControlClass.cs): what the PDF SDK (008) does with the open
+// document's pages, document info and security, handed on to PDFsharp: page info, inserting the pages of another
+// PDF (or blank pages), removing and swapping pages, document info and XMP metadata, passwords and permissions.
+// The control's permission flags (SPSecurity.Permissions) are the PDF permission bits that are denied.
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
+using PdfSharp.Pdf.Security;
+
+namespace NordaRio;
+
+public partial class GalmeZoControlClass
+{
+    private const int E_INVALIDARG = unchecked((int)0x80070057);
+
+    /// <summary>PDF permission bits (P entry) the control reports and takes: print, modify, copy, annotate, fill
+    /// forms, assemble, print in high quality (PDFsharp keeps extraction for accessibility allowed).</summary>
+    private const int PermissionBits = 0x4 | 0x8 | 0x10 | 0x20 | 0x100 | 0x400 | 0x800;
+
+    /// <summary>The open document, or SP_E_NOT_INITIALIZE.</summary>
+    private PdfDocument DocumentInWork => Document ?? throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open.");
+
+    public virtual int GetPageInfo(int pageNumberParam, SPPage pageParam)
+    {
+        var page = DocumentInWork.Pages[CheckPage(pageNumberParam, NumberOfPages)];
+        pageParam.Width = page.Width.Point;
+        pageParam.Height = page.Height.Point;
+        pageParam.NumberOfPages = NumberOfPages;
+        return 0;
+    }
+
+    public virtual int AddPdf(string addFileNameParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam)
+    {
+        if (!File.Exists(addFileNameParam))
+            throw Error(SCode.SP_E_OPENFILE, "File not found: " + addFileNameParam);
+        return InsertPages(ReadForImport(File.ReadAllBytes(addFileNameParam), passwordParam), startPageParam, endPageParam, insertPositionParam);
+    }
+
+    /// <summary>Inserts the pages of a PDF given as bytes (byte[] or a Stream); without a stream (size 0) blank pages
+    /// as large as the page before the insert position.</summary>
+    public virtual int AddPdfStream(ref object addFileStreamParam, uint sizeOfStreamParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam)
+    {
+        if (addFileStreamParam == null || sizeOfStreamParam == 0)
+            return InsertBlankPages(endPageParam - startPageParam + 1, insertPositionParam);
+        byte[] bytes;
+        if (addFileStreamParam is Stream stream)
+        {
+            var copy = new MemoryStream();
+            stream.CopyTo(copy);
+            bytes = copy.ToArray();
+        }
+        else
+            bytes = (byte[])addFileStreamParam;
+        if (bytes.Length > sizeOfStreamParam)
+            Array.Resize(ref bytes, (int)sizeOfStreamParam);
+        return InsertPages(ReadForImport(bytes, passwordParam), startPageParam, endPageParam, insertPositionParam);
+    }
+
+    /// <summary>Appends all pages of a PDF with a bookmark to its first page (when an outline item is given).</summary>
+    public virtual int AddPdfEx(string addFileNameParam, string passwordParam, SPOutlineItem outlineItemParam)
+    {
+        var firstPage = NumberOfPages;
+        var result = AddPdf(addFileNameParam, 1, -1, -1, passwordParam);
+        if (outlineItemParam != null && NumberOfPages > firstPage)
+        {
+            Document.Outlines.Add(outlineItemParam.Title ?? string.Empty, Document.Pages[firstPage], outlineItemParam.OpenChild,
+                (PdfOutlineStyle)(outlineItemParam.FontStyle & 3),
+                XColor.FromArgb(outlineItemParam.TextColorR, outlineItemParam.TextColorG, outlineItemParam.TextColorB));
+        }
+        return result;
+    }
+
+    public virtual int RemovePage(int startPageParam, int endPageParam)
+    {
+        var document = DocumentInWork;
+        var last = endPageParam == -1 ? NumberOfPages : endPageParam;
+        CheckRange(startPageParam, last, NumberOfPages);
+        for (var page = last; page >= startPageParam; page--)
+            document.Pages.RemoveAt(page - 1);
+        PagesChanged();
+        return 0;
+    }
+
+    public virtual int SwapPage(int firstPageParam, int secondPageParam)
+    {
+        var document = DocumentInWork;
+        int first = CheckPage(firstPageParam, NumberOfPages), second = CheckPage(secondPageParam, NumberOfPages);
+        if (first == second)
+            return 0;
+        if (first > second)
+            (first, second) = (second, first);
+        // The first page goes to the second's place; the second page, moved up by one, goes to the first's.
+        document.Pages.MovePage(first, second);
+        document.Pages.MovePage(second - 1, first);
+        PagesChanged();
+        return 0;
+    }
+
+    public virtual int GetDocInfo(out SPDocInfo docInfoParam)
+    {
+        var info = DocumentInWork.Info;
+        docInfoParam = new SPDocInfo
+        {
+            Title = info.Title,
+            Author = info.Author,
+            Subject = info.Subject,
+            Keywords = info.Keywords,
+            Creator = info.Creator,
+            Producer = info.Producer,
+            Trapped = info.Elements.GetName("/Trapped").TrimStart('/')
+        };
+        return 0;
+    }
+
+    /// <summary>Writes the document info (PDFsharp keeps the given producer as "Original:" in its own).</summary>
+    public virtual int ChangeDocInfo(SPDocInfo docInfoParam)
+    {
+        var info = DocumentInWork.Info;
+        info.Title = docInfoParam.Title ?? string.Empty;
+        info.Author = docInfoParam.Author ?? string.Empty;
+        info.Subject = docInfoParam.Subject ?? string.Empty;
+        info.Keywords = docInfoParam.Keywords ?? string.Empty;
+        info.Creator = docInfoParam.Creator ?? string.Empty;
+        info.Elements.SetString("/Producer", docInfoParam.Producer ?? string.Empty);
+        if (bool.TryParse(docInfoParam.Trapped, out var trapped))
+            info.Elements.SetName("/Trapped", trapped ? "/True" : "/False");
+        return 0;
+    }
+
+    public virtual int RemoveDocInfo()
+    {
+        DocumentInWork.Info.Elements.Clear();
+        return 0;
+    }
+
+    /// <summary>Makes the given XMP the document's metadata stream; a bare rdf:Description is wrapped into an XMP packet.</summary>
+    public virtual int AddMetadata(string xmpSubstreamParam)
+    {
+        var document = DocumentInWork;
+        var xmp = xmpSubstreamParam ?? string.Empty;
+        if (xmp.IndexOf("x:xmpmeta", StringComparison.Ordinal) < 0)
+        {
+            if (xmp.IndexOf("rdf:RDF", StringComparison.Ordinal) < 0)
+                xmp = "<rdf:RDF xmlns:rdf=\"http://www.w3.org/1999/02/22-rdf-syntax-ns#\">" + xmp + "</rdf:RDF>";
+            xmp = "<?xpacket begin=\"\uFEFF\" id=\"W5M0MpCehiHzreSzNTczkc9d\"?><x:xmpmeta xmlns:x=\"adobe:ns:meta/\">" + xmp +
+                  "</x:xmpmeta><?xpacket end=\"w\"?>";
+        }
+        var metadata = new PdfDictionary(document);
+        metadata.Elements.SetName("/Type", "/Metadata");
+        metadata.Elements.SetName("/Subtype", "/XML");
+        metadata.CreateStream(Encoding.UTF8.GetBytes(xmp));
+        document.Internals.AddObject(metadata);
+        document.Internals.Catalog.Elements.SetReference("/Metadata", metadata);
+        return 0;
+    }
+
+    public virtual int GetSecurity(out SPSecurity securityParam)
+    {
+        var settings = DocumentInWork.SecuritySettings;
+        var allowed = (settings.PermitPrint ? 0x4 : 0) | (settings.PermitModifyDocument ? 0x8 : 0) |
+                      (settings.PermitExtractContent ? 0x10 : 0) | (settings.PermitAnnotations ? 0x20 : 0) |
+                      (settings.PermitFormsFill ? 0x100 : 0) |
+                      (settings.PermitAssembleDocument ? 0x400 : 0) | (settings.PermitFullQualityPrint ? 0x800 : 0);
+        var encrypted = settings.IsEncrypted || !string.IsNullOrEmpty(Password);
+        securityParam = new SPSecurity
+        {
+            Filter = encrypted ? SecurityFilter.PasswordSecurity : SecurityFilter.NoSecurityFilter,
+            Permissions = PermissionBits & ~allowed,
+            EncryptionLevel = encryptionLevel,
+            SetUserPassword = PasswordSettings.ExistingPassword,
+            SetOwnerPassword = PasswordSettings.ExistingPassword
+        };
+        return 0;
+    }
+
+    /// <summary>Sets passwords, permissions and encryption level for the next save; no security filter removes
+    /// them. Encrypting needs a password (SP_E_ASKPASSWORD otherwise).</summary>
+    public virtual int SetSecurity(SPSecurity securityParam)
+    {
+        var document = DocumentInWork;
+        var handler = document.SecurityHandler;
+        if (securityParam.Filter == SecurityFilter.NoSecurityFilter)
+        {
+            handler.SetEncryptionToNoneAndResetPasswords();
+            encryptionLevel = EncryptionLevel.RC4_128;
+            Password = null;
+            return 0;
+        }
+        var setUser = securityParam.SetUserPassword == PasswordSettings.ResetPassword && !string.IsNullOrEmpty(securityParam.UserPassword);
+        var setOwner = securityParam.SetOwnerPassword == PasswordSettings.ResetPassword && !string.IsNullOrEmpty(securityParam.OwnerPassword);
+        if (!setUser && !setOwner)
+            throw Error(SCode.SP_E_ASKPASSWORD, "Encryption needs a user or owner password.");
+
+        switch (securityParam.EncryptionLevel)
+        {
+            case EncryptionLevel.RC4_40:
+                handler.SetEncryptionToV1();
+                break;
+            case EncryptionLevel.AES128:
+                handler.SetEncryptionToV4UsingAES(true);
+                break;
+            case EncryptionLevel.AES256_AdobeExtension:
+            case EncryptionLevel.AES256_ISO32000_2:
+                handler.SetEncryptionToV5();
+                break;
+            default:
+                handler.SetEncryptionToV2With128Bits();
+                break;
+        }
+        encryptionLevel = securityParam.EncryptionLevel;
+        var settings = document.SecuritySettings;
+        settings.UserPassword = setUser ? securityParam.UserPassword : string.Empty;
+        var allowed = ~securityParam.Permissions;
+        settings.PermitPrint = (allowed & 0x4) != 0;
+        settings.PermitModifyDocument = (allowed & 0x8) != 0;
+        settings.PermitExtractContent = (allowed & 0x10) != 0;
+        settings.PermitAnnotations = (allowed & 0x20) != 0;
+        settings.PermitFormsFill = (allowed & 0x100) != 0;
+        settings.PermitAssembleDocument = (allowed & 0x400) != 0;
+        settings.PermitFullQualityPrint = (allowed & 0x800) != 0;
+        // The document is read again with this password after it is saved.
+        Password = settings.OwnerPassword = setOwner ? securityParam.OwnerPassword : securityParam.UserPassword;
+        return 0;
+    }
+
+    private EncryptionLevel encryptionLevel = EncryptionLevel.RC4_128;
+
+    /// <summary>Reads a PDF whose pages are to be inserted; a wrong password gives SP_E_ASKPASSWORD.</summary>
+    private static PdfDocument ReadForImport(byte[] bytes, string password)
+    {
+        PdfDocument source;
+        try
+        {
+            source = PdfReader.Open(new MemoryStream(bytes), string.IsNullOrEmpty(password) ? null : password,
+                PdfDocumentOpenMode.Import, args => args.Abort = true);
+        }
+        catch (Exception ex)
+        {
+            throw Error(SCode.SP_E_BAD_FORMAT, ex.Message);
+        }
+        return source ?? throw Error(SCode.SP_E_ASKPASSWORD, "The password does not open the document.");
+    }
+
+    /// <summary>Inserts the source's pages start..end (-1: its last) before insert position (1-based; -1 or past the
+    /// end: after the last page).</summary>
+    private int InsertPages(PdfDocument source, int startPage, int endPage, int insertPosition)
+    {
+        var document = DocumentInWork;
+        using (source)
+        {
+            var last = endPage == -1 ? source.PageCount : endPage;
+            CheckRange(startPage, last, source.PageCount);
+            document.Pages.InsertRange(InsertIndex(insertPosition), source, startPage - 1, last - startPage + 1);
+        }
+        PagesChanged();
+        return 0;
+    }
+
+    private int InsertBlankPages(int count, int insertPosition)
+    {
+        var document = DocumentInWork;
+        var index = InsertIndex(insertPosition);
+        var model = document.PageCount > 0 ? document.Pages[Math.Max(0, index - 1)] : null;
+        for (var i = 0; i < Math.Max(1, count); i++)
+        {
+            var page = document.Pages.Insert(index + i);
+            if (model != null)
+            {
+                page.Width = model.Width;
+                page.Height = model.Height;
+            }
+        }
+        PagesChanged();
+        return 0;
+    }
+
+    private int InsertIndex(int insertPosition) =>
+        insertPosition < 1 || insertPosition > NumberOfPages ? NumberOfPages : insertPosition - 1;
+
+    /// <summary>Keeps the current page inside the document and tells the host the new page count.</summary>
+    private void PagesChanged()
+    {
+        if (currentPage > NumberOfPages || (currentPage == 0 && NumberOfPages > 0))
+            currentPage = NumberOfPages > 0 ? Math.Min(Math.Max(currentPage, 1), NumberOfPages) : 0;
+        OnPageEdited(NumberOfPages);
+        OnChanged();
+    }
+
+    /// <summary>The 0-based index of a 1-based page number, or E_INVALIDARG.</summary>
+    private static int CheckPage(int page, int pageCount)
+    {
+        if (page < 1 || page > pageCount)
+            throw new COMException("Page " + page + " is not in 1.." + pageCount, E_INVALIDARG);
+        return page - 1;
+    }
+
+    private static void CheckRange(int startPage, int endPage, int pageCount)
+    {
+        CheckPage(startPage, pageCount);
+        CheckPage(endPage, pageCount);
+        if (startPage > endPage)
+            throw new COMException("Page range " + startPage + ".." + endPage + " is empty", E_INVALIDARG);
+    }
+}
