@@ -18,10 +18,6 @@ public partial class GalmeZoControlClass
 
     public virtual int ViewToolbar(short itemParam) => throw new NotSupportedException();
 
-    public virtual int Open(string openFileNameParam, string passwordParam, OpenMode openModeParam) => throw new NotSupportedException();
-
-    public virtual int Close() => throw new NotSupportedException();
-
     public virtual int OpenStream(ref object fileStreamParam, uint sizeOfStreamParam, string passwordParam, OpenMode openModeParam) => throw new NotSupportedException();
 
     public virtual int GetDocInfo(out SPDocInfo docInfoParam) => throw new NotSupportedException();
@@ -50,8 +46,6 @@ public partial class GalmeZoControlClass
 
     public virtual int SetSecurity(SPSecurity securityParam) => throw new NotSupportedException();
 
-    public virtual int SaveAs(string saveFileNameParam, SaveOption optionParam) => throw new NotSupportedException();
-
     public virtual int RemovePage(int startPageParam, int endPageParam) => throw new NotSupportedException();
 
     public virtual int SetApplicationName(string applicationNameParam) => throw new NotSupportedException();
@@ -73,8 +67,6 @@ public partial class GalmeZoControlClass
     public virtual int Pdf2Image(string saveFileNameParam, int pageNumberParam, float magnificationParam) => throw new NotSupportedException();
 
     public virtual int ShowFindDialog() => throw new NotSupportedException();
-
-    public virtual int CreateNewDocument(SPPage pageParam) => throw new NotSupportedException();
 
     public virtual int Pdf2MultiPageTiff(string saveFileNameParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
 
@@ -237,8 +229,6 @@ public partial class GalmeZoControlClass
     public virtual int RemoveWhiteBackground(int startPageParam, int endPageParam) => throw new NotSupportedException();
 
     public virtual int SaveAsStream(ref object fileStreamParam, ref uint sizeOfStreamParam, SaveOption optionParam) => throw new NotSupportedException();
-
-    public virtual int SaveOverWrite(SaveOption optionParam) => throw new NotSupportedException();
 
     public virtual int SetCancelFlag(bool cancelParam) => throw new NotSupportedException();
 

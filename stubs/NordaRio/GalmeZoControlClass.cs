@@ -10,11 +10,6 @@ namespace NordaRio;
 
 public partial class GalmeZoControlClass : IGalmeZoControl, GalmeZoControl, _IGalmeZoControlEvents_Event
 {
-    public virtual double PdfWidth { get; protected set; }
-    public virtual double PdfHeight { get; protected set; }
-    public virtual int NumberOfPages { get; protected set; }
-    public virtual string PdfFileName { get; protected set; }
-    public virtual int CurrentPage { get; set; }
     public virtual uint BorderColor { get; set; }
     public virtual int BorderWidth { get; set; }
     public virtual bool Enabled { get; set; } = true;
