@@ -9,6 +9,7 @@ using System.Resources;
 using System.Reflection;
 using System.Globalization;
 using System.Runtime.InteropServices;
+using ExceptionId = Torderel.PDFIntegration.PDFDocument.ExceptionId;
 
 namespace Torderel.PDFIntegration.PDFPrintmanager
 {

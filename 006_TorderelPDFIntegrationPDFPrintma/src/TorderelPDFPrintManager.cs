@@ -15,6 +15,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using NordaRio;
+using ExceptionId = Torderel.PDFIntegration.PDFDocument.ExceptionId;
 
 namespace Torderel.PDFIntegration.PDFPrintmanager
 {
@@ -104,7 +105,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         /// <summary>
         /// Keeps the given password as the user password only when it is non-empty, no user
         /// password is held yet and a document with pages is loaded. It is then kept unless the
-        /// document's user-password setting equals SP_PASSWORD_ENCRYPT. SDK failures are ignored
+        /// document's user-password setting equals ExistingPassword. SDK failures are ignored
         /// and leave the slot empty.
         /// </summary>
         private void GetUserPassword(string password)
@@ -120,10 +121,10 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
 
                     // Also refreshes the shared security field with the loaded document's
                     // settings.
-                    pdfControl.GetSecurity(ref security);
+                    pdfControl.GetSecurity(out security);
                     pwdSettings = security.SetUserPassword;
 
-                    if (PasswordSettings.SP_PASSWORD_ENCRYPT != pwdSettings)
+                    if (PasswordSettings.ExistingPassword != pwdSettings)
                     {
                         UserPassword.Password = password;
                     }
@@ -148,10 +149,10 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                 {
                     PasswordSettings pwdSettings;
 
-                    pdfControl.GetSecurity(ref security);
+                    pdfControl.GetSecurity(out security);
                     pwdSettings = security.SetOwnerPassword;
 
-                    if (PasswordSettings.SP_PASSWORD_ENCRYPT != pwdSettings)
+                    if (PasswordSettings.ExistingPassword != pwdSettings)
                     {
                         MasterPassword.Password = password;
                     }
@@ -231,7 +232,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         public bool PhysicalOffset
         {
             get { return physicalOffset; }
-            set { physicalOffset = false; }
+            set { physicalOffset = value; }
         }
 
         /// <summary>
@@ -454,7 +455,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
             {
                 if (pdf != null
                     && pdf.NumberOfPages > 0
-                    && pdf.GetSecurity(ref sec) == 0
+                    && pdf.GetSecurity(out sec) == 0
                     && sec.Permissions != 0)
                 {
                     retVal = true;
@@ -674,8 +675,8 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         /// </summary>
         private static GalmeZoControlClass InitGalmeZoControl()
         {
-            return new GalmeZoControlClass { PrintOffset = PrintOffset.SP_OFFSET_NONE,
-                                      PrintMode = PrintMode.SP_PRINT_DOWNLOADFONT | PrintMode.SP_PRINT_BACKGROUND };
+            return new GalmeZoControlClass { PrintOffset = PrintOffset.Offset0,
+                                      PrintMode = PrintMode.CharacterCodeAll };
         }
 
         /// <summary>
@@ -741,7 +742,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         /// </summary>
         private static bool PageExtraction(int first, int last, int pageCount)
         { 
-            Swap(first, last);
+            Swap(ref first, ref last);
             return (first != 1) || (last != -1 && last < pageCount);
         }
 
@@ -995,7 +996,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                         {
                             // If SaveAs fails, 618 remains and the method returns 1.
                             errorCode = 618;
-                            if (pdfControl.SaveAs(path, SaveOption.SP_SAVE_OPTIMIZEAS) == 0)
+                            if (pdfControl.SaveAs(path, SaveOption.Reconstruct) == 0)
                             {
                                 int i;
                                 for (i = 1; i < prnDocData.Copies; i++)
@@ -1060,7 +1061,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         /// an explicit last is smaller than first: (5, 2) gives true, while (3, -1) and (0, 0) give
         /// false.
         /// </summary>
-        private static bool Swap(int first, int last)
+        private static bool Swap(ref int first, ref int last)
         {
             if (first < 1)
                 first = 1; //by default start printing from the very first page
@@ -1079,11 +1080,15 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         }
 
         /// <summary>
-        /// Returns Swap's result for the document's page range.
+        /// Normalises the document's page range with Swap, writes it back and returns Swap's result.
         /// </summary>
         private static bool SwapPages(IPDFPrintDocumentData prnDocData)
         {
-            return Swap(prnDocData.FirstPage, prnDocData.LastPage);
+            int first = prnDocData.FirstPage, last = prnDocData.LastPage;
+            bool swapped = Swap(ref first, ref last);
+            prnDocData.FirstPage = first;
+            prnDocData.LastPage = last;
+            return swapped;
         }
 
         /// <summary>
@@ -1109,7 +1114,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
             {
                 try
                 {
-                    Swap(firstPage, lastPage);
+                    Swap(ref firstPage, ref lastPage);
                     // -1 or a value past the end is clamped to the page count; RemovePage(4, -1)
                     // on 10 pages removes pages 4..10.
                     if (lastPage == -1 || lastPage > pdfControl.NumberOfPages)
@@ -1183,7 +1188,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                         // stays unchanged.
                         locFile = Path.GetTempPath() + Path.GetRandomFileName();
 
-                        if (pdfControl.SaveAs(locFile, SaveOption.SP_SAVE_OPTIMIZEAS) == 0)
+                        if (pdfControl.SaveAs(locFile, SaveOption.Reconstruct) == 0)
                         {
                             bool success = true;
 
@@ -1201,7 +1206,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                                 }
 
                                 locTempFile = Path.GetTempPath() + Path.GetRandomFileName();
-                                success = pdfControlCopies.SaveAs(locTempFile, SaveOption.SP_SAVE_OPTIMIZEAS) == 0;
+                                success = pdfControlCopies.SaveAs(locTempFile, SaveOption.Reconstruct) == 0;
                                 pdfControlCopies.Close();
                             }
                             else
