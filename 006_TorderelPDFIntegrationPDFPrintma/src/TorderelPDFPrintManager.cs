@@ -1176,9 +1176,9 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
             errorCode = 603; //Problem starting a print job
             try
             {
-                // The job must be started or updated before saving, so the destination and copies
-                // are current.
-                errorCode = InitiateJobStart(printerName, printToFile, copies);
+                // The job must be started or updated before saving, so the destination is current;
+                // the copies are assembled into the printed file below, so the SDK prints it once.
+                errorCode = InitiateJobStart(printerName, printToFile, 1);
                 if (errorCode == 0)
                 {
                     try
