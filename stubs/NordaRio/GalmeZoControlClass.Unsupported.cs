@@ -64,12 +64,6 @@ public partial class GalmeZoControlClass
 
     public virtual int Undo() => throw new NotSupportedException();
 
-    public virtual int JobStart(SPPrint printParam) => throw new NotSupportedException();
-
-    public virtual int JobEnd() => throw new NotSupportedException();
-
-    public virtual int JobPrint(string printFileNameParam) => throw new NotSupportedException();
-
     public virtual int Pdf2Image(string saveFileNameParam, int pageNumberParam, float magnificationParam) => throw new NotSupportedException();
 
     public virtual int ShowFindDialog() => throw new NotSupportedException();
