@@ -106,14 +106,15 @@ public interface SPEnumVariant : stdole.IEnumVARIANT { }
 /// HRESULTs of the control that its callers test. SP_E_ASKPASSWORD (wrong or missing password) and SP_E_OPENFILE
 /// (file not found) are the codes 006-009 check by number; SP_E_BAD_FORMAT and SP_E_OPERATION_DENIED are the
 /// codes 008 names "not supported format" and "reject by security"; SP_E_OOMEM and SP_E_NOT_INITIALIZE have no
-/// known number and only stay distinct.
+/// known number and only stay distinct. Unsigned, as 006 compares them: (uint)SCode.X; a COMException takes
+/// unchecked((int)SCode.X).
 /// </summary>
-public enum SCode : int
+public enum SCode : uint
 {
-    SP_E_OPENFILE = -2147220992,
-    SP_E_OOMEM = -2147220991,
-    SP_E_NOT_INITIALIZE = -2147220990,
-    SP_E_ASKPASSWORD = -2147220918,
-    SP_E_OPERATION_DENIED = -2147220968,
-    SP_E_BAD_FORMAT = -2147220823,
+    SP_E_OPENFILE = 0x80040200,
+    SP_E_OOMEM = 0x80040201,
+    SP_E_NOT_INITIALIZE = 0x80040202,
+    SP_E_ASKPASSWORD = 0x8004024A,
+    SP_E_OPERATION_DENIED = 0x80040218,
+    SP_E_BAD_FORMAT = 0x800402A9,
 }

@@ -996,7 +996,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                         {
                             // If SaveAs fails, 618 remains and the method returns 1.
                             errorCode = 618;
-                            if (pdfControl.SaveAs(path, SaveOption.Reconstruct) == 0)
+                            if (pdfControl.SaveAs(path, SaveOption.ReconstructLinearized) == 0)
                             {
                                 int i;
                                 for (i = 1; i < prnDocData.Copies; i++)
@@ -1188,7 +1188,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                         // stays unchanged.
                         locFile = Path.GetTempPath() + Path.GetRandomFileName();
 
-                        if (pdfControl.SaveAs(locFile, SaveOption.Reconstruct) == 0)
+                        if (pdfControl.SaveAs(locFile, SaveOption.ReconstructLinearized) == 0)
                         {
                             bool success = true;
 
@@ -1206,7 +1206,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                                 }
 
                                 locTempFile = Path.GetTempPath() + Path.GetRandomFileName();
-                                success = pdfControlCopies.SaveAs(locTempFile, SaveOption.Reconstruct) == 0;
+                                success = pdfControlCopies.SaveAs(locTempFile, SaveOption.ReconstructLinearized) == 0;
                                 pdfControlCopies.Close();
                             }
                             else
@@ -1341,9 +1341,9 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
             { 
                 try
                 {
-                    // SP_SAVE_NOOVERWRITE keeps an existing target file; an ArgumentException from
+                    // Reconstruct writes the whole document to the new file; an ArgumentException from
                     // SaveAs is reported as SDKSaveAsFileExistsError.
-                    errorCode = pdfControl.SaveAs(pdfFile, SaveOption.SP_SAVE_NOOVERWRITE);
+                    errorCode = pdfControl.SaveAs(pdfFile, SaveOption.Reconstruct);
                 }
                 catch (ArgumentException)
                 {

@@ -26,7 +26,7 @@ public partial class GalmeZoControlClass
     public virtual int JobEnd()
     {
         if (printJob == null)
-            throw new COMException("No print job started", (int)SCode.SP_E_NOT_INITIALIZE);
+            throw new COMException("No print job started", unchecked((int)SCode.SP_E_NOT_INITIALIZE));
         printJob = null;
         return 0;
     }
@@ -37,9 +37,9 @@ public partial class GalmeZoControlClass
     public virtual int JobPrint(string printFileNameParam)
     {
         if (printJob == null)
-            throw new COMException("No print job started", (int)SCode.SP_E_NOT_INITIALIZE);
+            throw new COMException("No print job started", unchecked((int)SCode.SP_E_NOT_INITIALIZE));
         if (!File.Exists(printFileNameParam))
-            throw new COMException("File not found: " + printFileNameParam, (int)SCode.SP_E_OPENFILE);
+            throw new COMException("File not found: " + printFileNameParam, unchecked((int)SCode.SP_E_OPENFILE));
         int copies = Math.Max(printJob.Copies, 1);
         using (PdfDocument source = PdfReader.Open(printFileNameParam, PdfDocumentOpenMode.Import))
         {
