@@ -8,10 +8,6 @@ public partial class GalmeZoControlClass
 {
     public virtual int OpenStream(ref object fileStreamParam, uint sizeOfStreamParam, string passwordParam, OpenMode openModeParam) => throw new NotSupportedException();
 
-    public virtual int GetDocInfo(out SPDocInfo docInfoParam) => throw new NotSupportedException();
-
-    public virtual int GetSecurity(out SPSecurity securityParam) => throw new NotSupportedException();
-
     public virtual int GetSignatureCount(out int signatureCountParam) => throw new NotSupportedException();
 
     public virtual int GetCertData(int indexParam, ref object certDataStreamParam, ref int sizeOfStreamParam) => throw new NotSupportedException();
@@ -28,27 +24,15 @@ public partial class GalmeZoControlClass
 
     public virtual int PrintEx(SPPrint printParam) => throw new NotSupportedException();
 
-    public virtual int SetSecurity(SPSecurity securityParam) => throw new NotSupportedException();
-
-    public virtual int RemovePage(int startPageParam, int endPageParam) => throw new NotSupportedException();
-
     public virtual int SetApplicationName(string applicationNameParam) => throw new NotSupportedException();
 
     public virtual int SavePage(string saveFileNameParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
-
-    public virtual int AddPdf(string addFileNameParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam) => throw new NotSupportedException();
-
-    public virtual int SwapPage(int firstPageParam, int secondPageParam) => throw new NotSupportedException();
 
     public virtual int Undo() => throw new NotSupportedException();
 
     public virtual int Pdf2Image(string saveFileNameParam, int pageNumberParam, float magnificationParam) => throw new NotSupportedException();
 
     public virtual int Pdf2MultiPageTiff(string saveFileNameParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
-
-    public virtual int RemoveDocInfo() => throw new NotSupportedException();
-
-    public virtual int ChangeDocInfo(SPDocInfo docInfoParam) => throw new NotSupportedException();
 
     public virtual int TextInsert(int pageNumberParam, double positionXParam, double positionYParam, double widthParam, double heightParam, double startIndentParam, double lastIndentParam, string textParam, string fontNameParam, double fontSizeParam, double spacingParam, short colorRParam, short colorGParam, short colorBParam, bool boldParam, bool italicParam, bool horizontalParam, Language languageParam, TextRenderingMode renderingModeParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
 
@@ -110,8 +94,6 @@ public partial class GalmeZoControlClass
 
     public virtual int Image2PdfSP(SPImage imageParam) => throw new NotSupportedException();
 
-    public virtual int AddPdfStream(ref object addFileStreamParam, uint sizeOfStreamParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam) => throw new NotSupportedException();
-
     public virtual int ImageInsert(int pageNumberParam, int positionXParam, int positionYParam, int widthParam, int heightParam, ref object imageStreamParam, uint sizeOfStreamParam, string imageFileNameParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
 
     public virtual int AddImage(SPImage imageParam) => throw new NotSupportedException();
@@ -143,8 +125,6 @@ public partial class GalmeZoControlClass
     public virtual int GetPageBoundaryInfo(out SPPageBoundaryInfo pageBoundaryInfoParam, int pageNumberParam) => throw new NotSupportedException();
 
     public virtual int SetPageBoundaryInfo(SPPageBoundaryInfo pageBoundaryInfoParam) => throw new NotSupportedException();
-
-    public virtual int GetPageInfo(int pageNumberParam, SPPage pageParam) => throw new NotSupportedException();
 
     public virtual int GetInitialPrintInfo(out SPInitialPrint initialPrintInfoParam) => throw new NotSupportedException();
 
@@ -190,8 +170,6 @@ public partial class GalmeZoControlClass
 
     public virtual int JobEjectPage(int rangeParam) => throw new NotSupportedException();
 
-    public virtual int AddPdfEx(string addFileNameParam, string passwordParam, SPOutlineItem outlineItemParam) => throw new NotSupportedException();
-
     public virtual int InsertWatermark(SPWatermarkInfo watermarkInfoParam) => throw new NotSupportedException();
 
     public virtual int GetPdfInformation(string pdfFileNameParam, out SPPdfInfo pdfInfoParam) => throw new NotSupportedException();
@@ -223,8 +201,6 @@ public partial class GalmeZoControlClass
     public virtual int SetPageLabelsInfo(SPPageLabelsInfo pageLabelsInfoParam) => throw new NotSupportedException();
 
     public virtual int SaveAsPdfAEx(string saveFileNameParam, ICCColor colorParam, PdfAConvertOption optionParam, PdfAConvertLevel pdfaLevelParam) => throw new NotSupportedException();
-
-    public virtual int AddMetadata(string xmpSubstreamParam) => throw new NotSupportedException();
 
     public virtual int AddEmbeddedFileEx(string embedFileNameParam, string descriptionParam, int pageNumberParam, Relationship afRelationshipParam) => throw new NotSupportedException();
 
