@@ -73,7 +73,7 @@ public partial class GalmeZoControlClass
         return 0;
     }
 
-    /// <summary>Reads a PDF for modification; a document opened with its user password only can just be read.</summary>
+    /// <summary>Reads a PDF for modification; one that opens without its owner password can just be read.</summary>
     protected static PdfDocument Read(byte[] bytes, string password, OpenMode mode)
     {
         // PDFsharp asks the provider when the password does not open the document, and returns null on Abort.
@@ -84,7 +84,7 @@ public partial class GalmeZoControlClass
         try
         {
             document = Open(PdfDocumentOpenMode.Modify);
-            if (document == null && mode != OpenMode.OwnerMode && !string.IsNullOrEmpty(password))
+            if (document == null && mode != OpenMode.OwnerMode)
                 document = Open(PdfDocumentOpenMode.ReadOnly);
         }
         catch (Exception ex)
