@@ -28,8 +28,6 @@ public partial class GalmeZoControlClass
 
     public virtual int GetSecurity(out SPSecurity securityParam) => throw new NotSupportedException();
 
-    public virtual int GetSignatureCount(out int signatureCountParam) => throw new NotSupportedException();
-
     public virtual int GetCertData(int indexParam, ref object certDataStreamParam, ref int sizeOfStreamParam) => throw new NotSupportedException();
 
     public virtual int ResetPassword(string passwordParam, bool retryEndParam) => throw new NotSupportedException();
@@ -88,51 +86,19 @@ public partial class GalmeZoControlClass
 
     public virtual int AddText(SPTextData textDataParam) => throw new NotSupportedException();
 
-    public virtual int AddPageText(string xmlFileNameParam) => throw new NotSupportedException();
-
-    public virtual int GetTextWidth(string textParam, string fontNameParam, double fontSizeParam, double spacingParam, Language languageParam, out double widthParam) => throw new NotSupportedException();
-
     public virtual int SetMode(short modeParam) => throw new NotSupportedException();
 
     public virtual int SetSelectMode(SelectMode modeParam) => throw new NotSupportedException();
 
-    public virtual int BeginPath(int pageNumberParam) => throw new NotSupportedException();
-
-    public virtual int EndPath() => throw new NotSupportedException();
-
-    public virtual int SetFillColor(SPColor colorParam) => throw new NotSupportedException();
-
-    public virtual int SetPen(SPPen penParam) => throw new NotSupportedException();
-
-    public virtual int SetStrokeColor(SPColor colorParam) => throw new NotSupportedException();
-
-    public virtual int AddLine(SPLine lineParam) => throw new NotSupportedException();
-
-    public virtual int AddRectangle(SPRect rectParam) => throw new NotSupportedException();
-
-    public virtual int AddBezier(SPBezier bezierParam) => throw new NotSupportedException();
-
     public virtual int SetFontListCache(string fontListFileNameParam) => throw new NotSupportedException();
 
-    public virtual int RemoveText(int pageNumberParam) => throw new NotSupportedException();
-
     public virtual int ReverseText(int pageNumberParam) => throw new NotSupportedException();
-
-    public virtual int SetExtractCondition(int pageNumberParam, short unitParam, int lineThresholdParam, int horizontalThresholdParam, short fontTypeParam) => throw new NotSupportedException();
 
     public virtual int TextExtract(out int pageNumberParam, out double positionXParam, out double positionYParam, out double widthParam, out double heightParam, out double startIndentParam, out double lastIndentParam, out string textParam, out string fontNameParam, out double fontSizeParam, out double spacingParam, out short colorRParam, out short colorGParam, out short colorBParam, out bool boldParam, out bool italicParam, out bool horizontalParam) => throw new NotSupportedException();
 
     public virtual int TextExtractEx(out int pageNumberParam, out double positionXParam, out double positionYParam, out double widthParam, out double heightParam, out double startIndentParam, out double lastIndentParam, out string textParam, out string fontNameParam, out double fontSizeParam, out double spacingParam, out short colorRParam, out short colorGParam, out short colorBParam, out bool boldParam, out bool italicParam, out bool horizontalParam, out double transformation11Param, out double transformation12Param, out double transformation21Param, out double transformation22Param) => throw new NotSupportedException();
 
-    public virtual int GetText(out SPTextData textDataParam) => throw new NotSupportedException();
-
     public virtual int AddEmbeddedFile(string embedFileNameParam, string descriptionParam) => throw new NotSupportedException();
-
-    public virtual int GetBookmark(out SPOutlineCollection outlineCollectionParam) => throw new NotSupportedException();
-
-    public virtual int SetBookmark(SPOutlineCollection outlineCollectionParam) => throw new NotSupportedException();
-
-    public virtual int ImageExtract(out int pageNumberParam, out double positionXParam, out double positionYParam, out double widthParam, out double heightParam, ref object imageStreamParam, ref uint sizeOfStreamParam) => throw new NotSupportedException();
 
     public virtual int GetImage(out SPImage imageParam) => throw new NotSupportedException();
 
@@ -152,8 +118,6 @@ public partial class GalmeZoControlClass
 
     public virtual int AddImage(SPImage imageParam) => throw new NotSupportedException();
 
-    public virtual int InsertPageNumber(SPPageNumber pageNumberParam) => throw new NotSupportedException();
-
     public virtual int AddSignature(SPSignature signatureParam) => throw new NotSupportedException();
 
     public virtual int GetSignatureStatus(int indexParam, out SignatureStatus statusParam) => throw new NotSupportedException();
@@ -163,10 +127,6 @@ public partial class GalmeZoControlClass
     public virtual int RotatePage(PageAngle angleParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
 
     public virtual int AddPrintText(SPTextData textDataParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
-
-    public virtual int GetInitialViewInfo(out SPInitialView initialViewInfoParam) => throw new NotSupportedException();
-
-    public virtual int SetInitialViewInfo(SPInitialView initialViewInfoParam) => throw new NotSupportedException();
 
     public virtual int GetInputXmlData(out string xmlDataParam) => throw new NotSupportedException();
 
@@ -188,17 +148,7 @@ public partial class GalmeZoControlClass
 
     public virtual int SetInitialPrintInfo(SPInitialPrint initialPrintInfoParam) => throw new NotSupportedException();
 
-    public virtual int GetEmbeddedFileInfo(short indexParam, out SPEmbeddedFileInfo embeddedFileInfoParam) => throw new NotSupportedException();
-
-    public virtual int GetEmbeddedFileNum(out short numberOfEmbeddedFileParam) => throw new NotSupportedException();
-
     public virtual int OpenEmbeddedFile(short indexParam) => throw new NotSupportedException();
-
-    public virtual int SaveEmbeddedFile(short indexParam, string saveFilePathParam) => throw new NotSupportedException();
-
-    public virtual int DeleteEmbeddedFile(short indexParam) => throw new NotSupportedException();
-
-    public virtual int SetEmbeddedFileInfo(short indexParam, SPEmbeddedFileInfo embeddedFileInfoParam) => throw new NotSupportedException();
 
     public virtual int RemovePdfaAttribute() => throw new NotSupportedException();
 
@@ -234,8 +184,6 @@ public partial class GalmeZoControlClass
 
     public virtual int GetPdfInformation(string pdfFileNameParam, out SPPdfInfo pdfInfoParam) => throw new NotSupportedException();
 
-    public virtual int RemoveWhiteBackground(int startPageParam, int endPageParam) => throw new NotSupportedException();
-
     public virtual int SaveAsStream(ref object fileStreamParam, ref uint sizeOfStreamParam, SaveOption optionParam) => throw new NotSupportedException();
 
     public virtual int SaveOverWrite(SaveOption optionParam) => throw new NotSupportedException();
@@ -265,8 +213,6 @@ public partial class GalmeZoControlClass
     public virtual int SaveAsPdfAEx(string saveFileNameParam, ICCColor colorParam, PdfAConvertOption optionParam, PdfAConvertLevel pdfaLevelParam) => throw new NotSupportedException();
 
     public virtual int AddMetadata(string xmpSubstreamParam) => throw new NotSupportedException();
-
-    public virtual int AddEmbeddedFileEx(string embedFileNameParam, string descriptionParam, int pageNumberParam, Relationship afRelationshipParam) => throw new NotSupportedException();
 
     public virtual int GetLayerInfo(out SPLayerInfo layerInfoParam, LayerType getLayerTypeParam) => throw new NotSupportedException();
 

@@ -136,17 +136,11 @@ public partial class SPOutlineCollectionObject : SPOutlineCollection
 {
     public int NumberOfTopLevelItems { get; set; }
     public virtual int SetValue(int flag, ref int doc) => throw new NotSupportedException();
-    public virtual int GetTopItem(out SPOutlineItem itemParam) => throw new NotSupportedException();
-    public virtual int GetItem(int indexParam, out SPOutlineItem itemParam) => throw new NotSupportedException();
-    public virtual int GetChild(int idParam, int indexParam, out SPOutlineItem itemParam) => throw new NotSupportedException();
     public virtual int GetParent(int idParam, out SPOutlineItem itemParam) => throw new NotSupportedException();
-    public virtual int GetNext(int idParam, out SPOutlineItem itemParam) => throw new NotSupportedException();
     public virtual int GetPrevious(int idParam, out SPOutlineItem itemParam) => throw new NotSupportedException();
     public virtual int GetItemByID(int idParam, out SPOutlineItem itemParam) => throw new NotSupportedException();
     public virtual int SetItem(SPOutlineItem itemParam) => throw new NotSupportedException();
-    public virtual int CreateNewItem(int idParam, bool insertAsChildParam, SPOutlineItem itemParam) => throw new NotSupportedException();
     public virtual int DeleteItem(int idParam) => throw new NotSupportedException();
-    public virtual int DeleteAllItems() => throw new NotSupportedException();
     public virtual int ConvertValue(int flag, nint doc) => throw new NotSupportedException();
 }
 

@@ -187,10 +187,10 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Drawing
 
 					var line = new SPLine
 									{
-										EndX = x1,
-										EndY = y1,
-										StartX = x2,
-										StartY = y2
+										EndX = x2,
+										EndY = y2,
+										StartX = x1,
+										StartY = y1
 									};
 
 					var result = this.pdfDocument.PDFControl.AddLine(line);

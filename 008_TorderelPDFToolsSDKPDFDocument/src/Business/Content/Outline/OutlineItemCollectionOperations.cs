@@ -2,7 +2,7 @@
  * Reads the document's bookmark tree from the PDF control into OutlineItem objects, and rebuilds
  * that tree from an outline collection. Reading fills the skyOutlineCollection field through
  * GetBookmark. Every write method (SetOutlineItemCollection, CreateNewItem, DeleteAllItems) works
- * on that same field, so GetOutlineItemCollection has to run first on an instance. Writing clears
+ * on that same field, which DeleteAllItems fills through GetBookmark when no read came first. Writing clears
  * the tree and creates the top-level items one after another. After each creation it walks the
  * live collection to find the new item's id, then adds that item's children depth-first. Each
  * single creation is written back to the control at once with SetBookmark.
@@ -340,6 +340,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Outline
             using (Tracer.TraceMethod("DeleteAllItems()"))
             {
                 var returnValue = false;
+                if (this.skyOutlineCollection == null)
+                    pdfDocument.PDFControl.GetBookmark(out this.skyOutlineCollection);
 
                 // The collection is emptied in memory first and then written back to the control.
                 returnValue |= this.skyOutlineCollection.DeleteAllItems() == 0;
