@@ -1,8 +1,8 @@
 // Stand-in for the GalmeZo PDF control (see GalmeZoControlClass.cs): editing the open document's pages. Text from an
 // XML file, page numbers, paths (lines, rectangles, Bezier curves) and the removal of text are written with PDFsharp;
 // text is read back through ghostscript (Ghostscript.cs) and images straight from the pages' objects, both as cursors
-// that SetExtractCondition starts. Text, page number and path coordinates are PDF points from the lower left corner
-// of the page; image positions are measured from its upper left corner, as AddImage takes them.
+// that SetExtractCondition starts. Coordinates are PDF points from the lower left corner of the page (an image's
+// position is its lower left corner, as AddImage takes it).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -102,7 +102,7 @@ public partial class GalmeZoControlClass
 
     public virtual int GetTextWidth(string textParam, string fontNameParam, double fontSizeParam, double spacingParam, Language languageParam, out double widthParam)
     {
-        widthParam = MeasureText(textParam ?? "", FontResolver.Font(fontNameParam, fontSizeParam, false, false), spacingParam);
+        widthParam = MeasureText(textParam ?? "", Font(fontNameParam, fontSizeParam, false, false), spacingParam);
         return Done;
     }
 
@@ -112,7 +112,7 @@ public partial class GalmeZoControlClass
     {
         var settings = pageNumberParam;
         EditPage(settings.StartPage);
-        var font = FontResolver.Font(settings.FontName, settings.FontSize, settings.Bold, settings.Italic);
+        var font = Font(settings.FontName, settings.FontSize, settings.Bold, settings.Italic);
         var brush = new XSolidBrush(Colour(settings.TextColorR, settings.TextColorG, settings.TextColorB, settings.TransparentRatio));
         for (int number = settings.StartPage; number <= Document.PageCount; number++)
         {
@@ -245,6 +245,13 @@ public partial class GalmeZoControlClass
 
     private double FromTop(double y) => path.PdfPage.Height.Point - y;
 
+    /// <summary>An XFont for a family name (resolved by the font resolver the control installs).</summary>
+    private static XFont Font(string familyName, double size, bool bold, bool italic)
+    {
+        var style = (bold ? XFontStyleEx.Bold : XFontStyleEx.Regular) | (italic ? XFontStyleEx.Italic : XFontStyleEx.Regular);
+        return new XFont(string.IsNullOrEmpty(familyName) ? "Arial" : familyName, size > 0 ? size : 10, style);
+    }
+
     private static double MeasureText(string text, XFont font, double spacing)
     {
         using (var measure = XGraphics.CreateMeasureContext(new XSize(1, 1), XGraphicsUnit.Point, XPageDirection.Downwards))
@@ -336,8 +343,8 @@ public partial class GalmeZoControlClass
         public PdfDictionary Image;
     }
 
-    /// <summary>The images the page's content draws (Do of an image XObject), with their bounds from the upper
-    /// left corner, as JPEG (as stored) or PNG files; images in a form PDFsharp can't decode are left out.</summary>
+    /// <summary>The images the page's content draws (Do of an image XObject), with their bounds, as JPEG (as
+    /// stored) or PNG files; images in a form PDFsharp can't decode are left out.</summary>
     private IEnumerable<ExtractedImage> ReadImages(int pageNumber)
     {
         var page = EditPage(pageNumber);
@@ -347,11 +354,11 @@ public partial class GalmeZoControlClass
             if (file == null)
                 continue;
             var corners = new[] { new XPoint(0, 0), new XPoint(1, 1) }.Select(placed.Matrix.Transform).ToArray();
-            double left = Math.Min(corners[0].X, corners[1].X), top = Math.Max(corners[0].Y, corners[1].Y);
+            double left = Math.Min(corners[0].X, corners[1].X), bottom = Math.Min(corners[0].Y, corners[1].Y);
             yield return new ExtractedImage
             {
                 File = file,
-                Bounds = new RectangleF((float)left, (float)(page.Height.Point - top), (float)Math.Abs(corners[1].X - corners[0].X), (float)Math.Abs(corners[1].Y - corners[0].Y))
+                Bounds = new RectangleF((float)left, (float)bottom, (float)Math.Abs(corners[1].X - corners[0].X), (float)Math.Abs(corners[1].Y - corners[0].Y))
             };
         }
     }
