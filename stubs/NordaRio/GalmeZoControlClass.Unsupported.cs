@@ -6,18 +6,6 @@ namespace NordaRio;
 
 public partial class GalmeZoControlClass
 {
-    public virtual int Next() => throw new NotSupportedException();
-
-    public virtual int Previous() => throw new NotSupportedException();
-
-    public virtual int FirstPage() => throw new NotSupportedException();
-
-    public virtual int LastPage() => throw new NotSupportedException();
-
-    public virtual int ViewNavigator(bool showParam) => throw new NotSupportedException();
-
-    public virtual int ViewToolbar(short itemParam) => throw new NotSupportedException();
-
     public virtual int Open(string openFileNameParam, string passwordParam, OpenMode openModeParam) => throw new NotSupportedException();
 
     public virtual int Close() => throw new NotSupportedException();
@@ -32,8 +20,6 @@ public partial class GalmeZoControlClass
 
     public virtual int ResetPassword(string passwordParam, bool retryEndParam) => throw new NotSupportedException();
 
-    public virtual int Print() => throw new NotSupportedException();
-
     public virtual int FindString(string findTextParam, bool searchDownParam, bool caseSensitiveParam, bool wholeWordParam) => throw new NotSupportedException();
 
     public virtual int SelectAllText() => throw new NotSupportedException();
@@ -41,8 +27,6 @@ public partial class GalmeZoControlClass
     public virtual int CopySelectedText() => throw new NotSupportedException();
 
     public virtual int UnselectText() => throw new NotSupportedException();
-
-    public virtual int SetUILanguage(string dllFileNameParam) => throw new NotSupportedException();
 
     public virtual int PrintEx(SPPrint printParam) => throw new NotSupportedException();
 
@@ -62,15 +46,7 @@ public partial class GalmeZoControlClass
 
     public virtual int Undo() => throw new NotSupportedException();
 
-    public virtual int JobStart(SPPrint printParam) => throw new NotSupportedException();
-
-    public virtual int JobEnd() => throw new NotSupportedException();
-
-    public virtual int JobPrint(string printFileNameParam) => throw new NotSupportedException();
-
     public virtual int Pdf2Image(string saveFileNameParam, int pageNumberParam, float magnificationParam) => throw new NotSupportedException();
-
-    public virtual int ShowFindDialog() => throw new NotSupportedException();
 
     public virtual int CreateNewDocument(SPPage pageParam) => throw new NotSupportedException();
 
@@ -85,10 +61,6 @@ public partial class GalmeZoControlClass
     public virtual int TextInsertEx(int pageNumberParam, double positionXParam, double positionYParam, double widthParam, double heightParam, double startIndentParam, double lastIndentParam, string textParam, string fontNameParam, double fontSizeParam, double spacingParam, short colorRParam, short colorGParam, short colorBParam, bool boldParam, bool italicParam, bool horizontalParam, double transformation11Param, double transformation12Param, double transformation21Param, double transformation22Param, Language languageParam, TextRenderingMode renderingModeParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
 
     public virtual int AddText(SPTextData textDataParam) => throw new NotSupportedException();
-
-    public virtual int SetMode(short modeParam) => throw new NotSupportedException();
-
-    public virtual int SetSelectMode(SelectMode modeParam) => throw new NotSupportedException();
 
     public virtual int SetFontListCache(string fontListFileNameParam) => throw new NotSupportedException();
 
@@ -151,8 +123,6 @@ public partial class GalmeZoControlClass
     public virtual int OpenEmbeddedFile(short indexParam) => throw new NotSupportedException();
 
     public virtual int RemovePdfaAttribute() => throw new NotSupportedException();
-
-    public virtual int GetSelectMode(out SelectMode modeParam) => throw new NotSupportedException();
 
     public virtual int GetAnnotationNum(int pageNumberParam, out short numberOfAnnotationParam) => throw new NotSupportedException();
 
