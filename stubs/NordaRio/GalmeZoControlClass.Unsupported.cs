@@ -6,10 +6,6 @@ namespace NordaRio;
 
 public partial class GalmeZoControlClass
 {
-    public virtual int Open(string openFileNameParam, string passwordParam, OpenMode openModeParam) => throw new NotSupportedException();
-
-    public virtual int Close() => throw new NotSupportedException();
-
     public virtual int OpenStream(ref object fileStreamParam, uint sizeOfStreamParam, string passwordParam, OpenMode openModeParam) => throw new NotSupportedException();
 
     public virtual int GetDocInfo(out SPDocInfo docInfoParam) => throw new NotSupportedException();
@@ -32,8 +28,6 @@ public partial class GalmeZoControlClass
 
     public virtual int SetSecurity(SPSecurity securityParam) => throw new NotSupportedException();
 
-    public virtual int SaveAs(string saveFileNameParam, SaveOption optionParam) => throw new NotSupportedException();
-
     public virtual int RemovePage(int startPageParam, int endPageParam) => throw new NotSupportedException();
 
     public virtual int SetApplicationName(string applicationNameParam) => throw new NotSupportedException();
@@ -47,8 +41,6 @@ public partial class GalmeZoControlClass
     public virtual int Undo() => throw new NotSupportedException();
 
     public virtual int Pdf2Image(string saveFileNameParam, int pageNumberParam, float magnificationParam) => throw new NotSupportedException();
-
-    public virtual int CreateNewDocument(SPPage pageParam) => throw new NotSupportedException();
 
     public virtual int Pdf2MultiPageTiff(string saveFileNameParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
 
@@ -155,8 +147,6 @@ public partial class GalmeZoControlClass
     public virtual int GetPdfInformation(string pdfFileNameParam, out SPPdfInfo pdfInfoParam) => throw new NotSupportedException();
 
     public virtual int SaveAsStream(ref object fileStreamParam, ref uint sizeOfStreamParam, SaveOption optionParam) => throw new NotSupportedException();
-
-    public virtual int SaveOverWrite(SaveOption optionParam) => throw new NotSupportedException();
 
     public virtual int SetCancelFlag(bool cancelParam) => throw new NotSupportedException();
 
