@@ -241,6 +241,14 @@ public partial class GalmeZoControlClass
         return Document.Pages[pageNumber - 1];
     }
 
+    /// <summary>Writes the document as it stands to a file; it stays the one in work under its own name.</summary>
+    private void SaveCopy(string file)
+    {
+        string name = PdfFileName;
+        SaveAs(file, SaveOption.Reconstruct);
+        PdfFileName = name;
+    }
+
     private XGraphics PathGraphics() => path ?? throw new COMException("BeginPath was not called.", InvalidArgument);
 
     private double FromTop(double y) => path.PdfPage.Height.Point - y;
@@ -298,7 +306,7 @@ public partial class GalmeZoControlClass
         try
         {
             SaveCopy(file);
-            xml = Ghostscript.ExtractText(file, pageNumber, pageNumber, null, "-dTextFormat=0");
+            xml = Ghostscript.ExtractText(file, pageNumber, pageNumber, Password, "-dTextFormat=0");
         }
         finally
         {

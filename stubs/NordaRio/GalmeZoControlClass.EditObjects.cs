@@ -155,7 +155,7 @@ public partial class GalmeZoControlClass
     public virtual int GetInitialViewInfo(out SPInitialView initialViewInfoParam)
     {
         var document = OpenDocument();
-        var preferences = document.ViewerPreferences;
+        var preferences = document.Internals.Catalog.Elements.GetDictionary("/ViewerPreferences")?.Elements ?? new PdfDictionary().Elements;
         var open = document.Internals.Catalog.Elements["/OpenAction"];
         var destination = Dictionary(open)?.Elements["/D"] ?? open;
         destination = destination is PdfReference reference ? reference.Value : destination;
@@ -167,11 +167,12 @@ public partial class GalmeZoControlClass
         initialViewInfoParam = new SPInitialView
         {
             PageNumber = page,
-            Magnification = pageAndZoom != null && pageAndZoom.Elements.Count > 4 && pageAndZoom.Elements.GetName(1) == "/XYZ" ? pageAndZoom.Elements.GetReal(4) * 100 : 0,
+            Magnification = pageAndZoom != null && pageAndZoom.Elements.Count > 4 && !(pageAndZoom.Elements[4] is PdfNull) ? pageAndZoom.Elements.GetReal(4) * 100 : 0,
             PageMode = (PageMode)Math.Max(0, Array.IndexOf(PageModes, document.Internals.Catalog.Elements.GetName("/PageMode"))),
             PageLayout = (PageLayout)Math.Max(0, Array.IndexOf(PageLayouts, document.Internals.Catalog.Elements.GetName("/PageLayout"))),
-            HideToolbar = preferences.HideToolbar, HideMenubar = preferences.HideMenubar, HideWindowUI = preferences.HideWindowUI,
-            FitWindow = preferences.FitWindow, CenterWindow = preferences.CenterWindow, DisplayDocumentTitle = preferences.DisplayDocTitle
+            HideToolbar = preferences.GetBoolean("/HideToolbar"), HideMenubar = preferences.GetBoolean("/HideMenubar"),
+            HideWindowUI = preferences.GetBoolean("/HideWindowUI"), FitWindow = preferences.GetBoolean("/FitWindow"),
+            CenterWindow = preferences.GetBoolean("/CenterWindow"), DisplayDocumentTitle = preferences.GetBoolean("/DisplayDocTitle")
         };
         return Done;
     }
@@ -188,9 +189,14 @@ public partial class GalmeZoControlClass
             catalog.Remove("/PageLayout");
         else
             catalog["/PageLayout"] = new PdfName(PageLayouts[(int)view.PageLayout]);
-        var preferences = document.ViewerPreferences;
-        (preferences.HideToolbar, preferences.HideMenubar, preferences.HideWindowUI) = (view.HideToolbar, view.HideMenubar, view.HideWindowUI);
-        (preferences.FitWindow, preferences.CenterWindow, preferences.DisplayDocTitle) = (view.FitWindow, view.CenterWindow, view.DisplayDocumentTitle);
+        var preferences = new PdfDictionary(document);
+        preferences.Elements.SetBoolean("/HideToolbar", view.HideToolbar);
+        preferences.Elements.SetBoolean("/HideMenubar", view.HideMenubar);
+        preferences.Elements.SetBoolean("/HideWindowUI", view.HideWindowUI);
+        preferences.Elements.SetBoolean("/FitWindow", view.FitWindow);
+        preferences.Elements.SetBoolean("/CenterWindow", view.CenterWindow);
+        preferences.Elements.SetBoolean("/DisplayDocTitle", view.DisplayDocumentTitle);
+        catalog["/ViewerPreferences"] = preferences;
         if (view.PageNumber >= 1 && view.PageNumber <= document.PageCount)
         {
             var destination = new PdfArray(document, document.Pages[view.PageNumber - 1].Reference, new PdfName("/XYZ"), PdfNull.Value, PdfNull.Value);
@@ -233,13 +239,14 @@ public partial class GalmeZoControlClass
             for (int i = 0; outline.DestinationPage != null && i < Document.PageCount; i++)
                 if (Document.Pages[i] == outline.DestinationPage)
                     page = i + 1;
-            var color = outline.TextColor;
+            var color = outline.Elements.GetArray("/C");
+            ushort Channel(int i) => (ushort)(color == null ? 0 : Math.Round(color.Elements.GetReal(i) * 255));
             var item = collection.Append(parent, new SPOutlineItem
             {
                 Title = outline.Title, OpenChild = outline.Opened, FontStyle = (ushort)outline.Style, JumpPageNumber = page,
                 ActionType = page > 0 ? ActionType.GoToAction : action?.Elements.GetName("/S") == "/URI" ? ActionType.URIAction : ActionType.NoActionType,
                 URI = action?.Elements.GetString("/URI") ?? "",
-                TextColorR = (ushort)(color.R), TextColorG = (ushort)(color.G), TextColorB = (ushort)(color.B)
+                TextColorR = Channel(0), TextColorG = Channel(1), TextColorB = Channel(2)
             });
             ReadOutlines(collection, item, outline.Outlines);
         }

@@ -139,6 +139,7 @@ namespace Torderel.Tests.PDFContent
             Assert.True(doc.Draw.DrawLine(new Pen(Color.Lime, 4), 100, 100, 500, 100));
             Assert.True(doc.Draw.DrawCircle(new Pen(Color.Blue, 4), 300, 400, 50));
             doc.Draw.EndPath();
+            Assert.True(doc.WasManipulated);
 
             using (var page = RenderedPage(1))
             {
@@ -147,7 +148,6 @@ namespace Torderel.Tests.PDFContent
                 Assert.Equal(Color.Blue.ToArgb(), page.GetPixel(350, 842 - 400).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), page.GetPixel(300, 842 - 400).ToArgb());
             }
-            Assert.True(doc.WasManipulated);
         }
 
         [Fact]
