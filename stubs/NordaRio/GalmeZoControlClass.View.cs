@@ -7,7 +7,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
@@ -17,7 +16,6 @@ namespace NordaRio;
 
 public partial class GalmeZoControlClass
 {
-    const int E_FAIL = unchecked((int)0x80004005);
     const int HResultFileNotFound = unchecked((int)0x80070002);
     const double RenderDpi = 150;
 
@@ -134,43 +132,22 @@ public partial class GalmeZoControlClass
             return -1;
         }
         CurrentPage = page;
-        OnChanged();
         return 0;
     }
 
     /// <summary>
-    /// Prints the open document on the default printer, titled with PrintJobName. A printer
-    /// that refuses the job gives a COMException with the printer's message.
+    /// Prints the open document, as last opened or saved, on the default printer, titled with PrintJobName.
+    /// A printer that refuses the job gives a COMException with the printer's message.
     /// </summary>
     public virtual int Print()
     {
-        if (NumberOfPages <= 0)
+        if (NumberOfPages <= 0 || !File.Exists(PdfFileName))
         {
             return -1;
         }
         string title = string.IsNullOrEmpty(PrintJobName) ? Path.GetFileName(PdfFileName) : PrintJobName;
-        var info = new ProcessStartInfo("lp", "-t " + QuoteArgument(title) + " -- " + QuoteArgument(PdfFileName))
-        {
-            UseShellExecute = false,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-        };
-        using (var lp = Process.Start(info))
-        {
-            lp.StandardOutput.ReadToEnd();
-            string error = lp.StandardError.ReadToEnd();
-            lp.WaitForExit();
-            if (lp.ExitCode != 0)
-            {
-                throw new COMException("Printing failed: " + error.Trim(), E_FAIL);
-            }
-        }
+        RunLp("-t " + Quote(title) + " " + Quote(PdfFileName));
         return 0;
-    }
-
-    static string QuoteArgument(string value)
-    {
-        return "\"" + value.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
     }
 
     #region Painting
@@ -360,10 +337,16 @@ public partial class GalmeZoControlClass
         }
     }
 
-    /// <summary>The page rendered by ghostscript at RenderDpi, kept while the same file is open.</summary>
+    /// <summary>
+    /// The page rendered by ghostscript at RenderDpi from the document's file as last opened or saved, kept
+    /// while that file stays the same; a document without a file (or one gs can't read) shows blank pages.
+    /// </summary>
     Bitmap RenderedPage(int page)
     {
-        string key = PdfFileName + "|" + page;
+        var size = Document.Pages[page - 1];
+        string key = File.Exists(PdfFileName)
+            ? PdfFileName + "|" + File.GetLastWriteTimeUtc(PdfFileName).Ticks + "|" + page
+            : "blank|" + size.Width.Point + "|" + size.Height.Point;
         Bitmap bitmap;
         if (renderedPages.TryGetValue(key, out bitmap))
         {
@@ -379,7 +362,7 @@ public partial class GalmeZoControlClass
         }
         try
         {
-            using (var png = new MemoryStream(Ghostscript.RenderPage(PdfFileName, page, RenderDpi)))
+            using (var png = new MemoryStream(Ghostscript.RenderPage(PdfFileName, page, RenderDpi, "png16m", Password)))
             using (var image = Image.FromStream(png))
             {
                 bitmap = new Bitmap(image);
@@ -387,8 +370,7 @@ public partial class GalmeZoControlClass
         }
         catch (InvalidOperationException)
         {
-            // A page ghostscript can't render shows as an empty A4 sheet.
-            bitmap = new Bitmap((int)(8.27 * RenderDpi), (int)(11.69 * RenderDpi));
+            bitmap = new Bitmap((int)(size.Width.Point * RenderDpi / 72), (int)(size.Height.Point * RenderDpi / 72));
             using (var blank = Graphics.FromImage(bitmap))
             {
                 blank.Clear(Color.White);
