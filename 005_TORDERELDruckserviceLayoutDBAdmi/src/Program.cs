@@ -1,8 +1,9 @@
 /*
  * Entry point of the admin tool, run as a framework application. It first loads and activates a
  * plugin package, then sets up layout database access and configuration database access in that
- * order, and only then reads the command line. Without arguments it merely shows a message that
- * manual start is not supported. With exactly three arguments, the first one picks the action.
+ * order, and only then reads the command line. Without arguments it opens the main window with its
+ * views of data paths, users and printers. With exactly three arguments, the first one picks the
+ * action.
  * "se" sends a silent exception report for a layout variant whose parent relation could not be
  * corrected. "rp" renames server names, either directly in the SQL database or through a helper
  * program for the non-SQL variant. Any other combination does nothing.
@@ -76,14 +77,14 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration
       // Init ConfigDB-Access.
       CdbAccess.Init(this.RootWorkItem);
 
-      // A null array and an empty array both count as a manual start.
+      // A null array and an empty array both count as a manual start, which opens the main window.
       if (_args != null && _args.Length != 0)
       {
         this.RunOnCmd(_args);
         return;
       }
 
-      System.Windows.Forms.MessageBox.Show("Ein manueller Start dieser Anwendung wird derzeit nicht unterstützt.");
+      System.Windows.Forms.Application.Run(new MainWindow());
     }
 
     /// <summary>

@@ -154,7 +154,14 @@ namespace System.Data.SqlClient
             {
                 throw new InvalidOperationException("SqlConnection does not support parallel transactions.");
             }
-            return Pending = new SqlTransaction(this, Sqlite.BeginTransaction());
+            Pending = new SqlTransaction(this, Sqlite.BeginTransaction());
+            // Foreign keys are checked at commit: 005 deletes an application's rows parents first
+            // (DeleteTables), which the layout database accepts inside its transaction.
+            using (var pragma = new SqliteCommand("PRAGMA defer_foreign_keys = ON", Sqlite))
+            {
+                pragma.ExecuteNonQuery();
+            }
+            return Pending;
         }
     }
 
@@ -404,7 +411,8 @@ namespace System.Data.SqlClient
                 }
                 if (raw is string text)
                 {
-                    return declared == "UNIQUEIDENTIFIER" ? (object)Guid.Parse(text) : DateTime.Parse(text, CultureInfo.CurrentCulture);
+                    // SQL Server stores '' in a datetime column as 1900-01-01 (005 writes '' for a missing InsertDate).
+                    return declared == "UNIQUEIDENTIFIER" ? (object)Guid.Parse(text) : text.Length == 0 ? new DateTime(1900, 1, 1) : DateTime.Parse(text, CultureInfo.CurrentCulture);
                 }
                 return raw is byte[] bytes ? new Guid(bytes) : raw;
             }

@@ -27,7 +27,7 @@ namespace Torderel.Framework.ConfigurationModel
     /// <summary>Settings from the appSettings of the program's .config file.</summary>
     public class AppConfigProfile
     {
-        public string Get(string name)
+        public virtual string Get(string name)
         {
             return ConfigurationManager.AppSettings[name];
         }

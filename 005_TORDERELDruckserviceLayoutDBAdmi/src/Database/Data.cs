@@ -131,17 +131,48 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
 
         List<DbItemPrinter> IPrinterData.GetAllPrinters()
         {
-            throw new NotImplementedException();
+            List<DbItemPrinter> result = new List<DbItemPrinter>();
+
+            _connection.Open();
+            _connection.CreateCommandProcedure("SELECT [PrinterID], [Printer] FROM [TORDEREL].[u_ps_Printer]");
+
+            using (SqlDataReader reader = _connection.Read())
+            {
+                while (reader.Read())
+                {
+                    result.Add(new DbItemPrinter(reader.GetInt32(0), reader.IsDBNull(1) ? string.Empty : reader.GetString(1)));
+                }
+            }
+            _connection.Close();
+            return result;
         }
 
+        /// <summary>
+        /// Writes the item's name into the printer row with its key.
+        /// </summary>
         void IPrinterData.SaveItem(DbItemPrinter item)
         {
-            throw new NotImplementedException();
+            _connection.Open();
+            _connection.CreateCommandProcedure("UPDATE [TORDEREL].[u_ps_Printer] SET [Printer] = @printer WHERE [PrinterID] = @printerId");
+            _connection.AddParameter("@printer", item.PrinterName ?? string.Empty);
+            _connection.AddParameter("@printerId", item.Key);
+            _connection.Execute();
+            _connection.Close();
         }
 
+        /// <summary>
+        /// Default layout assignments that name the printer keep their row without a printer; then
+        /// the printer row is deleted.
+        /// </summary>
         void IPrinterData.DeleteItem(DbItemPrinter item)
         {
-            throw new NotImplementedException();
+            _connection.Open();
+            _connection.CreateCommandProcedure("UPDATE [TORDEREL].[u_ps_DfltLayoutAssign] SET [PrinterID] = NULL WHERE [PrinterID] = @printerId");
+            _connection.AddParameter("@printerId", item.Key);
+            _connection.Execute();
+            _connection.CreateCommandProcedure("DELETE FROM [TORDEREL].[u_ps_Printer] WHERE [PrinterID] = @printerId");
+            _connection.Execute();
+            _connection.Close();
         }
 
         /// <summary>
@@ -184,7 +215,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
         }
         /// <summary>
         /// DISTINCT means users whose name occurs in several rows come back once; each DbItemUser
-        /// is built from the name alone.
+        /// gets the lowest UserID of its name as key.
         /// </summary>
         List<DbItemUser> IUserData.GetAllUser()
         {
@@ -205,6 +236,18 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
                 }
             }
             _connection.Close();
+
+            for (int i = 0; i < result.Count; i++)
+            {
+                _connection.Open();
+                _connection.CreateCommandProcedure("SELECT MIN([UserID]) FROM [TORDEREL].[u_ps_User] WHERE [Name] = @userName");
+                _connection.AddParameter("@userName", result[i].UserName);
+                using (SqlDataReader reader = _connection.Read())
+                {
+                    reader.Read();
+                    result[i] = new DbItemUser(reader.GetInt32(0), result[i].UserName);
+                }
+            }
             return result;
         }
 
@@ -292,9 +335,46 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
             _connection.Close();
         }
 
+        /// <summary>
+        /// Copies the user under the destination's name: a user row in each application the source
+        /// user has one, copies of the source user's layout variants with their extended
+        /// attributes and duplicate assignments, and the user's default layout assignments, which
+        /// point to the copied variants (variants of other owners stay as they are).
+        /// </summary>
         void IUserData.Copy(DbItemUser source, DbItemUser destination)
         {
-            throw new NotImplementedException();
+            const string sourceUsers = "(SELECT [UserID] FROM [TORDEREL].[u_ps_User] WHERE [Name] = @userName)";
+            Func<string, string> newUser = row => "(SELECT u1.[UserID] FROM [TORDEREL].[u_ps_User] u1 WHERE u1.[Name] = @newName AND u1.[AppId] = " + row + ".[AppId])";
+            Func<string, string> copiedLayout = id => "(SELECT l1.[LayoutVariantID] FROM [TORDEREL].[u_ps_LayoutVariant] l1 JOIN [TORDEREL].[u_ps_LayoutVariant] l2 " +
+                "ON l2.[Name] = l1.[Name] AND l2.[DocTypeID] = l1.[DocTypeID] AND l2.[AppId] = l1.[AppId] WHERE l2.[LayoutVariantID] = " + id +
+                " AND l2.[Owner] IN " + sourceUsers + " AND l1.[Owner] = " + newUser("l1") + ")";
+            const string usersLayouts = "(SELECT [LayoutVariantID] FROM [TORDEREL].[u_ps_LayoutVariant] WHERE [Owner] IN " + sourceUsers + ")";
+
+            string[] statements =
+            {
+                "INSERT INTO [TORDEREL].[u_ps_User] ([Name], [AppId]) SELECT @newName, [AppId] FROM [TORDEREL].[u_ps_User] WHERE [Name] = @userName",
+                "INSERT INTO [TORDEREL].[u_ps_LayoutVariant] ([DocTypeID], [Name], [Owner], [Parent], [DuplicateParent], [Date], [Layout], [AppId]) " +
+                    "SELECT l3.[DocTypeID], l3.[Name], " + newUser("l3") + ", l3.[Parent], l3.[DuplicateParent], l3.[Date], l3.[Layout], l3.[AppId] " +
+                    "FROM [TORDEREL].[u_ps_LayoutVariant] l3 WHERE l3.[Owner] IN " + sourceUsers,
+                "INSERT INTO [TORDEREL].[u_ps_ExtendedAttributes] ([LayoutVariantID], [AttributeName], [AttributeValue], [AppId]) " +
+                    "SELECT " + copiedLayout("e.[LayoutVariantID]") + ", e.[AttributeName], e.[AttributeValue], e.[AppId] FROM [TORDEREL].[u_ps_ExtendedAttributes] e WHERE e.[LayoutVariantID] IN " + usersLayouts,
+                "INSERT INTO [TORDEREL].[u_ps_DuplicateLayoutAssign] ([LayoutVariantID], [DuplicateTextID], [AppId]) " +
+                    "SELECT " + copiedLayout("d.[LayoutVariantID]") + ", d.[DuplicateTextID], d.[AppId] FROM [TORDEREL].[u_ps_DuplicateLayoutAssign] d WHERE d.[LayoutVariantID] IN " + usersLayouts,
+                "INSERT INTO [TORDEREL].[u_ps_DfltLayoutAssign] ([UserID], [DocTypeID], [LayoutVariantID], [PrinterID], [AppId]) " +
+                    "SELECT " + newUser("a") + ", a.[DocTypeID], COALESCE(" + copiedLayout("a.[LayoutVariantID]") + ", a.[LayoutVariantID]), a.[PrinterID], a.[AppId] " +
+                    "FROM [TORDEREL].[u_ps_DfltLayoutAssign] a WHERE a.[UserID] IN " + sourceUsers
+            };
+
+            _connection.Open();
+            foreach (string statement in statements)
+            {
+                _connection.CreateCommandProcedure(statement);
+                _connection.ClearParameters();
+                _connection.AddParameter("@userName", source.UserName ?? string.Empty);
+                _connection.AddParameter("@newName", destination.UserName ?? string.Empty);
+                _connection.Execute();
+            }
+            _connection.Close();
         }
     }
     #endregion
@@ -497,7 +577,64 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
 
         }
 
-        private void CopyTables(int sourceKey, int destinationKey) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Copies the layout tables of the source application into the destination application the
+        /// way ConvSQL copies an Access database: DBGeneral, Integrity, User, Printer,
+        /// DuplicateText, DocType, LayoutVariant, ExtendedAttributes, ExtendedAttributesDocType,
+        /// DuplicateLayoutAssign, DfltLayoutAssign, parents first. The copied rows get new ids,
+        /// found again through the same unique keys (User: Name, Printer: Printer, DuplicateText:
+        /// DuplicateText, DocType: DocType, LayoutVariant: DocTypeID, Name, Owner); users outside
+        /// the source application (Admin) stay as they are. KanzleiLayoutID, Parent and
+        /// DuplicateParent are set afterwards. The last statement can run twice (Copy executes it
+        /// again) without changing the result.
+        /// </summary>
+        private void CopyTables(int sourceKey, int destinationKey)
+        {
+            Func<string, string, string, string, string> map = (table, idColumn, keyColumn, id) =>
+                "(SELECT n.[" + idColumn + "] FROM [TORDEREL].[" + table + "] n JOIN [TORDEREL].[" + table + "] o ON o.[" + keyColumn + "] = n.[" + keyColumn + "] " +
+                "WHERE o.[" + idColumn + "] = " + id + " AND o.[AppId] = @source AND n.[AppId] = @destination)";
+            Func<string, string> user = id => "COALESCE(" + map("u_ps_User", "UserID", "Name", id) + ", " + id + ")";
+            Func<string, string> docType = id => map("u_ps_DocType", "DocTypeID", "DocType", id);
+            Func<string, string> layout = id => "(SELECT l1.[LayoutVariantID] FROM [TORDEREL].[u_ps_LayoutVariant] l1 JOIN [TORDEREL].[u_ps_LayoutVariant] l2 ON l2.[Name] = l1.[Name] " +
+                "AND l1.[DocTypeID] = " + docType("l2.[DocTypeID]") + " AND l1.[Owner] = " + user("l2.[Owner]") + " WHERE l2.[LayoutVariantID] = " + id + " AND l2.[AppId] = @source AND l1.[AppId] = @destination)";
+
+            // The source variant of the destination variant being updated.
+            string sourceRow = "p.[AppId] = @source AND p.[Name] = [u_ps_LayoutVariant].[Name] AND " + docType("p.[DocTypeID]") + " = [u_ps_LayoutVariant].[DocTypeID] AND " +
+                user("p.[Owner]") + " = [u_ps_LayoutVariant].[Owner]";
+
+            string[] statements =
+            {
+                "INSERT INTO [TORDEREL].[u_ps_DBGeneral] ([VersionDB], [VersionApp], [AppId]) SELECT [VersionDB], [VersionApp], @destination FROM [TORDEREL].[u_ps_DBGeneral] WHERE [AppId] = @source",
+                "INSERT INTO [TORDEREL].[u_ps_Integrity] ([IntegrityFlag], [AppId]) SELECT [IntegrityFlag], @destination FROM [TORDEREL].[u_ps_Integrity] WHERE [AppId] = @source",
+                "INSERT INTO [TORDEREL].[u_ps_User] ([Name], [AppId]) SELECT [Name], @destination FROM [TORDEREL].[u_ps_User] WHERE [AppId] = @source",
+                "INSERT INTO [TORDEREL].[u_ps_Printer] ([Printer], [AppId]) SELECT [Printer], @destination FROM [TORDEREL].[u_ps_Printer] WHERE [AppId] = @source",
+                "INSERT INTO [TORDEREL].[u_ps_DuplicateText] ([DuplicateText], [AppId]) SELECT [DuplicateText], @destination FROM [TORDEREL].[u_ps_DuplicateText] WHERE [AppId] = @source",
+                "INSERT INTO [TORDEREL].[u_ps_DocType] ([DocType], [AppId]) SELECT [DocType], @destination FROM [TORDEREL].[u_ps_DocType] WHERE [AppId] = @source",
+                "INSERT INTO [TORDEREL].[u_ps_LayoutVariant] ([DocTypeID], [Name], [Owner], [Date], [Layout], [AppId]) SELECT " + docType("v.[DocTypeID]") + ", v.[Name], " + user("v.[Owner]") +
+                    ", v.[Date], v.[Layout], @destination FROM [TORDEREL].[u_ps_LayoutVariant] v WHERE v.[AppId] = @source",
+                "INSERT INTO [TORDEREL].[u_ps_ExtendedAttributes] ([LayoutVariantID], [AttributeName], [AttributeValue], [AppId]) SELECT " + layout("e.[LayoutVariantID]") +
+                    ", e.[AttributeName], e.[AttributeValue], @destination FROM [TORDEREL].[u_ps_ExtendedAttributes] e WHERE e.[AppId] = @source",
+                "INSERT INTO [TORDEREL].[u_ps_ExtendedAttributesDocType] ([DocTypeID], [AttributeName], [AttributeValue], [AppId]) SELECT " + docType("e.[DocTypeID]") +
+                    ", e.[AttributeName], e.[AttributeValue], @destination FROM [TORDEREL].[u_ps_ExtendedAttributesDocType] e WHERE e.[AppId] = @source",
+                "INSERT INTO [TORDEREL].[u_ps_DuplicateLayoutAssign] ([LayoutVariantID], [DuplicateTextID], [AppId]) SELECT " + layout("a.[LayoutVariantID]") + ", " +
+                    map("u_ps_DuplicateText", "DuplicateTextID", "DuplicateText", "a.[DuplicateTextID]") + ", @destination FROM [TORDEREL].[u_ps_DuplicateLayoutAssign] a WHERE a.[AppId] = @source",
+                "INSERT INTO [TORDEREL].[u_ps_DfltLayoutAssign] ([UserID], [DocTypeID], [LayoutVariantID], [PrinterID], [AppId]) SELECT " + user("a.[UserID]") + ", " + docType("a.[DocTypeID]") + ", " +
+                    layout("a.[LayoutVariantID]") + ", " + map("u_ps_Printer", "PrinterID", "Printer", "a.[PrinterID]") + ", @destination FROM [TORDEREL].[u_ps_DfltLayoutAssign] a WHERE a.[AppId] = @source",
+                "UPDATE [TORDEREL].[u_ps_DocType] SET [KanzleiLayoutID] = (SELECT " + layout("k.[KanzleiLayoutID]") + " FROM [TORDEREL].[u_ps_DocType] k " +
+                    "WHERE k.[AppId] = @source AND k.[DocType] = [u_ps_DocType].[DocType]) WHERE [AppId] = @destination",
+                "UPDATE [TORDEREL].[u_ps_LayoutVariant] SET [Parent] = (SELECT " + layout("p.[Parent]") + " FROM [TORDEREL].[u_ps_LayoutVariant] p WHERE " + sourceRow +
+                    "), [DuplicateParent] = (SELECT " + layout("p.[DuplicateParent]") + " FROM [TORDEREL].[u_ps_LayoutVariant] p WHERE " + sourceRow + ") WHERE [AppId] = @destination"
+            };
+
+            foreach (string statement in statements)
+            {
+                _connection.CreateCommandProcedure(statement);
+                _connection.ClearParameters();
+                _connection.AddParameter("@source", sourceKey);
+                _connection.AddParameter("@destination", destinationKey);
+                _connection.Execute();
+            }
+        }
         #endregion
     }
 }
