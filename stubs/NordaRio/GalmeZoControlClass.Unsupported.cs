@@ -56,8 +56,6 @@ public partial class GalmeZoControlClass
 
     public virtual int SetApplicationName(string applicationNameParam) => throw new NotSupportedException();
 
-    public virtual int SavePage(string saveFileNameParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
-
     public virtual int AddPdf(string addFileNameParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam) => throw new NotSupportedException();
 
     public virtual int SwapPage(int firstPageParam, int secondPageParam) => throw new NotSupportedException();
@@ -70,13 +68,9 @@ public partial class GalmeZoControlClass
 
     public virtual int JobPrint(string printFileNameParam) => throw new NotSupportedException();
 
-    public virtual int Pdf2Image(string saveFileNameParam, int pageNumberParam, float magnificationParam) => throw new NotSupportedException();
-
     public virtual int ShowFindDialog() => throw new NotSupportedException();
 
     public virtual int CreateNewDocument(SPPage pageParam) => throw new NotSupportedException();
-
-    public virtual int Pdf2MultiPageTiff(string saveFileNameParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
 
     public virtual int RemoveDocInfo() => throw new NotSupportedException();
 
@@ -85,8 +79,6 @@ public partial class GalmeZoControlClass
     public virtual int TextInsert(int pageNumberParam, double positionXParam, double positionYParam, double widthParam, double heightParam, double startIndentParam, double lastIndentParam, string textParam, string fontNameParam, double fontSizeParam, double spacingParam, short colorRParam, short colorGParam, short colorBParam, bool boldParam, bool italicParam, bool horizontalParam, Language languageParam, TextRenderingMode renderingModeParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
 
     public virtual int TextInsertEx(int pageNumberParam, double positionXParam, double positionYParam, double widthParam, double heightParam, double startIndentParam, double lastIndentParam, string textParam, string fontNameParam, double fontSizeParam, double spacingParam, short colorRParam, short colorGParam, short colorBParam, bool boldParam, bool italicParam, bool horizontalParam, double transformation11Param, double transformation12Param, double transformation21Param, double transformation22Param, Language languageParam, TextRenderingMode renderingModeParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
-
-    public virtual int AddText(SPTextData textDataParam) => throw new NotSupportedException();
 
     public virtual int AddPageText(string xmlFileNameParam) => throw new NotSupportedException();
 
@@ -126,8 +118,6 @@ public partial class GalmeZoControlClass
 
     public virtual int GetText(out SPTextData textDataParam) => throw new NotSupportedException();
 
-    public virtual int AddEmbeddedFile(string embedFileNameParam, string descriptionParam) => throw new NotSupportedException();
-
     public virtual int GetBookmark(out SPOutlineCollection outlineCollectionParam) => throw new NotSupportedException();
 
     public virtual int SetBookmark(SPOutlineCollection outlineCollectionParam) => throw new NotSupportedException();
@@ -136,11 +126,7 @@ public partial class GalmeZoControlClass
 
     public virtual int GetImage(out SPImage imageParam) => throw new NotSupportedException();
 
-    public virtual int Image2Pdf(ref object imageStreamParam, uint sizeOfStreamParam) => throw new NotSupportedException();
-
     public virtual int Image2PdfEx(ref object imageStreamParam, uint sizeOfStreamParam, ushort dpiParam, double pageWidthParam, double pageHeightParam, bool aspectRatioParam) => throw new NotSupportedException();
-
-    public virtual int ImageFile2Pdf(string imageFileNameParam) => throw new NotSupportedException();
 
     public virtual int ImageFile2PdfEx(string imageFileNameParam, ushort dpiParam, double pageWidthParam, double pageHeightParam, bool aspectRatioParam) => throw new NotSupportedException();
 
@@ -149,8 +135,6 @@ public partial class GalmeZoControlClass
     public virtual int AddPdfStream(ref object addFileStreamParam, uint sizeOfStreamParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam) => throw new NotSupportedException();
 
     public virtual int ImageInsert(int pageNumberParam, int positionXParam, int positionYParam, int widthParam, int heightParam, ref object imageStreamParam, uint sizeOfStreamParam, string imageFileNameParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
-
-    public virtual int AddImage(SPImage imageParam) => throw new NotSupportedException();
 
     public virtual int InsertPageNumber(SPPageNumber pageNumberParam) => throw new NotSupportedException();
 
