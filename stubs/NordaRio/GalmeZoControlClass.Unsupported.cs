@@ -6,22 +6,6 @@ namespace NordaRio;
 
 public partial class GalmeZoControlClass
 {
-    public virtual int Next() => throw new NotSupportedException();
-
-    public virtual int Previous() => throw new NotSupportedException();
-
-    public virtual int FirstPage() => throw new NotSupportedException();
-
-    public virtual int LastPage() => throw new NotSupportedException();
-
-    public virtual int ViewNavigator(bool showParam) => throw new NotSupportedException();
-
-    public virtual int ViewToolbar(short itemParam) => throw new NotSupportedException();
-
-    public virtual int Open(string openFileNameParam, string passwordParam, OpenMode openModeParam) => throw new NotSupportedException();
-
-    public virtual int Close() => throw new NotSupportedException();
-
     public virtual int OpenStream(ref object fileStreamParam, uint sizeOfStreamParam, string passwordParam, OpenMode openModeParam) => throw new NotSupportedException();
 
     public virtual int GetDocInfo(out SPDocInfo docInfoParam) => throw new NotSupportedException();
@@ -34,8 +18,6 @@ public partial class GalmeZoControlClass
 
     public virtual int ResetPassword(string passwordParam, bool retryEndParam) => throw new NotSupportedException();
 
-    public virtual int Print() => throw new NotSupportedException();
-
     public virtual int FindString(string findTextParam, bool searchDownParam, bool caseSensitiveParam, bool wholeWordParam) => throw new NotSupportedException();
 
     public virtual int SelectAllText() => throw new NotSupportedException();
@@ -44,13 +26,9 @@ public partial class GalmeZoControlClass
 
     public virtual int UnselectText() => throw new NotSupportedException();
 
-    public virtual int SetUILanguage(string dllFileNameParam) => throw new NotSupportedException();
-
     public virtual int PrintEx(SPPrint printParam) => throw new NotSupportedException();
 
     public virtual int SetSecurity(SPSecurity securityParam) => throw new NotSupportedException();
-
-    public virtual int SaveAs(string saveFileNameParam, SaveOption optionParam) => throw new NotSupportedException();
 
     public virtual int RemovePage(int startPageParam, int endPageParam) => throw new NotSupportedException();
 
@@ -61,16 +39,6 @@ public partial class GalmeZoControlClass
     public virtual int SwapPage(int firstPageParam, int secondPageParam) => throw new NotSupportedException();
 
     public virtual int Undo() => throw new NotSupportedException();
-
-    public virtual int JobStart(SPPrint printParam) => throw new NotSupportedException();
-
-    public virtual int JobEnd() => throw new NotSupportedException();
-
-    public virtual int JobPrint(string printFileNameParam) => throw new NotSupportedException();
-
-    public virtual int ShowFindDialog() => throw new NotSupportedException();
-
-    public virtual int CreateNewDocument(SPPage pageParam) => throw new NotSupportedException();
 
     public virtual int RemoveDocInfo() => throw new NotSupportedException();
 
@@ -83,10 +51,6 @@ public partial class GalmeZoControlClass
     public virtual int AddPageText(string xmlFileNameParam) => throw new NotSupportedException();
 
     public virtual int GetTextWidth(string textParam, string fontNameParam, double fontSizeParam, double spacingParam, Language languageParam, out double widthParam) => throw new NotSupportedException();
-
-    public virtual int SetMode(short modeParam) => throw new NotSupportedException();
-
-    public virtual int SetSelectMode(SelectMode modeParam) => throw new NotSupportedException();
 
     public virtual int BeginPath(int pageNumberParam) => throw new NotSupportedException();
 
@@ -186,8 +150,6 @@ public partial class GalmeZoControlClass
 
     public virtual int RemovePdfaAttribute() => throw new NotSupportedException();
 
-    public virtual int GetSelectMode(out SelectMode modeParam) => throw new NotSupportedException();
-
     public virtual int GetAnnotationNum(int pageNumberParam, out short numberOfAnnotationParam) => throw new NotSupportedException();
 
     public virtual int GetAnnotationInfo(int pageNumberParam, short indexParam, out SPAnnotationInfo annotationInfoParam) => throw new NotSupportedException();
@@ -221,8 +183,6 @@ public partial class GalmeZoControlClass
     public virtual int RemoveWhiteBackground(int startPageParam, int endPageParam) => throw new NotSupportedException();
 
     public virtual int SaveAsStream(ref object fileStreamParam, ref uint sizeOfStreamParam, SaveOption optionParam) => throw new NotSupportedException();
-
-    public virtual int SaveOverWrite(SaveOption optionParam) => throw new NotSupportedException();
 
     public virtual int SetCancelFlag(bool cancelParam) => throw new NotSupportedException();
 
