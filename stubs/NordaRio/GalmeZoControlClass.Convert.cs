@@ -5,7 +5,6 @@ using System;
 using System.IO;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
 
 namespace NordaRio;
 
@@ -32,11 +31,11 @@ public partial class GalmeZoControlClass
         {
             if (device != null)
             {
-                Ghostscript.Render(pdf, saveFileNameParam, device, dpi, pageNumberParam, pageNumberParam);
+                Ghostscript.Render(pdf, saveFileNameParam, device, dpi, pageNumberParam, pageNumberParam, Password);
                 return;
             }
             // No gs device for the format (GIF): render PNG and let System.Drawing write the file.
-            using (var image = System.Drawing.Image.FromStream(new MemoryStream(Ghostscript.RenderPage(pdf, pageNumberParam, dpi, "png16m"))))
+            using (var image = System.Drawing.Image.FromStream(new MemoryStream(Ghostscript.RenderPage(pdf, pageNumberParam, dpi, "png16m", Password))))
                 image.Save(saveFileNameParam, System.Drawing.Imaging.ImageFormat.Gif);
         });
         return 0;
@@ -45,14 +44,14 @@ public partial class GalmeZoControlClass
     public virtual int Pdf2MultiPageTiff(string saveFileNameParam, int startPageParam, int endPageParam)
     {
         CheckPages(startPageParam, endPageParam, NumberOfPages);
-        RenderDocument(pdf => Ghostscript.Render(pdf, saveFileNameParam, "tiffg4", TiffDpi, startPageParam, endPageParam));
+        RenderDocument(pdf => Ghostscript.Render(pdf, saveFileNameParam, "tiffg4", TiffDpi, startPageParam, endPageParam, Password));
         return 0;
     }
 
     public virtual int SavePage(string saveFileNameParam, int startPageParam, int endPageParam)
     {
         CheckPages(startPageParam, endPageParam, NumberOfPages);
-        PdfDocument part = Read(DocumentBytes(), null, OpenMode.AutoOpenMode);
+        PdfDocument part = Read(DocumentBytes(), Password, OpenMode.AutoOpenMode);
         for (int page = part.PageCount; page >= 1; page--)
         {
             if (page < startPageParam || page > endPageParam) part.Pages.RemoveAt(page - 1);
@@ -75,6 +74,7 @@ public partial class GalmeZoControlClass
         using (XGraphics graphics = XGraphics.FromPdfPage(page))
             graphics.DrawImage(image, 0, 0, image.PointWidth, image.PointHeight);
         SetDocument(document, null);
+        Password = null;
         return 0;
     }
 
@@ -90,7 +90,7 @@ public partial class GalmeZoControlClass
             bytes = stream.ToArray();
         }
         int page = CurrentPage;
-        SetDocument(Read(bytes, null, OpenMode.AutoOpenMode), PdfFileName);
+        SetDocument(Read(bytes, Password, OpenMode.AutoOpenMode), PdfFileName);
         CurrentPage = page;
         return bytes;
     }
