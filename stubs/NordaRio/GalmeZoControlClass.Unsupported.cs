@@ -12,8 +12,6 @@ public partial class GalmeZoControlClass
 
     public virtual int GetSecurity(out SPSecurity securityParam) => throw new NotSupportedException();
 
-    public virtual int GetSignatureCount(out int signatureCountParam) => throw new NotSupportedException();
-
     public virtual int GetCertData(int indexParam, ref object certDataStreamParam, ref int sizeOfStreamParam) => throw new NotSupportedException();
 
     public virtual int ResetPassword(string passwordParam, bool retryEndParam) => throw new NotSupportedException();
@@ -48,45 +46,13 @@ public partial class GalmeZoControlClass
 
     public virtual int TextInsertEx(int pageNumberParam, double positionXParam, double positionYParam, double widthParam, double heightParam, double startIndentParam, double lastIndentParam, string textParam, string fontNameParam, double fontSizeParam, double spacingParam, short colorRParam, short colorGParam, short colorBParam, bool boldParam, bool italicParam, bool horizontalParam, double transformation11Param, double transformation12Param, double transformation21Param, double transformation22Param, Language languageParam, TextRenderingMode renderingModeParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
 
-    public virtual int AddPageText(string xmlFileNameParam) => throw new NotSupportedException();
-
-    public virtual int GetTextWidth(string textParam, string fontNameParam, double fontSizeParam, double spacingParam, Language languageParam, out double widthParam) => throw new NotSupportedException();
-
-    public virtual int BeginPath(int pageNumberParam) => throw new NotSupportedException();
-
-    public virtual int EndPath() => throw new NotSupportedException();
-
-    public virtual int SetFillColor(SPColor colorParam) => throw new NotSupportedException();
-
-    public virtual int SetPen(SPPen penParam) => throw new NotSupportedException();
-
-    public virtual int SetStrokeColor(SPColor colorParam) => throw new NotSupportedException();
-
-    public virtual int AddLine(SPLine lineParam) => throw new NotSupportedException();
-
-    public virtual int AddRectangle(SPRect rectParam) => throw new NotSupportedException();
-
-    public virtual int AddBezier(SPBezier bezierParam) => throw new NotSupportedException();
-
     public virtual int SetFontListCache(string fontListFileNameParam) => throw new NotSupportedException();
 
-    public virtual int RemoveText(int pageNumberParam) => throw new NotSupportedException();
-
     public virtual int ReverseText(int pageNumberParam) => throw new NotSupportedException();
-
-    public virtual int SetExtractCondition(int pageNumberParam, short unitParam, int lineThresholdParam, int horizontalThresholdParam, short fontTypeParam) => throw new NotSupportedException();
 
     public virtual int TextExtract(out int pageNumberParam, out double positionXParam, out double positionYParam, out double widthParam, out double heightParam, out double startIndentParam, out double lastIndentParam, out string textParam, out string fontNameParam, out double fontSizeParam, out double spacingParam, out short colorRParam, out short colorGParam, out short colorBParam, out bool boldParam, out bool italicParam, out bool horizontalParam) => throw new NotSupportedException();
 
     public virtual int TextExtractEx(out int pageNumberParam, out double positionXParam, out double positionYParam, out double widthParam, out double heightParam, out double startIndentParam, out double lastIndentParam, out string textParam, out string fontNameParam, out double fontSizeParam, out double spacingParam, out short colorRParam, out short colorGParam, out short colorBParam, out bool boldParam, out bool italicParam, out bool horizontalParam, out double transformation11Param, out double transformation12Param, out double transformation21Param, out double transformation22Param) => throw new NotSupportedException();
-
-    public virtual int GetText(out SPTextData textDataParam) => throw new NotSupportedException();
-
-    public virtual int GetBookmark(out SPOutlineCollection outlineCollectionParam) => throw new NotSupportedException();
-
-    public virtual int SetBookmark(SPOutlineCollection outlineCollectionParam) => throw new NotSupportedException();
-
-    public virtual int ImageExtract(out int pageNumberParam, out double positionXParam, out double positionYParam, out double widthParam, out double heightParam, ref object imageStreamParam, ref uint sizeOfStreamParam) => throw new NotSupportedException();
 
     public virtual int GetImage(out SPImage imageParam) => throw new NotSupportedException();
 
@@ -100,8 +66,6 @@ public partial class GalmeZoControlClass
 
     public virtual int ImageInsert(int pageNumberParam, int positionXParam, int positionYParam, int widthParam, int heightParam, ref object imageStreamParam, uint sizeOfStreamParam, string imageFileNameParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
 
-    public virtual int InsertPageNumber(SPPageNumber pageNumberParam) => throw new NotSupportedException();
-
     public virtual int AddSignature(SPSignature signatureParam) => throw new NotSupportedException();
 
     public virtual int GetSignatureStatus(int indexParam, out SignatureStatus statusParam) => throw new NotSupportedException();
@@ -111,10 +75,6 @@ public partial class GalmeZoControlClass
     public virtual int RotatePage(PageAngle angleParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
 
     public virtual int AddPrintText(SPTextData textDataParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
-
-    public virtual int GetInitialViewInfo(out SPInitialView initialViewInfoParam) => throw new NotSupportedException();
-
-    public virtual int SetInitialViewInfo(SPInitialView initialViewInfoParam) => throw new NotSupportedException();
 
     public virtual int GetInputXmlData(out string xmlDataParam) => throw new NotSupportedException();
 
@@ -136,17 +96,7 @@ public partial class GalmeZoControlClass
 
     public virtual int SetInitialPrintInfo(SPInitialPrint initialPrintInfoParam) => throw new NotSupportedException();
 
-    public virtual int GetEmbeddedFileInfo(short indexParam, out SPEmbeddedFileInfo embeddedFileInfoParam) => throw new NotSupportedException();
-
-    public virtual int GetEmbeddedFileNum(out short numberOfEmbeddedFileParam) => throw new NotSupportedException();
-
     public virtual int OpenEmbeddedFile(short indexParam) => throw new NotSupportedException();
-
-    public virtual int SaveEmbeddedFile(short indexParam, string saveFilePathParam) => throw new NotSupportedException();
-
-    public virtual int DeleteEmbeddedFile(short indexParam) => throw new NotSupportedException();
-
-    public virtual int SetEmbeddedFileInfo(short indexParam, SPEmbeddedFileInfo embeddedFileInfoParam) => throw new NotSupportedException();
 
     public virtual int RemovePdfaAttribute() => throw new NotSupportedException();
 
@@ -180,8 +130,6 @@ public partial class GalmeZoControlClass
 
     public virtual int GetPdfInformation(string pdfFileNameParam, out SPPdfInfo pdfInfoParam) => throw new NotSupportedException();
 
-    public virtual int RemoveWhiteBackground(int startPageParam, int endPageParam) => throw new NotSupportedException();
-
     public virtual int SaveAsStream(ref object fileStreamParam, ref uint sizeOfStreamParam, SaveOption optionParam) => throw new NotSupportedException();
 
     public virtual int SetCancelFlag(bool cancelParam) => throw new NotSupportedException();
@@ -209,8 +157,6 @@ public partial class GalmeZoControlClass
     public virtual int SaveAsPdfAEx(string saveFileNameParam, ICCColor colorParam, PdfAConvertOption optionParam, PdfAConvertLevel pdfaLevelParam) => throw new NotSupportedException();
 
     public virtual int AddMetadata(string xmpSubstreamParam) => throw new NotSupportedException();
-
-    public virtual int AddEmbeddedFileEx(string embedFileNameParam, string descriptionParam, int pageNumberParam, Relationship afRelationshipParam) => throw new NotSupportedException();
 
     public virtual int GetLayerInfo(out SPLayerInfo layerInfoParam, LayerType getLayerTypeParam) => throw new NotSupportedException();
 
