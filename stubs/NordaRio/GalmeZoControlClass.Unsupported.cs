@@ -32,17 +32,11 @@ public partial class GalmeZoControlClass
 
     public virtual int SetApplicationName(string applicationNameParam) => throw new NotSupportedException();
 
-    public virtual int SavePage(string saveFileNameParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
-
     public virtual int AddPdf(string addFileNameParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam) => throw new NotSupportedException();
 
     public virtual int SwapPage(int firstPageParam, int secondPageParam) => throw new NotSupportedException();
 
     public virtual int Undo() => throw new NotSupportedException();
-
-    public virtual int Pdf2Image(string saveFileNameParam, int pageNumberParam, float magnificationParam) => throw new NotSupportedException();
-
-    public virtual int Pdf2MultiPageTiff(string saveFileNameParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
 
     public virtual int RemoveDocInfo() => throw new NotSupportedException();
 
@@ -52,8 +46,6 @@ public partial class GalmeZoControlClass
 
     public virtual int TextInsertEx(int pageNumberParam, double positionXParam, double positionYParam, double widthParam, double heightParam, double startIndentParam, double lastIndentParam, string textParam, string fontNameParam, double fontSizeParam, double spacingParam, short colorRParam, short colorGParam, short colorBParam, bool boldParam, bool italicParam, bool horizontalParam, double transformation11Param, double transformation12Param, double transformation21Param, double transformation22Param, Language languageParam, TextRenderingMode renderingModeParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
 
-    public virtual int AddText(SPTextData textDataParam) => throw new NotSupportedException();
-
     public virtual int SetFontListCache(string fontListFileNameParam) => throw new NotSupportedException();
 
     public virtual int ReverseText(int pageNumberParam) => throw new NotSupportedException();
@@ -62,15 +54,9 @@ public partial class GalmeZoControlClass
 
     public virtual int TextExtractEx(out int pageNumberParam, out double positionXParam, out double positionYParam, out double widthParam, out double heightParam, out double startIndentParam, out double lastIndentParam, out string textParam, out string fontNameParam, out double fontSizeParam, out double spacingParam, out short colorRParam, out short colorGParam, out short colorBParam, out bool boldParam, out bool italicParam, out bool horizontalParam, out double transformation11Param, out double transformation12Param, out double transformation21Param, out double transformation22Param) => throw new NotSupportedException();
 
-    public virtual int AddEmbeddedFile(string embedFileNameParam, string descriptionParam) => throw new NotSupportedException();
-
     public virtual int GetImage(out SPImage imageParam) => throw new NotSupportedException();
 
-    public virtual int Image2Pdf(ref object imageStreamParam, uint sizeOfStreamParam) => throw new NotSupportedException();
-
     public virtual int Image2PdfEx(ref object imageStreamParam, uint sizeOfStreamParam, ushort dpiParam, double pageWidthParam, double pageHeightParam, bool aspectRatioParam) => throw new NotSupportedException();
-
-    public virtual int ImageFile2Pdf(string imageFileNameParam) => throw new NotSupportedException();
 
     public virtual int ImageFile2PdfEx(string imageFileNameParam, ushort dpiParam, double pageWidthParam, double pageHeightParam, bool aspectRatioParam) => throw new NotSupportedException();
 
@@ -79,8 +65,6 @@ public partial class GalmeZoControlClass
     public virtual int AddPdfStream(ref object addFileStreamParam, uint sizeOfStreamParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam) => throw new NotSupportedException();
 
     public virtual int ImageInsert(int pageNumberParam, int positionXParam, int positionYParam, int widthParam, int heightParam, ref object imageStreamParam, uint sizeOfStreamParam, string imageFileNameParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
-
-    public virtual int AddImage(SPImage imageParam) => throw new NotSupportedException();
 
     public virtual int AddSignature(SPSignature signatureParam) => throw new NotSupportedException();
 
