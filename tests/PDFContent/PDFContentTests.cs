@@ -33,6 +33,34 @@ namespace Torderel.Tests.PDFContent
         }
 
         [Fact]
+        public void TextIsAddedReadBackAndRemoved()
+        {
+            var text = Factory.Get<IPDFText>();
+            text.Text = "Hello Content";
+            text.Font = new Font("Arial", 14);
+            text.Location = new PointF(72, 700);
+            Assert.True(doc.Text.AddText(1, text));
+
+            var run = doc.Text.GetText(Factory.Get<IPDFExtractCondition>(), 1).Single();
+            Assert.Equal("Hello Content", run.Text);
+            Assert.Equal(72, run.Location.X, 0);
+            Assert.InRange(run.Location.Y, 695, 705);
+            Assert.Equal(14, run.Font.Size, 0);
+            Assert.Contains("Hello Content", SavedText());
+
+            Assert.True(doc.Text.RemoveText(1));
+            Assert.Empty(doc.Text.GetText(Factory.Get<IPDFExtractCondition>(), 1));
+        }
+
+        [Fact]
+        public void TextFromXmlFileIsAdded()
+        {
+            File.WriteAllText(FileIn("text.xml"), "<Texts><Text PageNumber=\"2\" PositionX=\"100\" PositionY=\"500\" FontName=\"Arial\" FontSize=\"12\">From XML</Text></Texts>");
+            Assert.True(doc.Text.AddText(FileIn("text.xml")));
+            Assert.Equal("From XML", doc.Text.GetText(Factory.Get<IPDFExtractCondition>(), 2).Single().Text);
+        }
+
+        [Fact]
         public void PageNumbersAreInserted()
         {
             var pageNumber = Factory.Get<IPDFPageNumber>();
@@ -53,6 +81,54 @@ namespace Torderel.Tests.PDFContent
             Assert.True(one > 0);
             Assert.Equal(2 * one, two, 3);
             Assert.Equal(two + 2 * 3, doc.Text.MeasureString("WW", font, 3), 3);
+        }
+
+        [Fact]
+        public void ImageIsAddedAndExtracted()
+        {
+            using (var bitmap = new Bitmap(60, 40))
+            {
+                using (var graphics = Graphics.FromImage(bitmap))
+                    graphics.Clear(Color.Blue);
+                bitmap.Save(FileIn("blue.png"), ImageFormat.Png);
+            }
+            var image = Factory.Get<IPDFImage>();
+            image.Location = new PointF(100, 150);
+            image.Size = new SizeF(120, 80);
+            Assert.True(doc.Images.AddImage(FileIn("blue.png"), 1, image));
+
+            var extracted = doc.Images.GetImages(1).Single();
+            Assert.Equal(new PointF(100, 150), extracted.Location);
+            Assert.Equal(new SizeF(120, 80), extracted.Size);
+            Assert.Equal(new Size(60, 40), extracted.Image.Size);
+            Assert.Equal(Color.Blue.ToArgb(), extracted.Image.GetPixel(30, 20).ToArgb());
+            Assert.Empty(doc.Images.GetImages(2));
+            using (var page = RenderedPage(1))
+                Assert.Equal(Color.Blue.ToArgb(), page.GetPixel(160, 842 - 190).ToArgb());
+        }
+
+        [Fact]
+        public void WhiteBackgroundOfImagesTurnsTransparent()
+        {
+            using (var bitmap = new Bitmap(20, 20))
+            {
+                using (var graphics = Graphics.FromImage(bitmap))
+                    graphics.Clear(Color.White);
+                bitmap.Save(FileIn("white.png"), ImageFormat.Png);
+            }
+            var image = Factory.Get<IPDFImage>();
+            image.Location = new PointF(100, 100);
+            image.Size = new SizeF(100, 100);
+            doc.Draw.BeginPath(1);
+            Assert.True(doc.Draw.FillRectangle(new Pen(Color.Red), 0, 0, 595, 842));
+            doc.Draw.EndPath();
+            Assert.True(doc.Images.AddImage(FileIn("white.png"), 1, image));
+            using (var page = RenderedPage(1))
+                Assert.Equal(Color.White.ToArgb(), page.GetPixel(150, 842 - 150).ToArgb());
+
+            Assert.True(doc.Images.RemoveWhiteBackground());
+            using (var page = RenderedPage(1))
+                Assert.Equal(Color.Red.ToArgb(), page.GetPixel(150, 842 - 150).ToArgb());
         }
 
         [Fact]
@@ -129,6 +205,28 @@ namespace Torderel.Tests.PDFContent
         }
 
         [Fact]
+        public void EmbeddedFileIsAddedRenamedSavedAndDeleted()
+        {
+            File.WriteAllText(FileIn("notes.txt"), "embedded content");
+            var files = doc.EmbeddedFiles;
+            Assert.True(files.AddEmbeddedFile(FileIn("notes.txt"), "my notes"));
+            Assert.Equal(1, files.Count);
+            Assert.Equal("notes.txt", files[0].Name);
+            Assert.Equal("my notes", files[0].Description);
+            Assert.Equal(16ul, files[0].Size);
+
+            files[0].Name = "renamed.txt";
+            Assert.Equal("renamed.txt", files[0].Name);
+            Assert.True(files[0].SaveEmbeddedFileToDisk(FileIn("out.txt")));
+            Assert.Equal("embedded content", File.ReadAllText(FileIn("out.txt")));
+            Assert.True(doc.SaveAs(FileIn("attached.pdf")));
+            Assert.Contains("renamed.txt", Run("pdfdetach", "-list", FileIn("attached.pdf")));
+
+            Assert.True(files.DeleteEmbeddedFile(files[0]));
+            Assert.Equal(0, files.Count);
+        }
+
+        [Fact]
         public void EmbeddedFileOnAPageIsAnAnnotation()
         {
             File.WriteAllText(FileIn("data.xml"), "<data/>");
@@ -136,6 +234,20 @@ namespace Torderel.Tests.PDFContent
             var file = Assert.IsAssignableFrom<IPDFEmbeddedFileAnnotation>(doc.EmbeddedFiles.Single());
             Assert.Equal(2, file.PageNumber);
             Assert.Equal("data.xml", file.Name);
+        }
+
+        [Fact]
+        public void EmbeddedFileChecksItsArguments()
+        {
+            var files = doc.EmbeddedFiles;
+            Assert.Throws<FileNotFoundException>(() => files.AddEmbeddedFile(FileIn("missing.txt")));
+            File.WriteAllText(FileIn("a.txt"), "a");
+            Assert.Throws<ArgumentOutOfRangeException>(() => files.AddEmbeddedFile(FileIn("a.txt"), "", 3, AfRelationship.Data));
+            Assert.Throws<IndexOutOfRangeException>(() => files[0]);
+            Assert.True(files.AddEmbeddedFile(FileIn("a.txt")));
+            File.WriteAllText(FileIn("exists.txt"), "x");
+            Assert.ThrowsAny<Exception>(() => files[0].SaveEmbeddedFileToDisk(FileIn("exists.txt")));
+            Assert.Equal("x", File.ReadAllText(FileIn("exists.txt")));
         }
 
         [Fact]
