@@ -67,9 +67,10 @@ public partial class GalmeZoControlClass
 
     /// <summary>The open document, to be changed. PDFsharp writes its deflate streams without their checksum under
     /// Mono, so what the control adds is stored uncompressed.</summary>
-    private PdfDocument EditedDocument()
+    private PdfDocument EditedDocument() => Uncompressed(Document ?? throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open."));
+
+    private static PdfDocument Uncompressed(PdfDocument document)
     {
-        PdfDocument document = Document ?? throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open.");
         document.Options.NoCompression = true;
         document.Options.CompressContentStreams = false;
         return document;

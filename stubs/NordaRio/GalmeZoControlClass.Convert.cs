@@ -27,7 +27,7 @@ public partial class GalmeZoControlClass
         CheckPages(pageNumberParam, pageNumberParam, NumberOfPages);
         double dpi = Ghostscript.StandardDpi * (magnificationParam > 0 ? magnificationParam : 1);
         string device = Ghostscript.DeviceFor(saveFileNameParam);
-        RenderDocument(pdf =>
+        WithSavedCopy(pdf =>
         {
             if (device != null)
             {
@@ -44,19 +44,22 @@ public partial class GalmeZoControlClass
     public virtual int Pdf2MultiPageTiff(string saveFileNameParam, int startPageParam, int endPageParam)
     {
         CheckPages(startPageParam, endPageParam, NumberOfPages);
-        RenderDocument(pdf => Ghostscript.Render(pdf, saveFileNameParam, "tiffg4", TiffDpi, startPageParam, endPageParam, Password));
+        WithSavedCopy(pdf => Ghostscript.Render(pdf, saveFileNameParam, "tiffg4", TiffDpi, startPageParam, endPageParam, Password));
         return 0;
     }
 
     public virtual int SavePage(string saveFileNameParam, int startPageParam, int endPageParam)
     {
         CheckPages(startPageParam, endPageParam, NumberOfPages);
-        PdfDocument part = Read(DocumentBytes(), Password, OpenMode.AutoOpenMode);
-        for (int page = part.PageCount; page >= 1; page--)
+        WithSavedCopy(pdf =>
         {
-            if (page < startPageParam || page > endPageParam) part.Pages.RemoveAt(page - 1);
-        }
-        part.Save(saveFileNameParam);
+            PdfDocument part = Read(File.ReadAllBytes(pdf), Password, OpenMode.AutoOpenMode);
+            for (int page = part.PageCount; page >= 1; page--)
+            {
+                if (page < startPageParam || page > endPageParam) part.Pages.RemoveAt(page - 1);
+            }
+            part.Save(saveFileNameParam);
+        });
         return 0;
     }
 
@@ -65,9 +68,7 @@ public partial class GalmeZoControlClass
     private int ImagePdf(byte[] imageBytes)
     {
         XImage image = PdfImage(imageBytes);
-        var document = new PdfDocument();
-        document.Options.NoCompression = true;
-        document.Options.CompressContentStreams = false;
+        PdfDocument document = Uncompressed(new PdfDocument());
         PdfPage page = document.AddPage();
         page.Width = XUnit.FromPoint(image.PointWidth);
         page.Height = XUnit.FromPoint(image.PointHeight);
@@ -78,31 +79,14 @@ public partial class GalmeZoControlClass
         return 0;
     }
 
-    /// <summary>The open document with the edits made so far as PDF. PDFsharp saves a document only once, so the
-    /// control goes on with a copy read back from the bytes (same file name and page).</summary>
-    private byte[] DocumentBytes()
-    {
-        PdfDocument document = Document ?? throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open.");
-        byte[] bytes;
-        using (var stream = new MemoryStream())
-        {
-            document.Save(stream, false);
-            bytes = stream.ToArray();
-        }
-        int page = CurrentPage;
-        SetDocument(Read(bytes, Password, OpenMode.AutoOpenMode), PdfFileName);
-        CurrentPage = page;
-        return bytes;
-    }
-
-    /// <summary>Hands the open document, with the edits made so far, to ghostscript as a temporary file.</summary>
-    private void RenderDocument(Action<string> render)
+    /// <summary>Hands the open document, with the edits made so far, on as a temporary file (to ghostscript).</summary>
+    private void WithSavedCopy(Action<string> use)
     {
         string pdf = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
         try
         {
-            File.WriteAllBytes(pdf, DocumentBytes());
-            render(pdf);
+            SaveCopy(pdf);
+            use(pdf);
         }
         finally
         {
