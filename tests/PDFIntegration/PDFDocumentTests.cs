@@ -102,7 +102,7 @@ namespace Torderel.Tests.PDFIntegration
         public void AddTextStampsTheTextOnThePageRange()
         {
             OpenTwoPages();
-            var text = new TorderelTextData { Text = "Geprüft 50%", FontName = "Arial", FontSize = 20, FontColor = Color.Red, LocationX = 100, LocationY = 500, FirstPage = 2, LastPage = 2 };
+            var text = new TorderelTextData { Text = "Geprüft 50%", FontName = "Arial", FontSize = 20, FontItalic = true, FontColor = Color.Red, LocationX = 100, LocationY = 500, FirstPage = 2, LastPage = 2 };
             Assert.Equal(0, document.AddText(text));
             string saved = FilePath("text.pdf");
             Assert.Equal(0, document.SaveAs(saved));
