@@ -60,7 +60,7 @@ public partial class GalmeZoControlClass
             }
             var args = new StringBuilder();
             if (!string.IsNullOrEmpty(printJob.PrinterName))
-                args.Append("-d ").Append(Quote(printJob.PrinterName)).Append(' ');
+                args.Append("-d ").Append(QuoteArgument(printJob.PrinterName)).Append(' ');
             args.Append("-n ").Append(copies).Append(" -o collate=true -P ").Append(first).Append('-').Append(last);
             if (PrintAutoMatchPaper)
                 args.Append(" -o fit-to-page");
@@ -72,14 +72,12 @@ public partial class GalmeZoControlClass
                     args.Append(" -o landscape");
             }
             if (!string.IsNullOrEmpty(printJob.JobName))
-                args.Append(" -t ").Append(Quote(printJob.JobName));
-            args.Append(' ').Append(Quote(printFileNameParam));
+                args.Append(" -t ").Append(QuoteArgument(printJob.JobName));
+            args.Append(' ').Append(QuoteArgument(printFileNameParam));
             RunLp(args.ToString());
         }
         return 0;
     }
-
-    private static string Quote(string arg) => "\"" + arg.Replace("\"", "\\\"") + "\"";
 
     private static void RunLp(string arguments)
     {
@@ -90,7 +88,7 @@ public partial class GalmeZoControlClass
             string errors = lp.StandardError.ReadToEnd();
             lp.WaitForExit();
             if (lp.ExitCode != 0)
-                throw new COMException("Printing failed: " + errors + output.Result, unchecked((int)0x80004005));
+                throw new COMException("Printing failed: " + errors + output.Result, E_FAIL);
         }
     }
 }
