@@ -14,6 +14,75 @@ namespace NordaRio;
 
 public partial class GalmeZoControlClass
 {
+    private const int E_INVALIDARG = unchecked((int)0x80070057);
+
+    /// <summary>Inserts pages startPage..endPage (endPage below 1: to the end) of another PDF, opened with its
+    /// password, before page insertPosition of the document in work (below 1 or past the end: after the last page);
+    /// without a document in work they make a new one.</summary>
+    public virtual int AddPdf(string addFileNameParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam)
+    {
+        if (!File.Exists(addFileNameParam))
+            throw Error(SCode.SP_E_OPENFILE, "File not found: " + addFileNameParam);
+        PdfDocument source;
+        try
+        {
+            source = PdfReader.Open(addFileNameParam, string.IsNullOrEmpty(passwordParam) ? null : passwordParam,
+                PdfDocumentOpenMode.Import, args => args.Abort = true);
+        }
+        catch (Exception ex)
+        {
+            throw Error(SCode.SP_E_BAD_FORMAT, ex.Message);
+        }
+        using (source ?? throw Error(SCode.SP_E_ASKPASSWORD, "The password does not open " + addFileNameParam))
+        {
+            int first = Math.Max(startPageParam, 1);
+            int last = endPageParam < 1 ? source.PageCount : endPageParam;
+            if (first > last || last > source.PageCount)
+                throw new COMException("Invalid page range " + first + "-" + last, E_INVALIDARG);
+            if (Document == null)
+                SetDocument(new PdfDocument(), null);
+            int position = insertPositionParam < 1 || insertPositionParam > NumberOfPages ? NumberOfPages : insertPositionParam - 1;
+            for (int page = first; page <= last; page++)
+                Document.Pages.Insert(position++, source.Pages[page - 1]);
+        }
+        CurrentPage = Math.Max(CurrentPage, 1);
+        OnPageEdited(NumberOfPages);
+        OnChanged();
+        return 0;
+    }
+
+    /// <summary>Removes pages startPage..endPage of the document in work.</summary>
+    public virtual int RemovePage(int startPageParam, int endPageParam)
+    {
+        if (Document == null)
+            throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open.");
+        if (startPageParam < 1 || endPageParam < startPageParam || endPageParam > NumberOfPages)
+            throw new COMException("Invalid page range " + startPageParam + "-" + endPageParam, E_INVALIDARG);
+        for (int page = endPageParam; page >= startPageParam; page--)
+            Document.Pages.RemoveAt(page - 1);
+        if (CurrentPage > NumberOfPages)
+            CurrentPage = NumberOfPages;
+        OnPageEdited(NumberOfPages);
+        OnChanged();
+        return 0;
+    }
+
+    /// <summary>The document's security: Permissions holds the operations its permission flags deny (print 4, modify
+    /// 8, copy 16, annotate 32, fill in forms 256, assemble 1024, print in full quality 2048), 0 when none is denied.</summary>
+    public virtual int GetSecurity(out SPSecurity securityParam)
+    {
+        if (Document == null)
+            throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open.");
+        var settings = Document.SecuritySettings;
+        securityParam = new SPSecurity
+        {
+            Permissions = (settings.PermitPrint ? 0 : 4) | (settings.PermitModifyDocument ? 0 : 8) | (settings.PermitExtractContent ? 0 : 16)
+                | (settings.PermitAnnotations ? 0 : 32) | (settings.PermitFormsFill ? 0 : 256) | (settings.PermitAssembleDocument ? 0 : 1024)
+                | (settings.PermitFullQualityPrint ? 0 : 2048)
+        };
+        return 0;
+    }
+
     /// <summary>The settings of the running print job (JobStart to JobEnd); read when JobPrint prints.</summary>
     private SPPrint printJob;
 

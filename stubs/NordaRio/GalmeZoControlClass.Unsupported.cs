@@ -10,8 +10,6 @@ public partial class GalmeZoControlClass
 
     public virtual int GetDocInfo(out SPDocInfo docInfoParam) => throw new NotSupportedException();
 
-    public virtual int GetSecurity(out SPSecurity securityParam) => throw new NotSupportedException();
-
     public virtual int GetSignatureCount(out int signatureCountParam) => throw new NotSupportedException();
 
     public virtual int GetCertData(int indexParam, ref object certDataStreamParam, ref int sizeOfStreamParam) => throw new NotSupportedException();
@@ -30,13 +28,9 @@ public partial class GalmeZoControlClass
 
     public virtual int SetSecurity(SPSecurity securityParam) => throw new NotSupportedException();
 
-    public virtual int RemovePage(int startPageParam, int endPageParam) => throw new NotSupportedException();
-
     public virtual int SetApplicationName(string applicationNameParam) => throw new NotSupportedException();
 
     public virtual int SavePage(string saveFileNameParam, int startPageParam, int endPageParam) => throw new NotSupportedException();
-
-    public virtual int AddPdf(string addFileNameParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam) => throw new NotSupportedException();
 
     public virtual int SwapPage(int firstPageParam, int secondPageParam) => throw new NotSupportedException();
 
