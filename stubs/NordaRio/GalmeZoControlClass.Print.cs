@@ -15,6 +15,7 @@ namespace NordaRio;
 public partial class GalmeZoControlClass
 {
     private const int E_INVALIDARG = unchecked((int)0x80070057);
+    private const int E_FAIL = unchecked((int)0x80004005);
 
     /// <summary>Inserts pages startPage..endPage (endPage below 1: to the end) of another PDF, opened with its
     /// password, before page insertPosition of the document in work (below 1 or past the end: after the last page);
@@ -129,7 +130,7 @@ public partial class GalmeZoControlClass
             }
             var args = new StringBuilder();
             if (!string.IsNullOrEmpty(printJob.PrinterName))
-                args.Append("-d ").Append(QuoteArgument(printJob.PrinterName)).Append(' ');
+                args.Append("-d ").Append(Quote(printJob.PrinterName)).Append(' ');
             args.Append("-n ").Append(copies).Append(" -o collate=true -P ").Append(first).Append('-').Append(last);
             if (PrintAutoMatchPaper)
                 args.Append(" -o fit-to-page");
@@ -141,13 +142,16 @@ public partial class GalmeZoControlClass
                     args.Append(" -o landscape");
             }
             if (!string.IsNullOrEmpty(printJob.JobName))
-                args.Append(" -t ").Append(QuoteArgument(printJob.JobName));
-            args.Append(' ').Append(QuoteArgument(printFileNameParam));
+                args.Append(" -t ").Append(Quote(printJob.JobName));
+            args.Append(' ').Append(Quote(printFileNameParam));
             RunLp(args.ToString());
         }
         return 0;
     }
 
+    private static string Quote(string arg) => "\"" + arg.Replace("\"", "\\\"") + "\"";
+
+    /// <summary>Runs CUPS' lp with the arguments; a printer that refuses the job gives a COMException (E_FAIL).</summary>
     private static void RunLp(string arguments)
     {
         var info = new ProcessStartInfo("lp", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
