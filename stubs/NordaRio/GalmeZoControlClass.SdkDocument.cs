@@ -1,43 +1,28 @@
 // Stand-in for the GalmeZo PDF control (see GalmeZoControlClass.cs): what the PDF SDK (008) does with the open
-// document's pages, document info and security, handed on to PDFsharp: page info, inserting the pages of another
-// PDF (or blank pages), removing and swapping pages, document info and XMP metadata, passwords and permissions.
-// The control's permission flags (SPSecurity.Permissions) are the PDF permission bits that are denied.
+// document's pages, document info and security, handed on to PDFsharp: page info, inserting the pages of a PDF
+// stream (or blank pages), appending a PDF with a bookmark, swapping pages, document info and XMP metadata,
+// passwords and permissions (SPSecurity.Permissions: the PDF permission bits that are denied, as GetSecurity).
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Text;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
-using PdfSharp.Pdf.Security;
 
 namespace NordaRio;
 
 public partial class GalmeZoControlClass
 {
-    private const int E_INVALIDARG = unchecked((int)0x80070057);
-
-    /// <summary>PDF permission bits (P entry) the control reports and takes: print, modify, copy, annotate, fill
-    /// forms, assemble, print in high quality (PDFsharp keeps extraction for accessibility allowed).</summary>
-    private const int PermissionBits = 0x4 | 0x8 | 0x10 | 0x20 | 0x100 | 0x400 | 0x800;
-
     /// <summary>The open document, or SP_E_NOT_INITIALIZE.</summary>
     private PdfDocument DocumentInWork => Document ?? throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open.");
 
     public virtual int GetPageInfo(int pageNumberParam, SPPage pageParam)
     {
-        var page = DocumentInWork.Pages[CheckPage(pageNumberParam, NumberOfPages)];
+        CheckPages(pageNumberParam, pageNumberParam, NumberOfPages);
+        var page = DocumentInWork.Pages[pageNumberParam - 1];
         pageParam.Width = page.Width.Point;
         pageParam.Height = page.Height.Point;
         pageParam.NumberOfPages = NumberOfPages;
         return 0;
-    }
-
-    public virtual int AddPdf(string addFileNameParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam)
-    {
-        if (!File.Exists(addFileNameParam))
-            throw Error(SCode.SP_E_OPENFILE, "File not found: " + addFileNameParam);
-        return InsertPages(ReadForImport(File.ReadAllBytes(addFileNameParam), passwordParam), startPageParam, endPageParam, insertPositionParam);
     }
 
     /// <summary>Inserts the pages of a PDF given as bytes (byte[] or a Stream); without a stream (size 0) blank pages
@@ -57,7 +42,16 @@ public partial class GalmeZoControlClass
             bytes = (byte[])addFileStreamParam;
         if (bytes.Length > sizeOfStreamParam)
             Array.Resize(ref bytes, (int)sizeOfStreamParam);
-        return InsertPages(ReadForImport(bytes, passwordParam), startPageParam, endPageParam, insertPositionParam);
+        var file = Path.GetTempFileName();
+        try
+        {
+            File.WriteAllBytes(file, bytes);
+            return AddPdf(file, startPageParam, endPageParam, insertPositionParam, passwordParam);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
     }
 
     /// <summary>Appends all pages of a PDF with a bookmark to its first page (when an outline item is given).</summary>
@@ -74,21 +68,12 @@ public partial class GalmeZoControlClass
         return result;
     }
 
-    public virtual int RemovePage(int startPageParam, int endPageParam)
-    {
-        var document = DocumentInWork;
-        var last = endPageParam == -1 ? NumberOfPages : endPageParam;
-        CheckRange(startPageParam, last, NumberOfPages);
-        for (var page = last; page >= startPageParam; page--)
-            document.Pages.RemoveAt(page - 1);
-        PagesChanged();
-        return 0;
-    }
-
     public virtual int SwapPage(int firstPageParam, int secondPageParam)
     {
         var document = DocumentInWork;
-        int first = CheckPage(firstPageParam, NumberOfPages), second = CheckPage(secondPageParam, NumberOfPages);
+        CheckPages(firstPageParam, firstPageParam, NumberOfPages);
+        CheckPages(secondPageParam, secondPageParam, NumberOfPages);
+        int first = firstPageParam - 1, second = secondPageParam - 1;
         if (first == second)
             return 0;
         if (first > second)
@@ -158,25 +143,6 @@ public partial class GalmeZoControlClass
         return 0;
     }
 
-    public virtual int GetSecurity(out SPSecurity securityParam)
-    {
-        var settings = DocumentInWork.SecuritySettings;
-        var allowed = (settings.PermitPrint ? 0x4 : 0) | (settings.PermitModifyDocument ? 0x8 : 0) |
-                      (settings.PermitExtractContent ? 0x10 : 0) | (settings.PermitAnnotations ? 0x20 : 0) |
-                      (settings.PermitFormsFill ? 0x100 : 0) |
-                      (settings.PermitAssembleDocument ? 0x400 : 0) | (settings.PermitFullQualityPrint ? 0x800 : 0);
-        var encrypted = settings.IsEncrypted || !string.IsNullOrEmpty(Password);
-        securityParam = new SPSecurity
-        {
-            Filter = encrypted ? SecurityFilter.PasswordSecurity : SecurityFilter.NoSecurityFilter,
-            Permissions = PermissionBits & ~allowed,
-            EncryptionLevel = encryptionLevel,
-            SetUserPassword = PasswordSettings.ExistingPassword,
-            SetOwnerPassword = PasswordSettings.ExistingPassword
-        };
-        return 0;
-    }
-
     /// <summary>Sets passwords, permissions and encryption level for the next save; no security filter removes
     /// them. Encrypting needs a password (SP_E_ASKPASSWORD otherwise).</summary>
     public virtual int SetSecurity(SPSecurity securityParam)
@@ -186,7 +152,6 @@ public partial class GalmeZoControlClass
         if (securityParam.Filter == SecurityFilter.NoSecurityFilter)
         {
             handler.SetEncryptionToNoneAndResetPasswords();
-            encryptionLevel = EncryptionLevel.RC4_128;
             Password = null;
             return 0;
         }
@@ -211,7 +176,6 @@ public partial class GalmeZoControlClass
                 handler.SetEncryptionToV2With128Bits();
                 break;
         }
-        encryptionLevel = securityParam.EncryptionLevel;
         var settings = document.SecuritySettings;
         settings.UserPassword = setUser ? securityParam.UserPassword : string.Empty;
         var allowed = ~securityParam.Permissions;
@@ -224,39 +188,6 @@ public partial class GalmeZoControlClass
         settings.PermitFullQualityPrint = (allowed & 0x800) != 0;
         // The document is read again with this password after it is saved.
         Password = settings.OwnerPassword = setOwner ? securityParam.OwnerPassword : securityParam.UserPassword;
-        return 0;
-    }
-
-    private EncryptionLevel encryptionLevel = EncryptionLevel.RC4_128;
-
-    /// <summary>Reads a PDF whose pages are to be inserted; a wrong password gives SP_E_ASKPASSWORD.</summary>
-    private static PdfDocument ReadForImport(byte[] bytes, string password)
-    {
-        PdfDocument source;
-        try
-        {
-            source = PdfReader.Open(new MemoryStream(bytes), string.IsNullOrEmpty(password) ? null : password,
-                PdfDocumentOpenMode.Import, args => args.Abort = true);
-        }
-        catch (Exception ex)
-        {
-            throw Error(SCode.SP_E_BAD_FORMAT, ex.Message);
-        }
-        return source ?? throw Error(SCode.SP_E_ASKPASSWORD, "The password does not open the document.");
-    }
-
-    /// <summary>Inserts the source's pages start..end (-1: its last) before insert position (1-based; -1 or past the
-    /// end: after the last page).</summary>
-    private int InsertPages(PdfDocument source, int startPage, int endPage, int insertPosition)
-    {
-        var document = DocumentInWork;
-        using (source)
-        {
-            var last = endPage == -1 ? source.PageCount : endPage;
-            CheckRange(startPage, last, source.PageCount);
-            document.Pages.InsertRange(InsertIndex(insertPosition), source, startPage - 1, last - startPage + 1);
-        }
-        PagesChanged();
         return 0;
     }
 
@@ -281,28 +212,11 @@ public partial class GalmeZoControlClass
     private int InsertIndex(int insertPosition) =>
         insertPosition < 1 || insertPosition > NumberOfPages ? NumberOfPages : insertPosition - 1;
 
-    /// <summary>Keeps the current page inside the document and tells the host the new page count.</summary>
+    /// <summary>Tells the host the pages changed (a document that had none shows its first page).</summary>
     private void PagesChanged()
     {
-        if (currentPage > NumberOfPages || (currentPage == 0 && NumberOfPages > 0))
-            currentPage = NumberOfPages > 0 ? Math.Min(Math.Max(currentPage, 1), NumberOfPages) : 0;
+        CurrentPage = Math.Max(CurrentPage, 1);
         OnPageEdited(NumberOfPages);
         OnChanged();
-    }
-
-    /// <summary>The 0-based index of a 1-based page number, or E_INVALIDARG.</summary>
-    private static int CheckPage(int page, int pageCount)
-    {
-        if (page < 1 || page > pageCount)
-            throw new COMException("Page " + page + " is not in 1.." + pageCount, E_INVALIDARG);
-        return page - 1;
-    }
-
-    private static void CheckRange(int startPage, int endPage, int pageCount)
-    {
-        CheckPage(startPage, pageCount);
-        CheckPage(endPage, pageCount);
-        if (startPage > endPage)
-            throw new COMException("Page range " + startPage + ".." + endPage + " is empty", E_INVALIDARG);
     }
 }

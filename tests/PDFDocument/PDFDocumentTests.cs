@@ -165,7 +165,7 @@ namespace Torderel.Tests.PDFDocument
             Assert.Equal(5, parameter.ToPage);
         }
 
-        [Fact(Skip = "SavePage comes with the conversions part of the control")]
+        [Fact]
         public void SavePagesExtractsTheRange()
         {
             using (var document = Open(MakePdf("a.pdf", 1, 5)))

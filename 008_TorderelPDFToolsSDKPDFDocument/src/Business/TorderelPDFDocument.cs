@@ -865,8 +865,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
         {
             using (Tracer.TraceMethod("SavePages(string filename, int[] pageNumbers)", filename, pageNumbers))
             {
-                // Duplicates are removed before validation, so {2, 2, 5} becomes {2, 5}, counts as
-                // two pages and takes the single-swap path below.
+                // Duplicates are removed before validation, so {2, 2, 5} becomes {2, 5} and counts
+                // as two pages.
                 pageNumbers = pageNumbers.Distinct().ToArray();
                 Helper.Validation.DocumentOpen(this);
                 Helper.Validation.StringNullOrEmpty(filename, nameof(filename));
@@ -876,42 +876,29 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                 try
                 {
                     var sites = pageNumbers.Length;
-                    // The control can only save a consecutive range, so pages are first moved to
-                    // the front by swapping. Exactly two pages use one swap between them; any
-                    // other count swaps each listed page with position i when it is not already
-                    // there.
-                    if (sites == 2)
+                    // The control can only save a consecutive range, so each listed page is swapped
+                    // to position i in turn. order tracks which page stands where, so a page that an
+                    // earlier swap moved is found at its new position.
+                    var order = Enumerable.Range(1, PageCount).ToList();
+                    var swaps = new List<Tuple<int, int>>();
+                    for (var i = 1; i <= sites; i++)
                     {
-                        PDFControl.SwapPage(pageNumbers[0], pageNumbers[1]);
-                    }
-                    else
-                    {
-                        for (var i = 1; i <= sites; i++)
-                        {
-                            var p = pageNumbers[i - 1];
-                            if (p != i)
-                                PDFControl.SwapPage(p, i);
-                        }
+                        var at = order.IndexOf(pageNumbers[i - 1]) + 1;
+                        if (at == i)
+                            continue;
+                        PDFControl.SwapPage(at, i);
+                        order[at - 1] = order[i - 1];
+                        order[i - 1] = pageNumbers[i - 1];
+                        swaps.Add(Tuple.Create(at, i));
                     }
 
                     // Saves positions 1 through sites into the new file while the document is
                     // still reordered.
                     var result = PDFControl.SavePage(filename, 1, sites);
-                    // The swaps are undone in reverse order. Each swap is its own inverse, so the
-                    // open document ends up in its original page order.
-                    if (sites == 2)
-                    {
-                        PDFControl.SwapPage(pageNumbers[1], pageNumbers[0]);
-                    }
-                    else
-                    {
-                        for (var i = sites; i >= 1; i--)
-                        {
-                            var p = pageNumbers[i - 1];
-                            if (p != i)
-                                PDFControl.SwapPage(i, p);
-                        }
-                    }
+                    // The swaps are undone in reverse order, so the open document ends up in its
+                    // original page order.
+                    for (var k = swaps.Count - 1; k >= 0; k--)
+                        PDFControl.SwapPage(swaps[k].Item2, swaps[k].Item1);
 
                     // The control's return code from SavePage decides the result; the restoring
                     // swaps do not change it.
