@@ -24,7 +24,6 @@ public partial class GalmeZoControlClass
 
     public virtual int UnselectText() => throw new NotSupportedException();
 
-    public virtual int PrintEx(SPPrint printParam) => throw new NotSupportedException();
 
     public virtual int SetSecurity(SPSecurity securityParam) => throw new NotSupportedException();
 
@@ -114,7 +113,6 @@ public partial class GalmeZoControlClass
 
     public virtual int OpenEmbeddedFile(short indexParam) => throw new NotSupportedException();
 
-    public virtual int RemovePdfaAttribute() => throw new NotSupportedException();
 
     public virtual int GetAnnotationNum(int pageNumberParam, out short numberOfAnnotationParam) => throw new NotSupportedException();
 
@@ -134,9 +132,7 @@ public partial class GalmeZoControlClass
 
     public virtual int AddSignatureCertInStore(SPSignatureCertInStore signatureCertInStoreParam) => throw new NotSupportedException();
 
-    public virtual int JobPrintEx(string printFileName, SPPrint printParam, out int printedPageNumber) => throw new NotSupportedException();
 
-    public virtual int JobPrintBlankPage(SPPage pageParam) => throw new NotSupportedException();
 
     public virtual int JobEjectPage(int rangeParam) => throw new NotSupportedException();
 
@@ -148,11 +144,9 @@ public partial class GalmeZoControlClass
 
     public virtual int SaveAsStream(ref object fileStreamParam, ref uint sizeOfStreamParam, SaveOption optionParam) => throw new NotSupportedException();
 
-    public virtual int SetCancelFlag(bool cancelParam) => throw new NotSupportedException();
 
     public virtual int Pdf2ImageStream(out byte[] imageStreamParam, int pageNumberParam, float magnificationParam, ImageFormat formatParam) => throw new NotSupportedException();
 
-    public virtual int SaveAsPdfA(string saveFileNameParam, ICCColor colorParam, PdfAConvertOption optionParam) => throw new NotSupportedException();
 
     public virtual int Pdf2ImageRect(string saveFileNameParam, int pageNumberParam, float magnificationParam, int originXParam, int originYParam, int rectWidthParam, int rectHeightParam) => throw new NotSupportedException();
 
@@ -162,7 +156,6 @@ public partial class GalmeZoControlClass
 
     public virtual int ImportXml(string xmlFilePathParam) => throw new NotSupportedException();
 
-    public virtual int CancelPrint() => throw new NotSupportedException();
 
     public virtual int GetDeveloperExtensions(out string developerNameParam, out int baseVersionParam, out int extendsLevelParam) => throw new NotSupportedException();
 
@@ -170,7 +163,6 @@ public partial class GalmeZoControlClass
 
     public virtual int SetPageLabelsInfo(SPPageLabelsInfo pageLabelsInfoParam) => throw new NotSupportedException();
 
-    public virtual int SaveAsPdfAEx(string saveFileNameParam, ICCColor colorParam, PdfAConvertOption optionParam, PdfAConvertLevel pdfaLevelParam) => throw new NotSupportedException();
 
     public virtual int AddMetadata(string xmpSubstreamParam) => throw new NotSupportedException();
 
