@@ -20,7 +20,6 @@ public partial class GalmeZoControlClass
 
     public virtual int UnselectText() => throw new NotSupportedException();
 
-    public virtual int PrintEx(SPPrint printParam) => throw new NotSupportedException();
 
     public virtual int SetApplicationName(string applicationNameParam) => throw new NotSupportedException();
 
@@ -78,7 +77,6 @@ public partial class GalmeZoControlClass
 
     public virtual int OpenEmbeddedFile(short indexParam) => throw new NotSupportedException();
 
-    public virtual int RemovePdfaAttribute() => throw new NotSupportedException();
 
     public virtual int GetAnnotationNum(int pageNumberParam, out short numberOfAnnotationParam) => throw new NotSupportedException();
 
@@ -98,9 +96,7 @@ public partial class GalmeZoControlClass
 
     public virtual int AddSignatureCertInStore(SPSignatureCertInStore signatureCertInStoreParam) => throw new NotSupportedException();
 
-    public virtual int JobPrintEx(string printFileName, SPPrint printParam, out int printedPageNumber) => throw new NotSupportedException();
 
-    public virtual int JobPrintBlankPage(SPPage pageParam) => throw new NotSupportedException();
 
     public virtual int JobEjectPage(int rangeParam) => throw new NotSupportedException();
 
@@ -110,11 +106,9 @@ public partial class GalmeZoControlClass
 
     public virtual int SaveAsStream(ref object fileStreamParam, ref uint sizeOfStreamParam, SaveOption optionParam) => throw new NotSupportedException();
 
-    public virtual int SetCancelFlag(bool cancelParam) => throw new NotSupportedException();
 
     public virtual int Pdf2ImageStream(out byte[] imageStreamParam, int pageNumberParam, float magnificationParam, ImageFormat formatParam) => throw new NotSupportedException();
 
-    public virtual int SaveAsPdfA(string saveFileNameParam, ICCColor colorParam, PdfAConvertOption optionParam) => throw new NotSupportedException();
 
     public virtual int Pdf2ImageRect(string saveFileNameParam, int pageNumberParam, float magnificationParam, int originXParam, int originYParam, int rectWidthParam, int rectHeightParam) => throw new NotSupportedException();
 
@@ -124,7 +118,6 @@ public partial class GalmeZoControlClass
 
     public virtual int ImportXml(string xmlFilePathParam) => throw new NotSupportedException();
 
-    public virtual int CancelPrint() => throw new NotSupportedException();
 
     public virtual int GetDeveloperExtensions(out string developerNameParam, out int baseVersionParam, out int extendsLevelParam) => throw new NotSupportedException();
 
@@ -132,7 +125,6 @@ public partial class GalmeZoControlClass
 
     public virtual int SetPageLabelsInfo(SPPageLabelsInfo pageLabelsInfoParam) => throw new NotSupportedException();
 
-    public virtual int SaveAsPdfAEx(string saveFileNameParam, ICCColor colorParam, PdfAConvertOption optionParam, PdfAConvertLevel pdfaLevelParam) => throw new NotSupportedException();
 
     public virtual int GetLayerInfo(out SPLayerInfo layerInfoParam, LayerType getLayerTypeParam) => throw new NotSupportedException();
 
