@@ -30,6 +30,23 @@ namespace Torderel.Tests.PDFOutput
         }
 
         [Fact]
+        public void PageRangesMustLieInTheDocumentAndRunForwards()
+        {
+            using (var document = Factory.Get<ITorderelPDFDocument>())
+            {
+                Assert.True(document.Open(Output.NewPdf(3)));
+                var settings = Factory.Get<IPDFPrint>();
+                settings.PrintRange = PDFPrintRange.SomePages;
+                settings.FromPage = 2;
+                settings.ToPage = 4;
+                Assert.Throws<ArgumentOutOfRangeException>(() => document.Print(settings));
+                settings.ToPage = 1;
+                Assert.Throws<ArgumentOutOfRangeException>(() => document.Print(settings));
+                Assert.Throws<ArgumentOutOfRangeException>(() => document.SavePagesAsTiff(Output.TempFile(".tif"), 0, 2));
+            }
+        }
+
+        [Fact]
         public void APrintJobTakesNothingBeforeItStartsAndCannotEndUnstarted()
         {
             using (var document = Factory.Get<ITorderelPDFDocument>())
