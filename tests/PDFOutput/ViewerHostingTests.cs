@@ -1,0 +1,41 @@
+using System.Windows.Forms;
+using NordaRio;
+using Torderel.PDFToolsSDK.PDFDocument;
+using Torderel.PDFToolsSDK.PDFViewer.business;
+using Xunit;
+
+namespace Torderel.Tests.PDFOutput
+{
+    /// <summary>A document shown in the viewer: Attach moves it onto the viewer's control, Detach back.</summary>
+    [Collection("Viewer")]
+    public class ViewerHostingTests
+    {
+        [Fact]
+        public void AttachMovesTheOpenDocumentToTheViewerAndDetachBack()
+        {
+            using (var form = new Form())
+            using (var document = Factory.Get<ITorderelPDFDocument>())
+            {
+                var viewer = new GalroVio { Dock = DockStyle.Fill };
+                form.Controls.Add(viewer);
+                form.Show();
+                Assert.True(document.Open(Output.NewPdf(3)));
+                object own = document.GetOcx();
+
+                Assert.True(document.Attach(viewer));
+
+                var shown = (IGalmeZoControl)document.GetOcx();
+                Assert.Same(((AxHost)((IPDFViewerInternal)viewer).AxPdfControl).GetOcx(), shown);
+                Assert.True(document.IsAttached);
+                Assert.Equal(3, shown.NumberOfPages);
+                Assert.Equal(3, document.PageCount);
+
+                Assert.True(document.Detach());
+
+                Assert.Same(own, document.GetOcx());
+                Assert.False(document.IsAttached);
+                Assert.Equal(3, ((IGalmeZoControl)own).NumberOfPages);
+            }
+        }
+    }
+}
