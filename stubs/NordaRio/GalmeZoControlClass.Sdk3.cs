@@ -252,8 +252,8 @@ public partial class GalmeZoControlClass
     }
 
     /// <summary>Writes printed into outputFile, or prints it Copies times (at least once), collated, on the printer
-    /// (empty: the default printer) with `lp` under the job name.</summary>
-    private static void Send(PdfDocument printed, string printerName, string jobName, string outputFile, int copies)
+    /// (empty: the default printer) with `lp` under the job name; PrintAutoMatchPaper fits the pages to the paper.</summary>
+    private void Send(PdfDocument printed, string printerName, string jobName, string outputFile, int copies)
     {
         if (!string.IsNullOrEmpty(outputFile))
         {
@@ -268,6 +268,8 @@ public partial class GalmeZoControlClass
             if (!string.IsNullOrEmpty(printerName))
                 args.Append("-d ").Append(Quote(printerName)).Append(' ');
             args.Append("-n ").Append(Math.Max(copies, 1)).Append(" -o collate=true");
+            if (PrintAutoMatchPaper)
+                args.Append(" -o fit-to-page");
             if (!string.IsNullOrEmpty(jobName))
                 args.Append(" -t ").Append(Quote(jobName));
             RunLp(args.Append(' ').Append(Quote(file)).ToString());

@@ -53,6 +53,24 @@ namespace Torderel.Tests.PDFOutput
         }
 
         [Fact]
+        public void APrintJobIntoAPrintFileCollectsAllItsPages()
+        {
+            using (var document = Factory.Get<ITorderelPDFDocument>())
+            {
+                var output = Factory.Get<IPDFPrintJobOutput>();
+                output.PrintFilename = Output.TempFile(".pdf");
+
+                Assert.True(document.StartPrintJob(output));
+                Assert.True(document.AddDocumentToPrintJob(Output.NewPdf(2)));
+                Assert.True(document.AddBlankPageToPrintJob());
+                Assert.True(document.AddDocumentToPrintJob(Output.NewPdf(3)));
+                Assert.True(document.EndPrintJob());
+
+                Assert.Equal(6, Output.Pages(output.PrintFilename));
+            }
+        }
+
+        [Fact]
         public void CancelPrintStopsThePrint()
         {
             using (var document = Factory.Get<ITorderelPDFDocument>())
