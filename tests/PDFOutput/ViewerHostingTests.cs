@@ -6,7 +6,8 @@ using Xunit;
 
 namespace Torderel.Tests.PDFOutput
 {
-    /// <summary>A document shown in the viewer: Attach moves it onto the viewer's control, Detach back.</summary>
+    /// <summary>A document shown in the viewer: Attach moves it onto the viewer's control, whose
+    /// events the document then hands on, Detach back.</summary>
     [Collection("Viewer")]
     public class ViewerHostingTests
     {
@@ -29,6 +30,12 @@ namespace Torderel.Tests.PDFOutput
                 Assert.True(document.IsAttached);
                 Assert.Equal(3, shown.NumberOfPages);
                 Assert.Equal(3, document.PageCount);
+                var printed = 0;
+                document.PrintingPage += (sender, page, count) => printed++;
+                var settings = Factory.Get<IPDFPrint>();
+                settings.PrintFilename = Output.TempFile(".pdf");
+                Assert.True(document.Print(settings));
+                Assert.Equal(3, printed);
 
                 Assert.True(document.Detach());
 

@@ -92,6 +92,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
             }
             set
             {
+                if (this.ViewerControl != null)
+                    pdfDocument.HandOnEvents(this.ViewerControl, false);
                 viewer = value;
                 if (value != null)
                 {
@@ -100,6 +102,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                     // reach the COM interface, the same type as DocumentControl, so either one can
                     // be ActiveControl.
                     this.ViewerControl = (NordaRio.IGalmeZoControl)((System.Windows.Forms.AxHost)viewerIntern.AxPdfControl).GetOcx();
+                    pdfDocument.HandOnEvents(this.ViewerControl, true);
                 }
                 else
                 {

@@ -22,10 +22,28 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
             drawingOperations = new Lazy<DrawingOperations>(() => new DrawingOperations(this));
             outlineItemCollectionOperations = new Lazy<OutlineItemCollectionOperations>(() => new OutlineItemCollectionOperations(this));
 
-            var events = (_IGalmeZoControlEvents_Event)Store.DocumentControl;
-            events.ProcessingPage += FireOnProcessingPDFAPage;
-            events.ProcessingPageResult += FireOnProcessingPDFAPageConvertResult;
-            events.PrintingPage += FirePrintingPage;
+            HandOnEvents(Store.DocumentControl, true);
+        }
+
+        /// <summary>
+        /// Hands a control's progress events on to this document's events (the own control's from the start, an
+        /// attached viewer's while attached), or stops handing them on.
+        /// </summary>
+        internal void HandOnEvents(IGalmeZoControl control, bool handOn)
+        {
+            var events = (_IGalmeZoControlEvents_Event)control;
+            if (handOn)
+            {
+                events.ProcessingPage += FireOnProcessingPDFAPage;
+                events.ProcessingPageResult += FireOnProcessingPDFAPageConvertResult;
+                events.PrintingPage += FirePrintingPage;
+            }
+            else
+            {
+                events.ProcessingPage -= FireOnProcessingPDFAPage;
+                events.ProcessingPageResult -= FireOnProcessingPDFAPageConvertResult;
+                events.PrintingPage -= FirePrintingPage;
+            }
         }
 
         /// <summary>
