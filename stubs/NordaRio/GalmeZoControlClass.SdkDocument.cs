@@ -1,7 +1,8 @@
 // Stand-in for the GalmeZo PDF control (see GalmeZoControlClass.cs): what the PDF SDK (008) does with the open
 // document's pages, document info and security, handed on to PDFsharp: page info, inserting the pages of a PDF
-// stream (or blank pages), appending a PDF with a bookmark, swapping pages, document info and XMP metadata,
-// passwords and permissions (SPSecurity.Permissions: the PDF permission bits that are denied, as GetSecurity).
+// stream (or blank pages), appending a PDF with a bookmark, swapping pages, an image on a page of a given size,
+// document info and XMP metadata, passwords and permissions (SPSecurity.Permissions: the PDF permission bits that
+// are denied, as GetSecurity).
 using System;
 using System.IO;
 using System.Text;
@@ -83,6 +84,16 @@ public partial class GalmeZoControlClass
         document.Pages.MovePage(second - 1, first);
         PagesChanged();
         return 0;
+    }
+
+    public virtual int ImageFile2PdfEx(string imageFileNameParam, ushort dpiParam, double pageWidthParam, double pageHeightParam, bool aspectRatioParam)
+    {
+        return ImagePagePdf(File.ReadAllBytes(imageFileNameParam), dpiParam, pageWidthParam, pageHeightParam, aspectRatioParam);
+    }
+
+    public virtual int Image2PdfEx(ref object imageStreamParam, uint sizeOfStreamParam, ushort dpiParam, double pageWidthParam, double pageHeightParam, bool aspectRatioParam)
+    {
+        return ImagePagePdf(Prefix((byte[])imageStreamParam, sizeOfStreamParam), dpiParam, pageWidthParam, pageHeightParam, aspectRatioParam);
     }
 
     public virtual int GetDocInfo(out SPDocInfo docInfoParam)
@@ -188,6 +199,33 @@ public partial class GalmeZoControlClass
         settings.PermitFullQualityPrint = (allowed & 0x800) != 0;
         // The document is read again with this password after it is saved.
         Password = settings.OwnerPassword = setOwner ? securityParam.OwnerPassword : securityParam.UserPassword;
+        return 0;
+    }
+
+    /// <summary>Makes a one-page document of an image: the page as given in points (0: the image's size at dpi, 0 dpi:
+    /// at the image's own resolution), the image stretched over it or, keeping its aspect ratio, as large as fits
+    /// and centred; shows it in place of the open document.</summary>
+    private int ImagePagePdf(byte[] imageBytes, ushort dpi, double pageWidth, double pageHeight, bool keepAspectRatio)
+    {
+        var image = PdfImage(imageBytes);
+        double imageWidth = dpi > 0 ? image.PixelWidth * 72.0 / dpi : image.PointWidth;
+        double imageHeight = dpi > 0 ? image.PixelHeight * 72.0 / dpi : image.PointHeight;
+        double width = pageWidth > 0 ? pageWidth : imageWidth, height = pageHeight > 0 ? pageHeight : imageHeight;
+        double drawWidth = width, drawHeight = height;
+        if (keepAspectRatio)
+        {
+            var scale = Math.Min(width / imageWidth, height / imageHeight);
+            drawWidth = imageWidth * scale;
+            drawHeight = imageHeight * scale;
+        }
+        var document = Uncompressed(new PdfDocument());
+        var page = document.AddPage();
+        page.Width = XUnit.FromPoint(width);
+        page.Height = XUnit.FromPoint(height);
+        using (var graphics = XGraphics.FromPdfPage(page))
+            graphics.DrawImage(image, (width - drawWidth) / 2, (height - drawHeight) / 2, drawWidth, drawHeight);
+        SetDocument(document, null);
+        Password = null;
         return 0;
     }
 

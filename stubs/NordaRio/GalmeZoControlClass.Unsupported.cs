@@ -39,10 +39,6 @@ public partial class GalmeZoControlClass
 
     public virtual int GetImage(out SPImage imageParam) => throw new NotSupportedException();
 
-    public virtual int Image2PdfEx(ref object imageStreamParam, uint sizeOfStreamParam, ushort dpiParam, double pageWidthParam, double pageHeightParam, bool aspectRatioParam) => throw new NotSupportedException();
-
-    public virtual int ImageFile2PdfEx(string imageFileNameParam, ushort dpiParam, double pageWidthParam, double pageHeightParam, bool aspectRatioParam) => throw new NotSupportedException();
-
     public virtual int Image2PdfSP(SPImage imageParam) => throw new NotSupportedException();
 
     public virtual int ImageInsert(int pageNumberParam, int positionXParam, int positionYParam, int widthParam, int heightParam, ref object imageStreamParam, uint sizeOfStreamParam, string imageFileNameParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();

@@ -237,6 +237,23 @@ namespace Torderel.Tests.PDFDocument
         }
 
         [Fact]
+        public void CreateDocumentFromImageFitsTheImageOnThePage()
+        {
+            using (var bitmap = new System.Drawing.Bitmap(200, 100))
+                bitmap.Save(PathOf("wide.png"), System.Drawing.Imaging.ImageFormat.Png);
+            var page = Factory.Get<IPage>();
+            page.Width = 400;
+            page.Height = 400;
+            using (var document = Factory.Get<ITorderelPDFDocument>())
+            {
+                Assert.True(document.CreateDocumentFromImage(PathOf("wide.png"), page, ImageAspectRatio.Maintain));
+                Assert.Equal(1, document.PageCount);
+                Assert.True(document.SaveAs(PathOf("image.pdf")));
+            }
+            Assert.Equal(new[] { 400 }, Pages(PathOf("image.pdf")));
+        }
+
+        [Fact]
         public void MetadataIsWrittenReadAndRemoved()
         {
             using (var document = Open(MakePdf("a.pdf", 1, 1)))
