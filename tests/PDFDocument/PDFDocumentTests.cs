@@ -88,6 +88,7 @@ namespace Torderel.Tests.PDFDocument
             var info = Factory.Get<ITorderelPDFDocument>().GetDocumentInfo(MakePdf("p.pdf", 1, 2, "user"));
             Assert.True(info.IsValidPDF);
             Assert.True(info.IsEncrypted);
+            Assert.Equal(2, info.PageCount);
             Assert.Equal(EncryptionType.SecuredWithPassword, info.EncryptionType);
             // The document info reports the denied permissions (as the control does).
             Assert.Equal((int)Permissions.Printing, info.Permissions);

@@ -1,7 +1,8 @@
 /*
  * The second reader behind PDFDocumentInfo (the maker's PDF info reader is not on this machine): reads a
  * PDF file with PDFsharp for its page count, version, encryption, PDF/A level and signatures. A file
- * that needs a password to be read counts as a valid, encrypted PDF whose page count is unknown (0).
+ * that needs a password to be read counts as a valid, encrypted PDF; its page count (not encrypted in the
+ * file) is then taken from the page tree by the SDK's own parser.
  */
 using System;
 using System.IO;
@@ -38,6 +39,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                 catch (PdfReaderException) when (IsStandardEncrypted(fileName))
                 {
                     IsEncrypted = true;
+                    using (var raw = new PDFDocument(fileName))
+                        PageCount = raw.PdfNumPages;
                     EncryptionType = EncryptionType.SecuredWithPassword;
                     PDFALevel = PDFALevel.None;
                     DocumentInfoError = PDFDocumentInfoError.None;
