@@ -24,8 +24,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
             lblNewName.Location = new Point(12, 16);
             lblNewName.AutoSize = true;
             tbNewName.Location = new Point(12, 40);
-            tbNewName.Width = 300;
-            tbNewName.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            tbNewName.Width = 460;
             tbNewName.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Return)
