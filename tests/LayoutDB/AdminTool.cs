@@ -12,6 +12,13 @@ using Xunit;
 
 namespace Torderel.Tests.LayoutDB
 {
+    /// <summary>The admin tool's views share static state (the data path loader, the data access): their tests run
+    /// one after the other, and apart from other tests' forms.</summary>
+    [CollectionDefinition("AdminTool", DisableParallelization = true)]
+    public class AdminToolCollection
+    {
+    }
+
     /// <summary>
     /// Starts the admin tool in this process as the program does without arguments (Program.Run:
     /// framework start, database and ConfigDB access, MainWindow in Application.Run) on the ConfigDB
@@ -44,11 +51,16 @@ namespace Torderel.Tests.LayoutDB
             }
 
             ExceptionDispatchInfo error = null;
-            var thread = new Thread(() =>
+            Thread thread = null;
+            thread = new Thread(() =>
             {
                 EventHandler idle = null;
                 idle = (s, e) =>
                 {
+                    if (Thread.CurrentThread != thread)
+                    {
+                        return;
+                    }
                     Application.Idle -= idle;
                     var window = Application.OpenForms.OfType<MainWindow>().Single();
                     try

@@ -8,6 +8,7 @@ using Xunit;
 namespace Torderel.Tests.LayoutDB
 {
     /// <summary>The data paths view ("Datenpfade verwalten") of the admin tool's main window.</summary>
+    [Collection("AdminTool")]
     public class DataPathsTests
     {
         private static readonly string Own = Environment.MachineName;

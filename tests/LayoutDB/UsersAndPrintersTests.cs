@@ -7,6 +7,7 @@ using Xunit;
 namespace Torderel.Tests.LayoutDB
 {
     /// <summary>The users view ("Benutzernamen verwalten") and the printers view ("Druckernamen verwalten").</summary>
+    [Collection("AdminTool")]
     public class UsersAndPrintersTests
     {
         // Admin (1) is the protected user; Meier owns a variant with its attribute, duplicate and default assignment.
