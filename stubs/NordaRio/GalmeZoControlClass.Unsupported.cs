@@ -8,10 +8,6 @@ public partial class GalmeZoControlClass
 {
     public virtual int OpenStream(ref object fileStreamParam, uint sizeOfStreamParam, string passwordParam, OpenMode openModeParam) => throw new NotSupportedException();
 
-    public virtual int GetDocInfo(out SPDocInfo docInfoParam) => throw new NotSupportedException();
-
-    public virtual int GetSecurity(out SPSecurity securityParam) => throw new NotSupportedException();
-
     public virtual int GetCertData(int indexParam, ref object certDataStreamParam, ref int sizeOfStreamParam) => throw new NotSupportedException();
 
     public virtual int ResetPassword(string passwordParam, bool retryEndParam) => throw new NotSupportedException();
@@ -24,23 +20,10 @@ public partial class GalmeZoControlClass
 
     public virtual int UnselectText() => throw new NotSupportedException();
 
-    public virtual int PrintEx(SPPrint printParam) => throw new NotSupportedException();
-
-    public virtual int SetSecurity(SPSecurity securityParam) => throw new NotSupportedException();
-
-    public virtual int RemovePage(int startPageParam, int endPageParam) => throw new NotSupportedException();
 
     public virtual int SetApplicationName(string applicationNameParam) => throw new NotSupportedException();
 
-    public virtual int AddPdf(string addFileNameParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam) => throw new NotSupportedException();
-
-    public virtual int SwapPage(int firstPageParam, int secondPageParam) => throw new NotSupportedException();
-
     public virtual int Undo() => throw new NotSupportedException();
-
-    public virtual int RemoveDocInfo() => throw new NotSupportedException();
-
-    public virtual int ChangeDocInfo(SPDocInfo docInfoParam) => throw new NotSupportedException();
 
     public virtual int TextInsert(int pageNumberParam, double positionXParam, double positionYParam, double widthParam, double heightParam, double startIndentParam, double lastIndentParam, string textParam, string fontNameParam, double fontSizeParam, double spacingParam, short colorRParam, short colorGParam, short colorBParam, bool boldParam, bool italicParam, bool horizontalParam, Language languageParam, TextRenderingMode renderingModeParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
 
@@ -61,8 +44,6 @@ public partial class GalmeZoControlClass
     public virtual int ImageFile2PdfEx(string imageFileNameParam, ushort dpiParam, double pageWidthParam, double pageHeightParam, bool aspectRatioParam) => throw new NotSupportedException();
 
     public virtual int Image2PdfSP(SPImage imageParam) => throw new NotSupportedException();
-
-    public virtual int AddPdfStream(ref object addFileStreamParam, uint sizeOfStreamParam, int startPageParam, int endPageParam, int insertPositionParam, string passwordParam) => throw new NotSupportedException();
 
     public virtual int ImageInsert(int pageNumberParam, int positionXParam, int positionYParam, int widthParam, int heightParam, ref object imageStreamParam, uint sizeOfStreamParam, string imageFileNameParam, bool behindParam, double transparentRatioParam, BlendMode blendModeParam) => throw new NotSupportedException();
 
@@ -88,8 +69,6 @@ public partial class GalmeZoControlClass
 
     public virtual int SetPageBoundaryInfo(SPPageBoundaryInfo pageBoundaryInfoParam) => throw new NotSupportedException();
 
-    public virtual int GetPageInfo(int pageNumberParam, SPPage pageParam) => throw new NotSupportedException();
-
     public virtual int GetInitialPrintInfo(out SPInitialPrint initialPrintInfoParam) => throw new NotSupportedException();
 
     public virtual int AddTextFormField(SPTextForm textFormParam) => throw new NotSupportedException();
@@ -98,7 +77,6 @@ public partial class GalmeZoControlClass
 
     public virtual int OpenEmbeddedFile(short indexParam) => throw new NotSupportedException();
 
-    public virtual int RemovePdfaAttribute() => throw new NotSupportedException();
 
     public virtual int GetAnnotationNum(int pageNumberParam, out short numberOfAnnotationParam) => throw new NotSupportedException();
 
@@ -118,13 +96,9 @@ public partial class GalmeZoControlClass
 
     public virtual int AddSignatureCertInStore(SPSignatureCertInStore signatureCertInStoreParam) => throw new NotSupportedException();
 
-    public virtual int JobPrintEx(string printFileName, SPPrint printParam, out int printedPageNumber) => throw new NotSupportedException();
 
-    public virtual int JobPrintBlankPage(SPPage pageParam) => throw new NotSupportedException();
 
     public virtual int JobEjectPage(int rangeParam) => throw new NotSupportedException();
-
-    public virtual int AddPdfEx(string addFileNameParam, string passwordParam, SPOutlineItem outlineItemParam) => throw new NotSupportedException();
 
     public virtual int InsertWatermark(SPWatermarkInfo watermarkInfoParam) => throw new NotSupportedException();
 
@@ -132,11 +106,9 @@ public partial class GalmeZoControlClass
 
     public virtual int SaveAsStream(ref object fileStreamParam, ref uint sizeOfStreamParam, SaveOption optionParam) => throw new NotSupportedException();
 
-    public virtual int SetCancelFlag(bool cancelParam) => throw new NotSupportedException();
 
     public virtual int Pdf2ImageStream(out byte[] imageStreamParam, int pageNumberParam, float magnificationParam, ImageFormat formatParam) => throw new NotSupportedException();
 
-    public virtual int SaveAsPdfA(string saveFileNameParam, ICCColor colorParam, PdfAConvertOption optionParam) => throw new NotSupportedException();
 
     public virtual int Pdf2ImageRect(string saveFileNameParam, int pageNumberParam, float magnificationParam, int originXParam, int originYParam, int rectWidthParam, int rectHeightParam) => throw new NotSupportedException();
 
@@ -146,7 +118,6 @@ public partial class GalmeZoControlClass
 
     public virtual int ImportXml(string xmlFilePathParam) => throw new NotSupportedException();
 
-    public virtual int CancelPrint() => throw new NotSupportedException();
 
     public virtual int GetDeveloperExtensions(out string developerNameParam, out int baseVersionParam, out int extendsLevelParam) => throw new NotSupportedException();
 
@@ -154,9 +125,6 @@ public partial class GalmeZoControlClass
 
     public virtual int SetPageLabelsInfo(SPPageLabelsInfo pageLabelsInfoParam) => throw new NotSupportedException();
 
-    public virtual int SaveAsPdfAEx(string saveFileNameParam, ICCColor colorParam, PdfAConvertOption optionParam, PdfAConvertLevel pdfaLevelParam) => throw new NotSupportedException();
-
-    public virtual int AddMetadata(string xmpSubstreamParam) => throw new NotSupportedException();
 
     public virtual int GetLayerInfo(out SPLayerInfo layerInfoParam, LayerType getLayerTypeParam) => throw new NotSupportedException();
 
