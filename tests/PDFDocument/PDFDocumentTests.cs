@@ -93,6 +93,8 @@ namespace Torderel.Tests.PDFDocument
             // The document info reports the denied permissions (as the control does).
             Assert.Equal((int)Permissions.Printing, info.Permissions);
             Assert.NotNull(info.PDFVersion);
+            // Protected with an owner password only: readable without a password, still encrypted.
+            Assert.True(Factory.Get<ITorderelPDFDocument>().GetDocumentInfo(MakePdf("o.pdf", 1, 1, "")).IsEncrypted);
         }
 
         [Fact]

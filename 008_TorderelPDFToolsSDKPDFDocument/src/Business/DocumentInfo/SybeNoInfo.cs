@@ -49,7 +49,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                 using (document)
                 {
                     PageCount = document.PageCount;
-                    IsEncrypted = document.SecuritySettings.IsEncrypted;
+                    // PDFsharp reports a document it could read as not encrypted; the file tells.
+                    IsEncrypted = IsStandardEncrypted(fileName);
                     EncryptionType = IsEncrypted ? EncryptionType.SecuredWithPassword : EncryptionType.NoSecurity;
                     var acroForm = document.Internals.Catalog.Elements.GetDictionary("/AcroForm");
                     HasSignature = acroForm != null && (acroForm.Elements.GetInteger("/SigFlags") & 1) != 0;
