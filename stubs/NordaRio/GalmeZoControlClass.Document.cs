@@ -3,7 +3,10 @@
 // COMException with the control's HRESULTs (SCode).
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
@@ -58,6 +61,7 @@ public partial class GalmeZoControlClass
     {
         Document?.Dispose();
         Document = document;
+        givenMetadata = null;
         PdfFileName = fileName ?? string.Empty;
         currentPage = document != null && document.PageCount > 0 ? 1 : 0;
         OnChanged();
@@ -91,7 +95,76 @@ public partial class GalmeZoControlClass
         {
             throw Error(SCode.SP_E_BAD_FORMAT, ex.Message);
         }
-        return document ?? throw Error(SCode.SP_E_ASKPASSWORD, "The password does not open the document.");
+        if (document == null)
+            throw Error(SCode.SP_E_ASKPASSWORD, "The password does not open the document.");
+        if (!document.IsReadOnly && !string.IsNullOrEmpty(password) && document.SecurityHandler.Elements.GetName("/Filter") == "/Standard")
+            KeepSecurity(document, password, bytes);
+        return document;
+    }
+
+    /// <summary>PDFsharp reads an encrypted file into an unencrypted document (keeping /P, the permissions): encrypts a
+    /// document opened for saving again as the file was (method, key length), with the password it was opened with
+    /// as owner password and the file's user password (revisions 2-4: from /O, ISO 32000-1 algorithm 7; revisions
+    /// 5-6: empty when the file opens without one, else the owner password, as the file's own can't be found).</summary>
+    private static void KeepSecurity(PdfDocument document, string password, byte[] bytes)
+    {
+        var handler = document.SecurityHandler;
+        var encrypt = handler.Elements;
+        int version = encrypt.GetInteger("/V"), revision = encrypt.GetInteger("/R");
+        var encryptMetadata = !encrypt.ContainsKey("/EncryptMetadata") || encrypt.GetBoolean("/EncryptMetadata");
+        var aes = encrypt.GetDictionary("/CF")?.Elements.GetDictionary("/StdCF")?.Elements.GetName("/CFM") == "/AESV2";
+        if (version == 1)
+            handler.SetEncryptionToV1();
+        else if (version == 2)
+            handler.SetEncryptionToV2(Math.Max(encrypt.GetInteger("/Length"), 40));
+        else if (version == 4 && aes)
+            handler.SetEncryptionToV4UsingAES(encryptMetadata);
+        else if (version == 4)
+            handler.SetEncryptionToV4UsingRC4(encryptMetadata);
+        else
+            handler.SetEncryptionToV5(encryptMetadata);
+        document.SecuritySettings.OwnerPassword = password;
+        document.SecuritySettings.UserPassword = revision <= 4
+            ? UserPassword(password, encrypt.GetString("/O"), revision, encrypt.GetInteger("/Length"))
+            : PdfReader.Open(new MemoryStream(bytes), null, PdfDocumentOpenMode.ReadOnly, args => args.Abort = true) == null ? password : string.Empty;
+    }
+
+    /// <summary>ISO 32000-1 algorithm 7: /O is the padded user password, RC4-encrypted with a key made from the owner password.</summary>
+    private static string UserPassword(string ownerPassword, string o, int revision, int keyBits)
+    {
+        byte[] padding = { 0x28, 0xBF, 0x4E, 0x5E, 0x4E, 0x75, 0x8A, 0x41, 0x64, 0x00, 0x4E, 0x56, 0xFF, 0xFA, 0x01, 0x08,
+            0x2E, 0x2E, 0x00, 0xB6, 0xD0, 0x68, 0x3E, 0x80, 0x2F, 0x0C, 0xA9, 0xFE, 0x64, 0x53, 0x69, 0x7A };
+        var length = revision == 2 ? 5 : keyBits > 0 ? keyBits / 8 : 16;
+        var value = o.Select(c => (byte)c).ToArray();
+        using (var md5 = MD5.Create())
+        {
+            var key = md5.ComputeHash(ownerPassword.Select(c => (byte)c).Concat(padding).Take(32).ToArray());
+            for (var i = 0; revision >= 3 && i < 50; i++)
+                key = md5.ComputeHash(key, 0, length);
+            for (var i = revision >= 3 ? 19 : 0; i >= 0; i--)
+                value = Rc4(key.Take(length).Select(b => (byte)(b ^ i)).ToArray(), value);
+        }
+        var end = Enumerable.Range(0, 33).First(n => value.Skip(n).SequenceEqual(padding.Take(32 - n)));
+        return new string(value.Take(end).Select(b => (char)b).ToArray());
+    }
+
+    private static byte[] Rc4(byte[] key, byte[] data)
+    {
+        var s = Enumerable.Range(0, 256).Select(i => (byte)i).ToArray();
+        for (int i = 0, j = 0; i < 256; i++)
+        {
+            j = (j + s[i] + key[i % key.Length]) & 255;
+            (s[i], s[j]) = (s[j], s[i]);
+        }
+        var result = new byte[data.Length];
+        for (int k = 0, i = 0, j = 0; k < data.Length; k++)
+        {
+            i = (i + 1) & 255;
+            j = (j + s[i]) & 255;
+            (s[i], s[j]) = (s[j], s[i]);
+            result[k] = (byte)(data[k] ^ s[(s[i] + s[j]) & 255]);
+        }
+        return result;
     }
 
     public virtual int Close()
@@ -123,12 +196,7 @@ public partial class GalmeZoControlClass
     {
         if (Document == null)
             throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open.");
-        byte[] bytes;
-        using (var stream = new MemoryStream())
-        {
-            Document.Save(stream, false);
-            bytes = stream.ToArray();
-        }
+        var bytes = SaveDocument();
         try
         {
             File.WriteAllBytes(saveFileNameParam, bytes);
@@ -137,11 +205,33 @@ public partial class GalmeZoControlClass
         {
             throw Error(SCode.SP_E_OPENFILE, ex.Message);
         }
-        // PDFsharp saves a document once: work on with the document read back from what was written.
-        var page = currentPage;
-        SetDocument(Read(bytes, Password, OpenMode.AutoOpenMode), Path.GetFullPath(saveFileNameParam));
-        currentPage = Math.Min(page, NumberOfPages);
+        ReadBack(bytes, Path.GetFullPath(saveFileNameParam));
         return 0;
+    }
+
+    /// <summary>The open document as a PDF file's bytes. PDFsharp points the catalog at XMP metadata of its own on
+    /// every save; XMP given with AddMetadata, written too, is pointed at again (the reference padded to the same
+    /// length, so no offset moves).</summary>
+    private byte[] SaveDocument()
+    {
+        var bytes = Bytes(Document);
+        if (givenMetadata?.Reference == null)
+            return bytes;
+        var latin1 = Encoding.GetEncoding("ISO-8859-1");
+        var own = "/Metadata " + Document.Internals.Catalog.Elements.GetReference("/Metadata").ObjectNumber + " 0 R";
+        var given = ("/Metadata " + givenMetadata.Reference.ObjectNumber + " 0 R").PadRight(own.Length);
+        return latin1.GetBytes(latin1.GetString(bytes).Replace(own, given));
+    }
+
+    /// <summary>PDFsharp saves a document once: works on with the document read back from what was written.</summary>
+    private void ReadBack(byte[] bytes, string fileName)
+    {
+        var page = currentPage;
+        var keepMetadata = givenMetadata != null;
+        SetDocument(Read(bytes, Password, OpenMode.AutoOpenMode), fileName);
+        currentPage = Math.Min(page, NumberOfPages);
+        if (keepMetadata)
+            givenMetadata = Document.Internals.Catalog.Elements.GetDictionary("/Metadata");
     }
 
     public virtual int SaveOverWrite(SaveOption optionParam)

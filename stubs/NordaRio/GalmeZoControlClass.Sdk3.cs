@@ -138,6 +138,7 @@ public partial class GalmeZoControlClass
                 // PDFsharp draws into a PDF/A document only within a document structure: the image pages are drawn first.
                 using (PdfDocument pdfa = asImages ? Read(Bytes(images), null, OpenMode.AutoOpenMode) : source)
                 {
+                    pdfa.SecurityHandler.SetEncryptionToNoneAndResetPasswords(); // PDF/A allows no encryption
                     pdfa.SetPdfA();
                     File.WriteAllBytes(saveFileNameParam, StatePdfALevel(Bytes(pdfa), (int)pdfaLevelParam));
                 }
@@ -198,10 +199,8 @@ public partial class GalmeZoControlClass
     {
         if (Document == null)
             throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open.");
-        byte[] bytes = Bytes(Document);
-        int page = currentPage;
-        SetDocument(Read(bytes, Password, OpenMode.AutoOpenMode), PdfFileName);
-        currentPage = Math.Min(page, NumberOfPages);
+        byte[] bytes = SaveDocument();
+        ReadBack(bytes, PdfFileName);
         return bytes;
     }
 

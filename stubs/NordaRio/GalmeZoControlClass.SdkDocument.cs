@@ -133,6 +133,9 @@ public partial class GalmeZoControlClass
         return 0;
     }
 
+    /// <summary>The XMP metadata AddMetadata gave (kept when saved), null while PDFsharp writes its own.</summary>
+    private PdfDictionary givenMetadata;
+
     /// <summary>Makes the given XMP the document's metadata stream; a bare rdf:Description is wrapped into an XMP packet.</summary>
     public virtual int AddMetadata(string xmpSubstreamParam)
     {
@@ -151,6 +154,7 @@ public partial class GalmeZoControlClass
         metadata.CreateStream(Encoding.UTF8.GetBytes(xmp));
         document.Internals.AddObject(metadata);
         document.Internals.Catalog.Elements.SetReference("/Metadata", metadata);
+        givenMetadata = metadata;
         return 0;
     }
 

@@ -271,7 +271,11 @@ namespace Torderel.Tests.PDFDocument
                 Assert.Equal("", document.GetMetadata().Author);
             }
             using (var saved = PdfReader.Open(PathOf("meta.pdf"), PdfDocumentOpenMode.Import))
+            {
                 Assert.Equal("Anna", saved.Info.Author);
+                var xmp = saved.Internals.Catalog.Elements.GetDictionary("/Metadata").Stream.UnfilteredValue;
+                Assert.Contains("<dc:source>unit-test</dc:source>", System.Text.Encoding.UTF8.GetString(xmp));
+            }
         }
 
         [Fact]
@@ -298,6 +302,21 @@ namespace Torderel.Tests.PDFDocument
                 Assert.True(document.Open(PathOf("secured.pdf"), Secure("master"), OpenMode.Master));
                 Assert.Equal(2, document.PageCount);
             }
+        }
+
+        [Fact]
+        public void SavingAProtectedFileKeepsItsPasswordsAndPermissions()
+        {
+            using (var document = Factory.Get<ITorderelPDFDocument>())
+            {
+                Assert.True(document.Open(MakePdf("p.pdf", 1, 2, "user"), Secure("owner"), OpenMode.Master));
+                Assert.True(document.RemovePage(2));
+                Assert.True(document.Save());
+            }
+            Assert.ThrowsAny<Exception>(() => Pages(PathOf("p.pdf")));
+            Assert.Equal(new[] { 101 }, Pages(PathOf("p.pdf"), "user"));
+            using (var saved = PdfReader.Open(PathOf("p.pdf"), "owner", PdfDocumentOpenMode.Import))
+                Assert.False(saved.SecuritySettings.PermitPrint);
         }
     }
 }
