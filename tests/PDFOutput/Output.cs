@@ -28,12 +28,12 @@ namespace Torderel.Tests.PDFOutput
         public static string JobName() => "PDFOutput_" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
         /// <summary>The pages of all files the printer wrote for the job name, once they add up to expected (or after
-        /// a minute).</summary>
+        /// five minutes: the CUPS queue may be busy).</summary>
         public static int PrintedPages(string jobName, int expected)
         {
             string folder = File.ReadLines("/etc/cups/cups-pdf.conf").First(l => l.StartsWith("Out ")).Substring(4).Trim();
             int pages = 0;
-            for (var watch = Stopwatch.StartNew(); watch.Elapsed < TimeSpan.FromMinutes(1) && pages != expected; Thread.Sleep(250))
+            for (var watch = Stopwatch.StartNew(); watch.Elapsed < TimeSpan.FromMinutes(5) && pages != expected; Thread.Sleep(250))
                 pages = Directory.GetFiles(folder, jobName + "-job_*.pdf").Sum(Pages);
             return pages;
         }

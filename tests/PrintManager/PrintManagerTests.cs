@@ -81,7 +81,7 @@ namespace Torderel.Tests.PrintManager
         [Fact]
         public void PrintJobWithTwoDocumentsAndTwoCopiesComesOutOfThePrinter()
         {
-            string job = "PrintManagerTest" + Environment.TickCount;
+            string job = "PrintManagerTest" + Guid.NewGuid().ToString("N");
             Assert.Equal(0, manager.StartJob(job));
             Assert.Equal(0, manager.AddDocument(Document(MakePdf("a.pdf", 2)), null));
             Assert.Equal(0, manager.AddDocument(Document(MakePdf("b.pdf", 3)), null));
@@ -90,10 +90,10 @@ namespace Torderel.Tests.PrintManager
 
             string printed = null;
             var clock = Stopwatch.StartNew();
-            while (printed == null && clock.Elapsed < TimeSpan.FromSeconds(60))
+            while (printed == null && clock.Elapsed < TimeSpan.FromMinutes(5))
             {
                 Thread.Sleep(200);
-                printed = Directory.GetFiles(PrinterOutput, job + "*.pdf").FirstOrDefault(f => new FileInfo(f).Length > 0 && PdfInfoPages(f) > 0);
+                printed = Directory.GetFiles(PrinterOutput, job + "-job_*.pdf").FirstOrDefault(f => new FileInfo(f).Length > 0 && PdfInfoPages(f) > 0);
             }
             Assert.NotNull(printed);
             Assert.Equal(10, PdfInfoPages(printed));

@@ -175,7 +175,7 @@ namespace Torderel.Tests.Viewer
             viewer.PdfControl.PrintJobName = title;
 
             Assert.True(viewer.PdfControl.Print());
-            for (int i = 0; i < 600 && Directory.GetFiles(printed, title + "*.pdf").Length == 0; i++)
+            for (int i = 0; i < 3000 && Directory.GetFiles(printed, title + "*.pdf").Length == 0; i++)
             {
                 Thread.Sleep(100);
             }
