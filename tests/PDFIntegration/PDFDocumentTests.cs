@@ -71,7 +71,7 @@ namespace Torderel.Tests.PDFIntegration
 
         private static string Tool(string tool, string arguments)
         {
-            var info = new ProcessStartInfo(tool, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            var info = new ProcessStartInfo(tool, arguments) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 };
             using (var process = Process.Start(info))
             {
                 string output = process.StandardOutput.ReadToEnd();
