@@ -58,6 +58,8 @@ namespace NordaRio
 		ReconstructLinearized = 2,
 		
 		IncrementalOnly = 3,
+		/// <summary>A whole file that must not exist yet: an existing target is refused (E_INVALIDARG).</summary>
+		SP_SAVE_NOOVERWRITE = 4,
 	}
 	/// <summary>
 	/// Zero means no filter, and -1 covers a filter other than the two listed.

@@ -1341,9 +1341,9 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
             { 
                 try
                 {
-                    // Reconstruct writes the whole document to the new file; an ArgumentException from
+                    // SP_SAVE_NOOVERWRITE keeps an existing target file; an ArgumentException from
                     // SaveAs is reported as SDKSaveAsFileExistsError.
-                    errorCode = pdfControl.SaveAs(pdfFile, SaveOption.Reconstruct);
+                    errorCode = pdfControl.SaveAs(pdfFile, SaveOption.SP_SAVE_NOOVERWRITE);
                 }
                 catch (ArgumentException)
                 {

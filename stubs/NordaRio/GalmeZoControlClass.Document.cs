@@ -191,11 +191,14 @@ public partial class GalmeZoControlClass
     }
 
     /// <summary>Writes the whole document to the file (PDFsharp writes neither incremental updates nor linearized
-    /// files, so every SaveOption gives a complete file) and works on under the new name.</summary>
+    /// files, so every SaveOption gives a complete file; SP_SAVE_NOOVERWRITE refuses an existing file as E_INVALIDARG, which
+    /// interop raises as ArgumentException) and works on under the new name.</summary>
     public virtual int SaveAs(string saveFileNameParam, SaveOption optionParam)
     {
         if (Document == null)
             throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open.");
+        if (optionParam == SaveOption.SP_SAVE_NOOVERWRITE && File.Exists(saveFileNameParam))
+            throw new ArgumentException("The file exists already.", nameof(saveFileNameParam));
         var bytes = SaveDocument();
         try
         {

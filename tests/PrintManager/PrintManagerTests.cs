@@ -142,6 +142,11 @@ namespace Torderel.Tests.PrintManager
             Assert.Equal(4, manager.PageCount);
             Assert.Equal(0, manager.ExecutePdf(output));
             Assert.Equal(4, Pages(output));
+
+            // An existing target file is kept.
+            var ex = Assert.Throws<PDFPrintException>(() => manager.ExecutePdf(output));
+            Assert.Equal(612, ex.ErrorCode);
+            Assert.Equal(4, Pages(output));
         }
 
         [Fact]
