@@ -85,7 +85,7 @@ public partial class GalmeZoControlClass
         string pdf = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
         try
         {
-            SaveCopy(pdf);
+            File.WriteAllBytes(pdf, SavedDocument());
             use(pdf);
         }
         finally

@@ -241,14 +241,6 @@ public partial class GalmeZoControlClass
         return Document.Pages[pageNumber - 1];
     }
 
-    /// <summary>Writes the document as it stands to a file; it stays the one in work under its own name.</summary>
-    private void SaveCopy(string file)
-    {
-        string name = PdfFileName;
-        SaveAs(file, SaveOption.Reconstruct);
-        PdfFileName = name;
-    }
-
     private XGraphics PathGraphics() => path ?? throw new COMException("BeginPath was not called.", InvalidArgument);
 
     private double FromTop(double y) => path.PdfPage.Height.Point - y;
@@ -301,17 +293,8 @@ public partial class GalmeZoControlClass
     /// joined per line unless unit is 1 (by object).</summary>
     private IEnumerable<SPTextData> ReadTextRuns(int pageNumber, short unit)
     {
-        string file = Path.GetTempFileName();
-        string xml;
-        try
-        {
-            SaveCopy(file);
-            xml = Ghostscript.ExtractText(file, pageNumber, pageNumber, Password, "-dTextFormat=0");
-        }
-        finally
-        {
-            File.Delete(file);
-        }
+        string xml = null;
+        WithSavedCopy(file => xml = Ghostscript.ExtractText(file, pageNumber, pageNumber, Password, "-dTextFormat=0"));
         double height = EditPage(pageNumber).Height.Point;
         var runs = new List<SPTextData>();
         var span = new Regex("<span bbox=\"([-\\d.]+) ([-\\d.]+) ([-\\d.]+) [-\\d.]+\" font=\"([^\"]*)\" size=\"([\\d.]+)\">(.*?)</span>", RegexOptions.Singleline);
