@@ -235,7 +235,6 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
                     result.Add(user);
                 }
             }
-            _connection.Close();
 
             for (int i = 0; i < result.Count; i++)
             {
@@ -248,6 +247,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
                     result[i] = new DbItemUser(reader.GetInt32(0), result[i].UserName);
                 }
             }
+            _connection.Close();
             return result;
         }
 
