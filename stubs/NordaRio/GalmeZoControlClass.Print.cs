@@ -128,25 +128,32 @@ public partial class GalmeZoControlClass
                 }
                 return 0;
             }
-            var args = new StringBuilder();
-            if (!string.IsNullOrEmpty(printJob.PrinterName))
-                args.Append("-d ").Append(Quote(printJob.PrinterName)).Append(' ');
-            args.Append("-n ").Append(copies).Append(" -o collate=true -P ").Append(first).Append('-').Append(last);
-            if (PrintAutoMatchPaper)
-                args.Append(" -o fit-to-page");
+            string options = " -P " + first + "-" + last;
             // DEVMODEW: dmFields at byte 72, dmOrientation at 76 (2 = landscape, valid with DM_ORIENTATION = 1).
             if (printJob.UseDevmode && printJob.Devmode != 0)
             {
                 var devmode = new IntPtr(printJob.Devmode);
                 if ((Marshal.ReadInt32(devmode, 72) & 1) != 0 && Marshal.ReadInt16(devmode, 76) == 2)
-                    args.Append(" -o landscape");
+                    options += " -o landscape";
             }
-            if (!string.IsNullOrEmpty(printJob.JobName))
-                args.Append(" -t ").Append(Quote(printJob.JobName));
-            args.Append(' ').Append(Quote(printFileNameParam));
-            RunLp(args.ToString());
+            Lp(printFileNameParam, printJob.PrinterName, copies, printJob.JobName, options);
         }
         return 0;
+    }
+
+    /// <summary>Prints the file with `lp` on the printer (empty: the default printer), Copies times (at least once)
+    /// collated, under the job name, with further lp options; PrintAutoMatchPaper fits the pages to the paper.</summary>
+    private void Lp(string file, string printerName, int copies, string jobName, string options = "")
+    {
+        var args = new StringBuilder();
+        if (!string.IsNullOrEmpty(printerName))
+            args.Append("-d ").Append(Quote(printerName)).Append(' ');
+        args.Append("-n ").Append(Math.Max(copies, 1)).Append(" -o collate=true").Append(options);
+        if (PrintAutoMatchPaper)
+            args.Append(" -o fit-to-page");
+        if (!string.IsNullOrEmpty(jobName))
+            args.Append(" -t ").Append(Quote(jobName));
+        RunLp(args.Append(' ').Append(Quote(file)).ToString());
     }
 
     private static string Quote(string arg) => "\"" + arg.Replace("\"", "\\\"") + "\"";

@@ -263,15 +263,7 @@ public partial class GalmeZoControlClass
         try
         {
             File.WriteAllBytes(file, Bytes(printed));
-            var args = new StringBuilder();
-            if (!string.IsNullOrEmpty(printerName))
-                args.Append("-d ").Append(Quote(printerName)).Append(' ');
-            args.Append("-n ").Append(Math.Max(copies, 1)).Append(" -o collate=true");
-            if (PrintAutoMatchPaper)
-                args.Append(" -o fit-to-page");
-            if (!string.IsNullOrEmpty(jobName))
-                args.Append(" -t ").Append(Quote(jobName));
-            RunLp(args.Append(' ').Append(Quote(file)).ToString());
+            Lp(file, printerName, copies, jobName);
         }
         finally
         {
