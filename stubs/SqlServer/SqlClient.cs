@@ -192,8 +192,10 @@ namespace System.Data.SqlClient
 
         public void Commit()
         {
-            var t = Take();
-            SqlException.Run(() => { t.Commit(); return 0; });
+            // A COMMIT that fails leaves the transaction open for the caller's Rollback.
+            var t = sqlite;
+            SqlException.Run(() => { t?.Commit(); return 0; });
+            Take();
         }
 
         public void Rollback()
@@ -532,17 +534,20 @@ namespace System.Data.SqlClient
 
     /// <summary>
     /// Inserts the rows of a DataTable inside the transaction, mapped columns only, names matched
-    /// exactly. The identity column is not written: the server gives new ids. Foreign keys are checked.
+    /// exactly. The identity column is not written: the server gives new ids. With CheckConstraints the
+    /// table's foreign keys are checked after the inserts, a violation throws SqlException 547.
     /// </summary>
     public sealed class SqlBulkCopy : IDisposable
     {
         private readonly SqlConnection connection;
         private readonly SqlTransaction transaction;
+        private readonly bool checkConstraints;
 
         public SqlBulkCopy(SqlConnection connection, SqlBulkCopyOptions options, SqlTransaction externalTransaction)
         {
             this.connection = connection;
             transaction = externalTransaction;
+            checkConstraints = (options & SqlBulkCopyOptions.CheckConstraints) != 0;
         }
 
         public string DestinationTableName { get; set; }
@@ -598,6 +603,23 @@ namespace System.Data.SqlClient
                         insert.Parameters.AddWithValue("@p" + i, value);
                     }
                     insert.ExecuteNonQuery();
+                }
+            }
+            if (!checkConstraints)
+            {
+                return;
+            }
+            using (var check = new SqlCommand("SELECT 'FK_' || @table || '_' || c.fkid, c.parent, f.\"to\" FROM pragma_foreign_key_check(@table, 'TORDEREL') c " +
+                "JOIN pragma_foreign_key_list(@table, 'TORDEREL') f ON f.id = c.fkid", connection, transaction))
+            {
+                check.Parameters.AddWithValue("@table", name);
+                using (var reader = check.ExecuteReader())
+                {
+                    if (reader.Read())
+                    {
+                        throw new SqlException("The INSERT statement conflicted with the FOREIGN KEY constraint \"" + reader.GetString(0) + "\". The conflict occurred in table \"TORDEREL."
+                            + reader.GetString(1) + "\", column '" + reader.GetString(2) + "'.", 547);
+                    }
                 }
             }
         }

@@ -105,6 +105,18 @@ namespace Torderel.Tests.ConvSQL
         }
 
         [Fact]
+        public void AnOwnerWithoutUserRowFailsOnItsForeignKeyAndWritesNothing()
+        {
+            Sqlite(Access, "UPDATE LayoutVariant SET Owner = 99 WHERE LayoutVariantID = 2;");
+            var log = Path.Combine(Root, "002_TorderelDruckservice/bin/Debug/net48/log/Torderel.Druckservice.ConvSQL.log");
+            var before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            Assert.Equal(255, Run("B0000014", Guid1, Access, Layout, "SRV01", "1"));
+            Assert.Equal("0|0", Query("SELECT (SELECT count(*) FROM u_ps_Application), (SELECT count(*) FROM u_ps_LayoutVariant)"));
+            Assert.Contains("[Error] Torderel.Druckservice.ConvSQL: System.Data.SqlClient.SqlException (0x80004005): The INSERT statement conflicted with the FOREIGN KEY constraint " +
+                "\"FK_u_ps_LayoutVariant_3\". The conflict occurred in table \"TORDEREL.u_ps_User\", column 'UserID'.", File.ReadAllText(log).Substring(before));
+        }
+
+        [Fact]
         public void ZeroGuidFindsItsRowByPathAndServerAndAMissingIntegrityTableIsCreated()
         {
             Assert.Equal(0, Run("B0000014", Guid1, Access, Layout, "SRV01", "1"));
