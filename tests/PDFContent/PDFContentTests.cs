@@ -261,9 +261,28 @@ namespace Torderel.Tests.PDFContent
         }
 
         [Fact]
-        public void UnsignedDocumentHasNoSignatures()
+        public void SignaturesCountTheSignedSignatureFields()
         {
             Assert.Equal(0, doc.Signatures.Count);
+
+            // Two signature fields, only the first signed (a /V value).
+            var signed = new PdfSharp.Pdf.PdfDocument();
+            signed.AddPage();
+            var fields = new PdfSharp.Pdf.PdfArray(signed);
+            foreach (var isSigned in new[] { true, false })
+            {
+                var field = new PdfSharp.Pdf.PdfDictionary(signed);
+                field.Elements["/FT"] = new PdfSharp.Pdf.PdfName("/Sig");
+                if (isSigned)
+                    field.Elements["/V"] = new PdfSharp.Pdf.PdfDictionary(signed);
+                fields.Elements.Add(field);
+            }
+            var form = new PdfSharp.Pdf.PdfDictionary(signed);
+            form.Elements["/Fields"] = fields;
+            signed.Internals.Catalog.Elements["/AcroForm"] = form;
+            signed.Save(FileIn("signed.pdf"));
+            Assert.True(doc.Open(FileIn("signed.pdf")));
+            Assert.Equal(1, doc.Signatures.Count);
         }
 
         [Fact]
