@@ -112,8 +112,8 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
 
         public void AddParameter(string parameterName, object value)
         {
-            // Passing SqlDbType.BigInt selects the branch of the full overload that uses
-            // parameterName and value as given.
+            // Passing SqlDbType.BigInt selects the branch of the full overload that lets the
+            // parameter's type follow from the value.
             AddParameter(parameterName, value, false, SqlDbType.BigInt);
         }
 
