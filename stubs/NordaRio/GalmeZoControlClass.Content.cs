@@ -65,9 +65,13 @@ public partial class GalmeZoControlClass
         return 0;
     }
 
-    /// <summary>The open document, to be changed. PDFsharp writes its deflate streams without their checksum under
-    /// Mono, so what the control adds is stored uncompressed.</summary>
-    private PdfDocument EditedDocument() => Uncompressed(Document ?? throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open."));
+    /// <summary>The open document, to be changed where its permissions allow it. PDFsharp writes its deflate streams
+    /// without their checksum under Mono, so what the control adds is stored uncompressed.</summary>
+    private PdfDocument EditedDocument()
+    {
+        Permit(security => security.PermitModifyDocument);
+        return Uncompressed(Document ?? throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open."));
+    }
 
     private static PdfDocument Uncompressed(PdfDocument document)
     {

@@ -58,6 +58,7 @@ public partial class GalmeZoControlClass
             {
                 if (page < startPageParam || page > endPageParam) part.Pages.RemoveAt(page - 1);
             }
+            part.SecurityHandler.SetEncryptionToNoneAndResetPasswords(); // extracted pages need no password
             part.Save(saveFileNameParam);
         });
         return 0;
@@ -80,12 +81,15 @@ public partial class GalmeZoControlClass
     }
 
     /// <summary>Hands the open document, with the edits made so far, on as a temporary file (to ghostscript).</summary>
-    private void WithSavedCopy(Action<string> use)
+    private void WithSavedCopy(Action<string> use) => WithTempFile(SavedDocument(), use);
+
+    /// <summary>Hands the bytes on as a temporary file, deleted afterwards.</summary>
+    private static void WithTempFile(byte[] bytes, Action<string> use)
     {
         string pdf = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
         try
         {
-            File.WriteAllBytes(pdf, SavedDocument());
+            File.WriteAllBytes(pdf, bytes);
             use(pdf);
         }
         finally

@@ -77,19 +77,25 @@ public partial class GalmeZoControlClass
         return 0;
     }
 
-    /// <summary>Reads a PDF for modification; one that opens without its owner password can just be read.</summary>
+    /// <summary>Reads a PDF for modification. PDFsharp modifies only what its owner password opened: a file that opens
+    /// without it (user password, or none) is decrypted by qpdf; the document keeps the file's permissions (/P) and,
+    /// as Tag, the file, whose encryption SaveDocument gives it back.</summary>
     protected static PdfDocument Read(byte[] bytes, string password, OpenMode mode)
     {
         // PDFsharp asks the provider when the password does not open the document, and returns null on Abort.
-        PdfDocument Open(PdfDocumentOpenMode openMode) =>
-            PdfReader.Open(new MemoryStream(bytes), string.IsNullOrEmpty(password) ? null : password, openMode,
+        PdfDocument Open(byte[] pdf, PdfDocumentOpenMode openMode) =>
+            PdfReader.Open(new MemoryStream(pdf), string.IsNullOrEmpty(password) ? null : password, openMode,
                 args => args.Abort = true);
         PdfDocument document;
         try
         {
-            document = Open(PdfDocumentOpenMode.Modify);
-            if (document == null && mode != OpenMode.OwnerMode)
-                document = Open(PdfDocumentOpenMode.ReadOnly);
+            document = Open(bytes, PdfDocumentOpenMode.Modify);
+            if (document == null && mode != OpenMode.OwnerMode && Open(bytes, PdfDocumentOpenMode.ReadOnly) is PdfDocument user)
+            {
+                document = Open(Qpdf(bytes, password), PdfDocumentOpenMode.Modify);
+                document.SecurityHandler.Elements["/P"] = user.SecurityHandler.Elements["/P"];
+                document.Tag = bytes;
+            }
         }
         catch (Exception ex)
         {
@@ -127,6 +133,28 @@ public partial class GalmeZoControlClass
         document.SecuritySettings.UserPassword = revision <= 4
             ? UserPassword(password, encrypt.GetString("/O"), revision, encrypt.GetInteger("/Length"))
             : PdfReader.Open(new MemoryStream(bytes), null, PdfDocumentOpenMode.ReadOnly, args => args.Abort = true) == null ? password : string.Empty;
+    }
+
+    /// <summary>Runs Debian's qpdf on a PDF file's bytes: decrypts them with the password, or, given the encrypted file
+    /// they came from (opened with the password), encrypts them as that file is (passwords, permissions, method).</summary>
+    private static byte[] Qpdf(byte[] pdf, string password, byte[] encrypted = null)
+    {
+        byte[] result = null;
+        WithTempFile(pdf, input => WithTempFile(encrypted ?? pdf, source => WithTempFile(new byte[0], output =>
+        {
+            string options = encrypted == null ? "--decrypt" : Quote("--copy-encryption=" + source) + " " + Quote("--encryption-file-password=" + password);
+            Ghostscript.Run("--warning-exit-0 " + Quote("--password=" + password) + " " + options + " " + Quote(input) + " " + Quote(output), "qpdf");
+            result = File.ReadAllBytes(output);
+        })));
+        return result;
+    }
+
+    /// <summary>Throws the control's SP_E_OPERATION_DENIED where the document in work was opened without its owner
+    /// password and its permissions deny the change.</summary>
+    private void Permit(Func<PdfSharp.Pdf.Security.PdfSecuritySettings, bool> permitted)
+    {
+        if (Document?.Tag != null && !permitted(Document.SecuritySettings))
+            throw Error(SCode.SP_E_OPERATION_DENIED, "The document's permissions deny this change.");
     }
 
     /// <summary>ISO 32000-1 algorithm 7: /O is the padded user password, RC4-encrypted with a key made from the owner password.</summary>
@@ -219,12 +247,15 @@ public partial class GalmeZoControlClass
     {
         var bytes = Bytes(Document);
         if (givenMetadata?.Reference == null)
-            return bytes;
+            return Encrypted(bytes);
         var latin1 = Encoding.GetEncoding("ISO-8859-1");
         var own = "/Metadata " + Document.Internals.Catalog.Elements.GetReference("/Metadata").ObjectNumber + " 0 R";
         var given = ("/Metadata " + givenMetadata.Reference.ObjectNumber + " 0 R").PadRight(own.Length);
-        return latin1.GetBytes(latin1.GetString(bytes).Replace(own, given));
+        return Encrypted(latin1.GetBytes(latin1.GetString(bytes).Replace(own, given)));
     }
+
+    /// <summary>The saved bytes of a document read without its owner password, encrypted as its file was (qpdf).</summary>
+    private byte[] Encrypted(byte[] bytes) => Document.Tag is byte[] file ? Qpdf(bytes, Password, file) : bytes;
 
     /// <summary>PDFsharp saves a document once: works on with the document read back from what was written.</summary>
     private void ReadBack(byte[] bytes, string fileName)

@@ -24,6 +24,7 @@ public partial class GalmeZoControlClass
     {
         if (!File.Exists(addFileNameParam))
             throw Error(SCode.SP_E_OPENFILE, "File not found: " + addFileNameParam);
+        Permit(security => security.PermitAssembleDocument);
         PdfDocument source;
         try
         {
@@ -57,6 +58,7 @@ public partial class GalmeZoControlClass
     {
         if (Document == null)
             throw Error(SCode.SP_E_NOT_INITIALIZE, "No document is open.");
+        Permit(security => security.PermitAssembleDocument);
         if (startPageParam < 1 || endPageParam < startPageParam || endPageParam > NumberOfPages)
             throw new COMException("Invalid page range " + startPageParam + "-" + endPageParam, E_INVALIDARG);
         for (int page = endPageParam; page >= startPageParam; page--)
@@ -111,7 +113,7 @@ public partial class GalmeZoControlClass
         if (!File.Exists(printFileNameParam))
             throw new COMException("File not found: " + printFileNameParam, unchecked((int)SCode.SP_E_OPENFILE));
         int copies = Math.Max(printJob.Copies, 1);
-        using (PdfDocument source = PdfReader.Open(printFileNameParam, PdfDocumentOpenMode.Import))
+        using (PdfDocument source = PdfReader.Open(printFileNameParam, Password, PdfDocumentOpenMode.Import))
         {
             int first = Math.Max(printJob.StartPage, 1);
             int last = printJob.EndPage < 1 ? source.PageCount : printJob.EndPage;
@@ -136,7 +138,8 @@ public partial class GalmeZoControlClass
                 if ((Marshal.ReadInt32(devmode, 72) & 1) != 0 && Marshal.ReadInt16(devmode, 76) == 2)
                     options += " -o landscape";
             }
-            Lp(printFileNameParam, printJob.PrinterName, copies, printJob.JobName, options);
+            // CUPS reads no file that needs a password: lp gets it decrypted (qpdf).
+            WithTempFile(Qpdf(File.ReadAllBytes(printFileNameParam), Password), pdf => Lp(pdf, printJob.PrinterName, copies, printJob.JobName, options));
         }
         return 0;
     }

@@ -30,8 +30,9 @@ namespace Torderel.Tests.PDFIntegration
 
         private string FilePath(string name) => Path.Combine(dir, name);
 
-        /// <summary>A two-page A4 PDF, each page a grey box, optionally with a user and an owner password.</summary>
-        private string MakePdf(string password = null)
+        /// <summary>A two-page A4 PDF, each page a grey box, optionally with a user password and an owner password (the
+        /// user password when none is given; an owner password alone denies modifying).</summary>
+        private string MakePdf(string password = null, string ownerPassword = null)
         {
             var pdf = new PdfDocument();
             for (int i = 0; i < 2; i++)
@@ -39,10 +40,11 @@ namespace Torderel.Tests.PDFIntegration
                 using (XGraphics graphics = XGraphics.FromPdfPage(pdf.AddPage()))
                     graphics.DrawRectangle(XBrushes.Gray, 100, 100, 50, 50);
             }
-            if (password != null)
+            if (password != null || ownerPassword != null)
             {
-                pdf.SecuritySettings.UserPassword = password;
-                pdf.SecuritySettings.OwnerPassword = password;
+                pdf.SecuritySettings.UserPassword = password ?? "";
+                pdf.SecuritySettings.OwnerPassword = ownerPassword ?? password;
+                pdf.SecuritySettings.PermitModifyDocument = password != null;
             }
             string file = FilePath(Guid.NewGuid().ToString("N") + ".pdf");
             pdf.Save(file);
@@ -217,6 +219,41 @@ namespace Torderel.Tests.PDFIntegration
             document.Password = "geheim";
             Assert.Equal(0, document.Open());
             Assert.Equal(2, document.PageCount);
+        }
+
+        [Fact]
+        public void DocumentOpenedWithoutItsOwnerPasswordIsChangedWhereItsPermissionsAllow()
+        {
+            document.Name = MakePdf("geheim", "meister");
+            document.Password = "geheim";
+            Assert.Equal(0, document.Open());
+            Assert.Equal(0, document.AddText(new TorderelTextData { Text = "Gestempelt", FontSize = 12, LocationX = 50, LocationY = 50 }));
+            string saved = FilePath("stamped.pdf");
+            Assert.Equal(0, document.SaveAs(saved));
+            Assert.Equal(0, document.PdfToImage(FilePath("page.png"), 1, 1.0f));
+
+            // Saved with its protection: the user password shows the text, the owner password is still the owner's.
+            Assert.Contains("Gestempelt", Tool("pdftotext", $"-upw geheim \"{saved}\" -"));
+            Assert.Contains("Supplied password is owner password", Tool("qpdf", $"--show-encryption --password=meister \"{saved}\""));
+
+            // A file that needs no password to open, whose owner password denies changes: attaching fails.
+            document.Name = MakePdf(ownerPassword: "meister");
+            document.Password = "";
+            Assert.Equal(0, document.Open());
+            string attachment = FilePath("report.txt");
+            File.WriteAllText(attachment, "Anlage");
+            Assert.Equal(1, document.AddAttachment(attachment, ""));
+        }
+
+        [Fact]
+        public void TiffOfTheLaterPagesOfAProtectedDocument()
+        {
+            document.Name = MakePdf("geheim");
+            document.Password = "geheim";
+            Assert.Equal(0, document.Open());
+            string tiff = FilePath("later.tif");
+            Assert.Equal(0, document.PdfToMultiPageTiff(tiff, 2, -1));
+            Assert.Equal(1, FrameCount(tiff));
         }
 
         [Theory]

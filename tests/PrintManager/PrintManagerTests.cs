@@ -87,7 +87,24 @@ namespace Torderel.Tests.PrintManager
             Assert.Equal(0, manager.AddDocument(Document(MakePdf("b.pdf", 3)), null));
             Assert.Equal(0, manager.ExecutePrint("PDF", 2));
             Assert.Equal(0, manager.EndJob());
+            Assert.Equal(10, PrintedPages(job));
+        }
 
+        [Fact]
+        public void PrintJobWhoseFirstDocumentIsProtectedComesOutOfThePrinter()
+        {
+            string job = "PrintManagerTest" + Guid.NewGuid().ToString("N");
+            Assert.Equal(0, manager.StartJob(job));
+            Assert.Equal(0, manager.AddDocument(Document(MakePdf("secured.pdf", 2, "geheim"), password: "geheim-owner"), null));
+            Assert.Equal(0, manager.AddDocument(Document(MakePdf("b.pdf", 3)), null));
+            Assert.Equal(0, manager.ExecutePrint("PDF", 1));
+            Assert.Equal(0, manager.EndJob());
+            Assert.Equal(5, PrintedPages(job));
+        }
+
+        /// <summary>The page count of the job's file from the printer (waiting up to 5 minutes for it), which is deleted.</summary>
+        private static int PrintedPages(string job)
+        {
             string printed = null;
             var clock = Stopwatch.StartNew();
             while (printed == null && clock.Elapsed < TimeSpan.FromMinutes(5))
@@ -96,8 +113,9 @@ namespace Torderel.Tests.PrintManager
                 printed = Directory.GetFiles(PrinterOutput, job + "-job_*.pdf").FirstOrDefault(f => new FileInfo(f).Length > 0 && PdfInfoPages(f) > 0);
             }
             Assert.NotNull(printed);
-            Assert.Equal(10, PdfInfoPages(printed));
+            int pages = PdfInfoPages(printed);
             File.Delete(printed);
+            return pages;
         }
 
         /// <summary>Counts pages with poppler's pdfinfo (0 while the printer still writes the file).</summary>
