@@ -24,6 +24,7 @@ public partial class GalmeZoControlClass
 
     public virtual int Pdf2Image(string saveFileNameParam, int pageNumberParam, float magnificationParam)
     {
+        pageNumberParam = pageNumberParam == -1 ? NumberOfPages : pageNumberParam; // -1: the last page
         CheckPages(pageNumberParam, pageNumberParam, NumberOfPages);
         double dpi = Ghostscript.StandardDpi * (magnificationParam > 0 ? magnificationParam : 1);
         string device = Ghostscript.DeviceFor(saveFileNameParam);

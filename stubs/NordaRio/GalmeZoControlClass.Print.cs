@@ -97,6 +97,7 @@ public partial class GalmeZoControlClass
     {
         if (printJob == null)
             throw new COMException("No print job started", unchecked((int)SCode.SP_E_NOT_INITIALIZE));
+        SendJobPages();
         printJob = null;
         return 0;
     }

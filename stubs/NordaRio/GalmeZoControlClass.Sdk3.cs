@@ -1,11 +1,13 @@
 // Stand-in for the GalmeZo PDF control (see GalmeZoControlClass.cs): what the PDF SDK (008) calls to print and to
 // save as PDF/A. PrintEx prints the open document; between JobStart and JobEnd (GalmeZoControlClass.Print.cs)
-// JobPrintEx and JobPrintBlankPage print a document or blank pages into the job. Printed pages go to the CUPS
-// printer through `lp` (one spool job per call), or, where the job names an OutputFile, into that PDF file, which
-// collects every page of the job. PrintingPage is raised for each page; CancelPrint, called meanwhile (e.g. from a
-// PrintingPage handler), stops the print before anything is sent. The DEVMODE handle is passed along unread.
+// JobPrintEx and JobPrintBlankPage print a document or blank pages into the job, which JobEnd sends as one print.
+// Printed pages go to the CUPS printer through `lp`, or, where the print names an OutputFile, into that PDF file.
+// A DEVMODE handed with the print (PrintEx's, or JobStart's for a job) gives copies, collation and orientation.
+// PrintingPage is raised for each page; CancelPrint, called meanwhile (e.g. from a PrintingPage handler), stops
+// the print before anything is sent. Printed pages carry no transparency group (PDFsharp adds one to every page).
 // SaveAsPdfA/SaveAsPdfAEx write a copy of the open document with PDFsharp's PDF/A support (XMP metadata stating
-// the level, sRGB output intent), raising ProcessingPage and ProcessingPageResult per page; SetCancelFlag stops it.
+// the level, sRGB output intent; PDF/A-1 pages without transparency group), raising ProcessingPage and
+// ProcessingPageResult per page; SetCancelFlag stops it.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -29,8 +31,8 @@ public partial class GalmeZoControlClass
     private volatile bool printCanceled;
     private volatile bool processingCanceled;
 
-    /// <summary>The job (JobStart's settings) whose OutputFile holds the pages printed into it so far.</summary>
-    private SPPrint outputFileJob;
+    /// <summary>The pages printed into the running job so far; JobEnd sends them.</summary>
+    private PdfDocument jobPages;
 
     public virtual int CancelPrint()
     {
@@ -52,13 +54,13 @@ public partial class GalmeZoControlClass
         {
             if (!AddPrintedPages(printed, source, printParam.StartPage, printParam.EndPage, out _))
                 return PrintCanceled;
-            Send(printed, printParam.PrinterName, printParam.JobName, printParam.OutputFile, printParam.Copies);
+            Send(printed, printParam);
         }
         return 0;
     }
 
     /// <summary>Prints a PDF file (empty: the open document) into the running job; printParam (may be null) gives
-    /// the page range, the job's settings the printer, job name, output file and copies.</summary>
+    /// the page range, the job's settings the printer, job name, output file, copies and DEVMODE.</summary>
     public virtual int JobPrintEx(string printFileName, SPPrint printParam, out int printedPageNumber)
     {
         printedPageNumber = 0;
@@ -139,6 +141,8 @@ public partial class GalmeZoControlClass
                 using (PdfDocument pdfa = asImages ? Read(Bytes(images), null, OpenMode.AutoOpenMode) : source)
                 {
                     pdfa.SecurityHandler.SetEncryptionToNoneAndResetPasswords(); // PDF/A allows no encryption
+                    if (pdfaLevelParam == PdfAConvertLevel.ConvertPdfA1b)
+                        DropTransparencyGroups(pdfa); // PDF/A-1 allows no transparency
                     pdfa.SetPdfA();
                     File.WriteAllBytes(saveFileNameParam, StatePdfALevel(Bytes(pdfa), (int)pdfaLevelParam));
                 }
@@ -216,58 +220,84 @@ public partial class GalmeZoControlClass
         last = last < 1 ? source.PageCount : last;
         if (first > last || last > source.PageCount)
             throw new COMException("Invalid page range " + first + "-" + last, unchecked((int)0x80070057));
-        count = last - first + 1;
+        count = 0;
         for (int page = first; page <= last; page++)
         {
             printed.AddPage(source.Pages[page - 1]);
-            OnPrintingPage(page - first + 1, count);
+            OnPrintingPage(page - first + 1, last - first + 1);
             if (printCanceled)
                 return false;
         }
+        count = last - first + 1;
         return true;
     }
 
-    /// <summary>Prints into the running job: into its OutputFile, which then holds all pages printed into the job
-    /// so far, or to its printer.</summary>
+    /// <summary>Adds the printed pages to the running job.</summary>
     private void SendToJob(PdfDocument printed)
     {
-        if (string.IsNullOrEmpty(printJob.OutputFile))
+        jobPages = jobPages ?? new PdfDocument();
+        using (PdfDocument pages = PdfReader.Open(new MemoryStream(Bytes(printed)), PdfDocumentOpenMode.Import))
+            foreach (PdfPage page in pages.Pages)
+                jobPages.AddPage(page);
+    }
+
+    /// <summary>Sends the pages printed into the running job (JobPrintEx, JobPrintBlankPage) as one print with the
+    /// job's settings; JobEnd calls it.</summary>
+    private void SendJobPages()
+    {
+        using (PdfDocument pages = jobPages)
         {
-            Send(printed, printJob.PrinterName, printJob.JobName, null, printJob.Copies);
-            return;
-        }
-        using (var job = new PdfDocument())
-        {
-            if (outputFileJob == printJob && File.Exists(printJob.OutputFile))
-                using (PdfDocument before = PdfReader.Open(printJob.OutputFile, PdfDocumentOpenMode.Import))
-                    foreach (PdfPage page in before.Pages)
-                        job.AddPage(page);
-            using (PdfDocument pages = PdfReader.Open(new MemoryStream(Bytes(printed)), PdfDocumentOpenMode.Import))
-                foreach (PdfPage page in pages.Pages)
-                    job.AddPage(page);
-            outputFileJob = printJob;
-            Send(job, null, null, printJob.OutputFile, 1);
+            jobPages = null;
+            if (pages != null)
+                Send(pages, printJob);
         }
     }
 
-    /// <summary>Writes printed into outputFile, or prints it Copies times (at least once), collated, on the printer
-    /// (empty: the default printer) with `lp` under the job name; PrintAutoMatchPaper fits the pages to the paper.</summary>
-    private void Send(PdfDocument printed, string printerName, string jobName, string outputFile, int copies)
+    /// <summary>Writes printed into the print's OutputFile, or prints it on its printer (empty: the default printer)
+    /// with `lp` under its job name, Copies times (at least once) collated, or as its DEVMODE asks; PrintAutoMatchPaper
+    /// fits the pages to the paper.</summary>
+    private void Send(PdfDocument printed, SPPrint print)
     {
-        if (!string.IsNullOrEmpty(outputFile))
+        DropTransparencyGroups(printed);
+        if (!string.IsNullOrEmpty(print.OutputFile))
         {
-            File.WriteAllBytes(outputFile, Bytes(printed));
+            File.WriteAllBytes(print.OutputFile, Bytes(printed));
             return;
         }
         string file = Path.GetTempFileName();
         try
         {
             File.WriteAllBytes(file, Bytes(printed));
-            Lp(file, printerName, copies, jobName);
+            string options = DevmodeOptions(print, out int copies);
+            Lp(file, print.PrinterName, copies, print.JobName, options);
         }
         finally
         {
             File.Delete(file);
         }
+    }
+
+    /// <summary>The lp options of a DEVMODE handed with a print (UseDevmode, Devmode = its address): copies, collation
+    /// and orientation where its dmFields name them (DEVMODEW: dmFields at byte 72, dmOrientation 76 (2 = landscape),
+    /// dmCopies 86, dmCollate 100 (0 = not collated)); without one the print's Copies, collated.</summary>
+    private static string DevmodeOptions(SPPrint print, out int copies)
+    {
+        copies = print.Copies;
+        if (!print.UseDevmode || print.Devmode == 0)
+            return "";
+        var devmode = new IntPtr(print.Devmode);
+        int fields = Marshal.ReadInt32(devmode, 72);
+        if ((fields & 0x100) != 0)
+            copies = Marshal.ReadInt16(devmode, 86);
+        return ((fields & 0x8000) != 0 && Marshal.ReadInt16(devmode, 100) == 0 ? " -o collate=false" : "")
+            + ((fields & 0x1) != 0 && Marshal.ReadInt16(devmode, 76) == 2 ? " -o landscape" : "");
+    }
+
+    /// <summary>Takes the pages' transparency groups out and keeps PDFsharp from adding one when it writes them.</summary>
+    private static void DropTransparencyGroups(PdfDocument document)
+    {
+        document.Options.ColorMode = PdfColorMode.Undefined;
+        foreach (PdfPage page in document.Pages)
+            page.Elements.Remove("/Group");
     }
 }

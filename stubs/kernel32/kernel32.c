@@ -1,6 +1,7 @@
 /*
  * Stand-in for the three kernel32 memory functions the print manager (006) imports, for Linux under Mono
- * (mapped by Torderel.PDFIntegration.PDFPrintmanager.dll.config). The blocks it gets come from
+ * (mapped by Torderel.PDFIntegration.PDFPrintmanager.dll.config); the PDF SDK (008) compiles it into its
+ * libwinspool.so for its DevMode's DEVMODE block. The blocks it gets come from
  * Marshal.AllocHGlobal (malloc on Mono). GlobalLock returns a locked view of the block at an address below
  * 2 GiB, because the caller keeps the address as a 32-bit number (the DEVMODE address handed to the PDF
  * control); the view stays readable for the rest of the process. GlobalUnlock reports the block unlocked.

@@ -31,12 +31,15 @@ namespace Torderel.Tests.PDFOutput
         /// five minutes: the CUPS queue may be busy).</summary>
         public static int PrintedPages(string jobName, int expected)
         {
-            string folder = File.ReadLines("/etc/cups/cups-pdf.conf").First(l => l.StartsWith("Out ")).Substring(4).Trim();
             int pages = 0;
             for (var watch = Stopwatch.StartNew(); watch.Elapsed < TimeSpan.FromMinutes(5) && pages != expected; Thread.Sleep(250))
-                pages = Directory.GetFiles(folder, jobName + "-job_*.pdf").Sum(Pages);
+                pages = PrintedFiles(jobName).Sum(Pages);
             return pages;
         }
+
+        /// <summary>The files the printer wrote for the job name, one a CUPS job.</summary>
+        public static string[] PrintedFiles(string jobName) => Directory.GetFiles(
+            File.ReadLines("/etc/cups/cups-pdf.conf").First(l => l.StartsWith("Out ")).Substring(4).Trim(), jobName + "-job_*.pdf");
 
         /// <summary>The page count pdfinfo reads (0 for a file it can't read yet).</summary>
         public static int Pages(string pdf)

@@ -1,11 +1,15 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 using Torderel.PDFToolsSDK.PDFDocument;
 using Xunit;
 
 namespace Torderel.Tests.PDFOutput
 {
-    /// <summary>Saving as PDF/A: the level the file states, progress per page, cancel; taking the PDF/A attribute off.</summary>
+    /// <summary>Saving as PDF/A: the level the file states, no transparency in PDF/A-1, progress per page, cancel; taking
+    /// the PDF/A attribute off.</summary>
     public class PdfATests
     {
         [Fact]
@@ -35,6 +39,19 @@ namespace Torderel.Tests.PDFOutput
                 Assert.True(document.Open(pdfa));
                 Assert.False(document.DocumentInfo.IsPDFA);
             }
+        }
+
+        [Fact]
+        public void APDFA1FileHasNoTransparencyGroup()
+        {
+            string pdfa = Output.TempFile(".pdf");
+            using (var document = Factory.Get<ITorderelPDFDocument>())
+            {
+                Assert.True(document.Open(Output.NewPdf(2)));
+                Assert.Equal(PDFAConvertResult.Successful, document.SaveAsPDFA(pdfa, PDFAConvertOption.WithinConvertibleRange, PDFAConvertLevel.PDFA1b));
+            }
+            using (PdfDocument file = PdfReader.Open(pdfa, PdfDocumentOpenMode.Import))
+                Assert.All(file.Pages.Cast<PdfPage>(), page => Assert.False(page.Elements.ContainsKey("/Group")));
         }
 
         [Fact]

@@ -29,7 +29,26 @@ namespace Torderel.Tests.PDFOutput
         }
 
         [Fact]
-        public void APrintJobPrintsItsDocumentsAndBlankPages()
+        public void PrintTakesTheCopiesOfItsDevMode()
+        {
+            using (var document = Factory.Get<ITorderelPDFDocument>())
+            using (IDevMode devMode = Factory.GetDevMode())
+            {
+                Assert.True(document.Open(Output.NewPdf(3)));
+                devMode.Copies = 2;
+                var settings = Factory.Get<IPDFPrint>();
+                settings.JobName = Output.JobName();
+                settings.DevMode = devMode.DevModePointer;
+                settings.UseDevMode = true;
+
+                Assert.True(document.Print(settings));
+
+                Assert.Equal(6, Output.PrintedPages(settings.JobName, 6));
+            }
+        }
+
+        [Fact]
+        public void APrintJobPrintsItsDocumentsAndBlankPagesAsOneCupsJob()
         {
             using (var document = Factory.Get<ITorderelPDFDocument>())
             {
@@ -49,6 +68,7 @@ namespace Torderel.Tests.PDFOutput
 
                 Assert.Equal(1, printed);
                 Assert.Equal(5, Output.PrintedPages(output.JobName, 5));
+                Assert.Single(Output.PrintedFiles(output.JobName));
             }
         }
 

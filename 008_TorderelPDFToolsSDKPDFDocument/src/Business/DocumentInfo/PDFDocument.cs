@@ -1347,10 +1347,11 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                 int value = 0;
                 try
                 {
-                    GetValueFromDict<int>(P, ref value);
-                    // The stored value is ~(P + 3). P = -1028 gives ~(-1025) = 1024, and a missing
-                    // P leaves 0, which gives ~3 = -4.
-                    value = ~(value + 3);
+                    long p = 0;
+                    GetValueFromDict<long>(P, ref p);
+                    // The stored value is ~(P + 3) of P's 32 bits, so P = -1028 and its unsigned spelling
+                    // 4294966268 both give ~(-1025) = 1024, and a missing P leaves 0, which gives ~3 = -4.
+                    value = ~((int)p + 3);
                 }
                 catch (Exception)
                 { }
