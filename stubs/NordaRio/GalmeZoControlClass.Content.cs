@@ -33,6 +33,7 @@ public partial class GalmeZoControlClass
             for (int i = 0; i < lines.Length; i++)
                 graphics.DrawString(lines[i], font, brush, 0, (i + 1 - lines.Length) * lineHeight, XStringFormats.BottomLeft);
         }
+        OnChanged();
         return 0;
     }
 
@@ -47,6 +48,7 @@ public partial class GalmeZoControlClass
         double height = imageParam.Height > 0 ? imageParam.Height : image.PointHeight;
         using (XGraphics graphics = ContentGraphics(page, imageParam.Behind))
             graphics.DrawImage(image, imageParam.PositionX, page.Height.Point - imageParam.PositionY - height, width, height);
+        OnChanged();
         return 0;
     }
 

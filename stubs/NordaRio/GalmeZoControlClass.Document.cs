@@ -43,7 +43,7 @@ public partial class GalmeZoControlClass
                 return;
             currentPage = value;
             OnPageMoved(value);
-            OnChanged();
+            OnViewChanged();
         }
     }
 
@@ -74,6 +74,7 @@ public partial class GalmeZoControlClass
         var bytes = File.ReadAllBytes(openFileNameParam);
         SetDocument(Read(bytes, passwordParam, openModeParam), Path.GetFullPath(openFileNameParam));
         Password = passwordParam;
+        fileChanges = documentChanges;
         return 0;
     }
 
@@ -209,6 +210,7 @@ public partial class GalmeZoControlClass
             throw Error(SCode.SP_E_OPENFILE, ex.Message);
         }
         ReadBack(bytes, Path.GetFullPath(saveFileNameParam));
+        fileChanges = documentChanges;
         return 0;
     }
 

@@ -32,25 +32,25 @@ public partial class GalmeZoControlClass
     short mode = 3;
     string uiLanguageFile;
 
-    public virtual PageLayout PageLayout { get { return pageLayout; } set { pageLayout = value; OnChanged(); } }
+    public virtual PageLayout PageLayout { get { return pageLayout; } set { pageLayout = value; OnViewChanged(); } }
 
     /// <summary>Zoom factor (1 is 100 %); -1 fits the width, -2 the whole page, 0 takes InitialDisplayType.</summary>
-    public virtual float Magnification { get { return magnification; } set { magnification = value; OnChanged(); } }
+    public virtual float Magnification { get { return magnification; } set { magnification = value; OnViewChanged(); } }
 
-    public virtual float InitialDisplayType { get { return initialDisplayType; } set { initialDisplayType = value; OnChanged(); } }
+    public virtual float InitialDisplayType { get { return initialDisplayType; } set { initialDisplayType = value; OnViewChanged(); } }
 
-    public virtual bool PdfSmoothing { get { return pdfSmoothing; } set { pdfSmoothing = value; OnChanged(); } }
+    public virtual bool PdfSmoothing { get { return pdfSmoothing; } set { pdfSmoothing = value; OnViewChanged(); } }
 
     /// <summary>OLE colour (red in the lowest byte) of the area around the pages.</summary>
-    public virtual uint BackColor { get { return backColor; } set { backColor = value; OnChanged(); } }
+    public virtual uint BackColor { get { return backColor; } set { backColor = value; OnViewChanged(); } }
 
     /// <summary>Sum of the navigator's panes: bookmarks 1, pages 2, annotations 4, attachments 8.</summary>
-    public virtual int NavigatorMode { get { return navigatorMode; } set { navigatorMode = value; OnChanged(); } }
+    public virtual int NavigatorMode { get { return navigatorMode; } set { navigatorMode = value; OnViewChanged(); } }
 
     public virtual int SetSelectMode(SelectMode modeParam)
     {
         selectMode = modeParam;
-        OnChanged();
+        OnViewChanged();
         return 0;
     }
 
@@ -64,7 +64,7 @@ public partial class GalmeZoControlClass
     public virtual int SetMode(short modeParam)
     {
         mode = modeParam;
-        OnChanged();
+        OnViewChanged();
         return 0;
     }
 
@@ -86,21 +86,21 @@ public partial class GalmeZoControlClass
     public virtual int ViewToolbar(short itemParam)
     {
         toolbars = itemParam;
-        OnChanged();
+        OnViewChanged();
         return 0;
     }
 
     public virtual int ViewNavigator(bool showParam)
     {
         navigatorVisible = showParam;
-        OnChanged();
+        OnViewChanged();
         return 0;
     }
 
     public virtual int ShowFindDialog()
     {
         findBarVisible = true;
-        OnChanged();
+        OnViewChanged();
         return 0;
     }
 
@@ -136,18 +136,38 @@ public partial class GalmeZoControlClass
     }
 
     /// <summary>
-    /// Prints the open document, as last opened or saved, on the default printer, titled with PrintJobName.
+    /// Prints the open document, as it is now, on the default printer, titled with PrintJobName.
     /// A printer that refuses the job gives a COMException with the printer's message.
     /// </summary>
     public virtual int Print()
     {
-        if (NumberOfPages <= 0 || !File.Exists(PdfFileName))
+        if (NumberOfPages <= 0)
         {
             return -1;
         }
         string title = string.IsNullOrEmpty(PrintJobName) ? Path.GetFileName(PdfFileName) : PrintJobName;
-        RunLp("-t " + Quote(title) + " " + Quote(PdfFileName));
+        WithShownFile(pdf => RunLp("-t " + Quote(title) + " " + Quote(pdf)));
         return 0;
+    }
+
+    /// <summary>The count of changes (documentChanges) at which the open document was opened from or saved to its file.</summary>
+    int fileChanges;
+
+    /// <summary>Whether the open document is newer than its file: it has none, or it changed since it was opened or saved.</summary>
+    bool NewerThanFile => documentChanges != fileChanges || !File.Exists(PdfFileName);
+
+    /// <summary>Hands on the open document's file or, while the document is newer than it, a temporary copy of the
+    /// document as it is now.</summary>
+    void WithShownFile(Action<string> use)
+    {
+        if (NewerThanFile)
+        {
+            WithSavedCopy(use);
+        }
+        else
+        {
+            use(PdfFileName);
+        }
     }
 
     #region Painting
@@ -338,15 +358,15 @@ public partial class GalmeZoControlClass
     }
 
     /// <summary>
-    /// The page rendered by ghostscript at RenderDpi from the document's file as last opened or saved, kept
-    /// while that file stays the same; a document without a file (or one gs can't read) shows blank pages.
+    /// The page of the document as it is now rendered by ghostscript at RenderDpi (WithShownFile), kept while
+    /// neither the document nor its file changes; a document gs can't read shows blank pages.
     /// </summary>
     Bitmap RenderedPage(int page)
     {
         var size = Document.Pages[page - 1];
-        string key = File.Exists(PdfFileName)
-            ? PdfFileName + "|" + File.GetLastWriteTimeUtc(PdfFileName).Ticks + "|" + page
-            : "blank|" + size.Width.Point + "|" + size.Height.Point;
+        string key = NewerThanFile
+            ? "changes|" + documentChanges + "|" + page
+            : PdfFileName + "|" + File.GetLastWriteTimeUtc(PdfFileName).Ticks + "|" + page;
         Bitmap bitmap;
         if (renderedPages.TryGetValue(key, out bitmap))
         {
@@ -360,13 +380,17 @@ public partial class GalmeZoControlClass
             }
             renderedPages.Clear();
         }
+        int changes = documentChanges;
         try
         {
-            using (var png = new MemoryStream(Ghostscript.RenderPage(PdfFileName, page, RenderDpi, "png16m", Password)))
-            using (var image = Image.FromStream(png))
+            WithShownFile(pdf =>
             {
-                bitmap = new Bitmap(image);
-            }
+                using (var png = new MemoryStream(Ghostscript.RenderPage(pdf, page, RenderDpi, "png16m", Password)))
+                using (var image = Image.FromStream(png))
+                {
+                    bitmap = new Bitmap(image);
+                }
+            });
         }
         catch (InvalidOperationException)
         {
@@ -376,6 +400,8 @@ public partial class GalmeZoControlClass
                 blank.Clear(Color.White);
             }
         }
+        // The copy is read back as the open document (SavedDocument): the same document, no change of it.
+        documentChanges = changes;
         renderedPages[key] = bitmap;
         return bitmap;
     }

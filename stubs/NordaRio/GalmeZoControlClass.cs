@@ -83,7 +83,17 @@ public partial class GalmeZoControlClass : IGalmeZoControl, GalmeZoControl, _IGa
     /// <summary>Raised when what the control shows changes, so a host window repaints (AxNordaRio.AxHost).</summary>
     public event EventHandler Changed;
 
-    protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+    /// <summary>Counts the changes of the open document and of which one is open (OnChanged); a change of the view
+    /// alone (its settings, the page shown: OnViewChanged) counts as none.</summary>
+    private int documentChanges;
+
+    protected void OnChanged()
+    {
+        documentChanges++;
+        OnViewChanged();
+    }
+
+    protected void OnViewChanged() => Changed?.Invoke(this, EventArgs.Empty);
 
     /// <summary>Draws the control's view into the given area of a host window: the background colour, then
     /// whatever PaintView adds (the page, once a part renders it).</summary>
