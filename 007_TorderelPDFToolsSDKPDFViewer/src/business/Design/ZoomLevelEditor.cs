@@ -37,6 +37,8 @@ namespace Torderel.PDFToolsSDK.PDFViewer.business.Design
                     // Must be set before the drop-down opens, because the form's FormClosed
                     // handler calls CloseDropDown on it.
                     editorForm.EditorService = editorService;
+                    // Mono's PropertyGrid never makes the dropped-down control visible.
+                    editorForm.Visible = true;
 
                     // show form
                     editorService.DropDownControl(editorForm);
