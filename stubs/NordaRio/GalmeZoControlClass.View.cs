@@ -136,8 +136,8 @@ public partial class GalmeZoControlClass
     }
 
     /// <summary>
-    /// Prints the open document, as it is now, on the default printer, titled with PrintJobName.
-    /// A printer that refuses the job gives a COMException with the printer's message.
+    /// Prints the open document, as it is now, on the default printer, titled with PrintJobName (decrypted: CUPS reads
+    /// no file that needs a password). A printer that refuses the job gives a COMException with the printer's message.
     /// </summary>
     public virtual int Print()
     {
@@ -146,7 +146,7 @@ public partial class GalmeZoControlClass
             return -1;
         }
         string title = string.IsNullOrEmpty(PrintJobName) ? Path.GetFileName(PdfFileName) : PrintJobName;
-        WithShownFile(pdf => RunLp("-t " + Quote(title) + " " + Quote(pdf)));
+        WithShownFile(pdf => WithTempFile(Qpdf(File.ReadAllBytes(pdf), Password), plain => RunLp("-t " + Quote(title) + " " + Quote(plain))));
         return 0;
     }
 
