@@ -1,11 +1,10 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using Torderel.PDFIntegration.PDFPrintmanager;
+using Torderel.Tests.PDFOutput;
 using Xunit;
 
 namespace Torderel.Tests.PrintManager
@@ -14,7 +13,6 @@ namespace Torderel.Tests.PrintManager
     /// .ci/services, writing into CUPS_PDF_OUT), to a file and to a PDF.</summary>
     public class PrintManagerTests : IDisposable
     {
-        private static readonly string PrinterOutput = Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf-out";
         private readonly string dir = Path.Combine(Path.GetTempPath(), "pm-" + Path.GetRandomFileName());
         private readonly TorderelPDFPrintManager manager = new TorderelPDFPrintManager();
 
@@ -87,7 +85,7 @@ namespace Torderel.Tests.PrintManager
             Assert.Equal(0, manager.AddDocument(Document(MakePdf("b.pdf", 3)), null));
             Assert.Equal(0, manager.ExecutePrint("PDF", 2));
             Assert.Equal(0, manager.EndJob());
-            Assert.Equal(10, PrintedPages(job));
+            Assert.Equal(10, Output.PrintedPages(job, 10));
         }
 
         [Fact]
@@ -99,36 +97,7 @@ namespace Torderel.Tests.PrintManager
             Assert.Equal(0, manager.AddDocument(Document(MakePdf("b.pdf", 3)), null));
             Assert.Equal(0, manager.ExecutePrint("PDF", 1));
             Assert.Equal(0, manager.EndJob());
-            Assert.Equal(5, PrintedPages(job));
-        }
-
-        /// <summary>The page count of the job's file from the printer (waiting up to 5 minutes for it), which is deleted.</summary>
-        private static int PrintedPages(string job)
-        {
-            string printed = null;
-            var clock = Stopwatch.StartNew();
-            while (printed == null && clock.Elapsed < TimeSpan.FromMinutes(5))
-            {
-                Thread.Sleep(200);
-                printed = Directory.GetFiles(PrinterOutput, job + "-job_*.pdf").FirstOrDefault(f => new FileInfo(f).Length > 0 && PdfInfoPages(f) > 0);
-            }
-            Assert.NotNull(printed);
-            int pages = PdfInfoPages(printed);
-            File.Delete(printed);
-            return pages;
-        }
-
-        /// <summary>Counts pages with poppler's pdfinfo (0 while the printer still writes the file).</summary>
-        private static int PdfInfoPages(string pdf)
-        {
-            var info = new ProcessStartInfo("pdfinfo", "\"" + pdf + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            using (Process p = Process.Start(info))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                string line = output.Split('\n').FirstOrDefault(l => l.StartsWith("Pages:"));
-                return line == null ? 0 : int.Parse(line.Substring(6).Trim());
-            }
+            Assert.Equal(5, Output.PrintedPages(job, 5));
         }
 
         [Fact]
