@@ -259,12 +259,15 @@ public partial class GalmeZoControlClass
     /// <summary>The saved bytes of a document read without its owner password, encrypted as its file was (qpdf).</summary>
     private byte[] Encrypted(byte[] bytes) => Document.Tag is byte[] file ? Qpdf(bytes, Password, file) : bytes;
 
-    /// <summary>PDFsharp saves a document once: works on with the document read back from what was written.</summary>
+    /// <summary>PDFsharp saves a document once: works on with the document read back from what was written (the same
+    /// document, so no change of it is counted).</summary>
     private void ReadBack(byte[] bytes, string fileName)
     {
         var page = currentPage;
         var keepMetadata = givenMetadata != null;
+        var changes = documentChanges;
         SetDocument(Read(bytes, Password, OpenMode.AutoOpenMode), fileName);
+        documentChanges = changes;
         currentPage = Math.Min(page, NumberOfPages);
         if (keepMetadata)
             givenMetadata = Document.Internals.Catalog.Elements.GetDictionary("/Metadata");

@@ -380,7 +380,6 @@ public partial class GalmeZoControlClass
             }
             renderedPages.Clear();
         }
-        int changes = documentChanges;
         try
         {
             WithShownFile(pdf =>
@@ -400,8 +399,6 @@ public partial class GalmeZoControlClass
                 blank.Clear(Color.White);
             }
         }
-        // The copy is read back as the open document (SavedDocument): the same document, no change of it.
-        documentChanges = changes;
         renderedPages[key] = bitmap;
         return bitmap;
     }
