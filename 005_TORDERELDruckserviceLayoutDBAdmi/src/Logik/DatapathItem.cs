@@ -156,7 +156,18 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
             // Delegate BeginInvoke runs LoadState on a thread-pool thread and the call returns at
             // once; the result is never waited for, so subscribers must marshal to the UI thread
             // themselves.
-            new Action(LoadState).BeginInvoke(null, this);
+            Action load = new Action(LoadState);
+            load.BeginInvoke(ar =>
+            {
+                try
+                {
+                    load.EndInvoke(ar);
+                }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Trace.WriteLine(ex);
+                }
+            }, this);
         }
 
         public void LoadState()
