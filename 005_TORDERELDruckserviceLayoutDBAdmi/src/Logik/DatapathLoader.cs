@@ -40,7 +40,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
 
         public void LoadFromDataBase()
         {
-            // Any exception ends the sync without a message, possibly after some items were
+            // Any exception ends the sync and is traced, possibly after some items were
             // already added, removed or announced.
             try
             {
@@ -96,8 +96,9 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
 
                 LoadItemsStateAsynchron(newItems);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.WriteLine(ex);
             }
         }
 
