@@ -16,7 +16,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
             try
             {
                 // Acts only with an available directory, no path lookup error and no directory on
-                // disk; every exception is swallowed and the result is always null.
+                // disk; on an exception its message is returned, otherwise the result is null.
                 if (a.ExistsAvailDir)
                 {
                     if (a.DataPathException == null)
@@ -37,8 +37,9 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
                     }
                 }
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                return ex.Message;
             }            
             return null;
         }
