@@ -457,8 +457,8 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 			if (listView.HasSelection())
 			{
 				// Opens the first selected row in a modal dialog owned by the parent control.
-				PropertyDialog dlg = new PropertyDialog(listView.SelectedItems[0]);
-				dlg.ShowDialog(this.Parent);
+				using (PropertyDialog dlg = new PropertyDialog(listView.SelectedItems[0]))
+					dlg.ShowDialog(this.Parent);
 			}
 		}
 
@@ -466,15 +466,15 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 
 		private void listView_KeyDown(object sender, KeyEventArgs e)
 		{
-			// Shortcuts act only while something is selected. Ctrl+V calls paste directly, without
-			// the IsPastePossible check the buttons use.
+			// Shortcuts act only while something is selected. Ctrl+V calls paste only when the
+			// IsPastePossible check the buttons use allows it.
 			if (listView.HasSelection())
 			{
 				if (e.KeyCode == Keys.Delete)
 					tsbDelete_Click(sender, e);
 				else if (e.Control && e.KeyCode == Keys.C)
 					tsbCopy_Click(sender, e);
-				else if (e.Control && e.KeyCode == Keys.V)
+				else if (e.Control && e.KeyCode == Keys.V && IsPastePossible())
 					tsbPaste_Click(sender, e);
 				else if (e.KeyCode == Keys.Return)
 					tsmiProperties_Click(sender, e);
@@ -504,7 +504,8 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 
 			// The nested initializer sets SmallImageList on the tool's own listView, so its rows
 			// can use the same icon keys. ShowDialog blocks until the tool closes.
-			new UmzugsTool(datapathIds) { listView = { SmallImageList = this.imageListCommon } }.ShowDialog(this.ParentForm);
+			using (UmzugsTool umzugsTool = new UmzugsTool(datapathIds) { listView = { SmallImageList = this.imageListCommon } })
+				umzugsTool.ShowDialog(this.ParentForm);
 		}
 
 		#region Filter
@@ -525,6 +526,11 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 		{
 			try
 			{
+				// remember the selected items, so their new rows can be selected again
+				var selectedDatapathItems = new List<DatapathItem>();
+				foreach (ListViewItem selectedItem in listView.SelectedItems)
+					selectedDatapathItems.Add(selectedItem.Tag as DatapathItem);
+
 				// collect new items into a local list at first
 				var newItemsList = new List<ListViewItem>();
 				// The rows are rebuilt from everything the loader holds, not from the current
@@ -546,6 +552,9 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 					listView.SuspendLayout();
 					listView.Items.Clear();
 					listView.Items.AddRange(newItemsList.ToArray());
+					foreach (ListViewItem newItem in newItemsList)
+						if (selectedDatapathItems.Contains(newItem.Tag as DatapathItem))
+							newItem.Selected = true;
 				}
 				finally
 				{
@@ -675,6 +684,12 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				DatapathLoader.Instance.NewItemsLoaded -= new Action<List<DatapathItem>>(NewItemsLoaded);
+				DatapathLoader.Instance.ItemChanged -= new Action<DatapathItem>(ExistingItemChanged);
+				DatapathLoader.Instance.ItemsRemoved -= new Action<List<DatapathItem>>(ExistingItemsRemoved);
 			}
 			base.Dispose(disposing);
 		}
