@@ -140,21 +140,23 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
                     UserItem userData = new UserItem(new Database.DbItemUser(userTag.UserName + " - Kopie") {});
                     
                     item.Tag = userData;
-                    RenameUserDialog dialog = new RenameUserDialog(item);
-                    dialog.Text = Properties.Resources.str_CopyUserCaption;
-                    if (dialog.ShowDialog(Parent) == DialogResult.OK)
+                    using (RenameUserDialog dialog = new RenameUserDialog(item))
                     {
-                        // The new user is saved under the chosen name before CopyTo copies the
-                        // source's data into it.
-                        userData.UserName = dialog.Tag as string;
-                        userData.Save();
-                        userTag.CopyTo(userData);
-                        UpdateItemStyle(item);
-                        lvUser.Items.Add(item);
-                        // Moving the selection to the new row fires ItemSelectionChanged again,
-                        // which updates the button states for it.
-                        itemToCopy.Selected = false;
-                        item.Selected = true;
+                        dialog.Text = Properties.Resources.str_CopyUserCaption;
+                        if (dialog.ShowDialog(Parent) == DialogResult.OK)
+                        {
+                            // The new user is saved under the chosen name before CopyTo copies the
+                            // source's data into it.
+                            userData.UserName = dialog.Tag as string;
+                            userData.Save();
+                            userTag.CopyTo(userData);
+                            UpdateItemStyle(item);
+                            lvUser.Items.Add(item);
+                            // Moving the selection to the new row fires ItemSelectionChanged again,
+                            // which updates the button states for it.
+                            itemToCopy.Selected = false;
+                            item.Selected = true;
+                        }
                     }
                 }
 
@@ -175,13 +177,15 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
                 if (userData.Type == UserType.KanzleiUser)
                     return;
 
-                RenameUserDialog dialog = new RenameUserDialog(item);
-                if (dialog.ShowDialog(Parent) == DialogResult.OK)
+                using (RenameUserDialog dialog = new RenameUserDialog(item))
                 {
-                    userData.UserName = dialog.Tag as string;
-                    userData.Save();
-                    UpdateItemStyle(item);
-                        
+                    if (dialog.ShowDialog(Parent) == DialogResult.OK)
+                    {
+                        userData.UserName = dialog.Tag as string;
+                        userData.Save();
+                        UpdateItemStyle(item);
+                            
+                    }
                 }
             }
         }
