@@ -16,17 +16,18 @@ namespace Torderel.PDFToolsSDK.PDFViewer.business.Design
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
             // create dialog
-            var dialog = new OpenFileDialog
+            using (var dialog = new OpenFileDialog
             {
                 FileName = value.ToString(),
                 Filter = @"8-Bit-Bitmap (*.bmp)|*.bmp"
-            };
+            })
+            {
+                // open dialog
+                if (dialog.ShowDialog() != DialogResult.OK) return value;
 
-            // open dialog
-            if (dialog.ShowDialog() != DialogResult.OK) return value;
-
-            // translate
-            value = dialog.FileName;
+                // translate
+                value = dialog.FileName;
+            }
             // The cast requires the grid's edited object to be a ToolBar.
             var toolBar = (ToolBar) context.Instance;
 
