@@ -285,7 +285,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.EmbeddedFiles
 
         public override int GetHashCode()
         {
-            return new { this.DateTime, this.TimeSpan }.GetHashCode();
+            return this.GetPdfDateTimeAsString().GetHashCode();
         }
 
         public static bool operator ==(PDFDateTime left, PDFDateTime right)
