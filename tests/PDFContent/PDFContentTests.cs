@@ -108,6 +108,35 @@ namespace Torderel.Tests.PDFContent
         }
 
         [Fact]
+        public void AlignedImageKeepsItsOffsetOnPagesOfAnotherSize()
+        {
+            var mixed = new PdfSharp.Pdf.PdfDocument();
+            mixed.AddPage();
+            var small = mixed.AddPage();
+            small.Width = 400;
+            small.Height = 400;
+            mixed.Save(FileIn("mixed.pdf"));
+            using (var bitmap = new Bitmap(50, 50))
+            {
+                using (var graphics = Graphics.FromImage(bitmap))
+                    graphics.Clear(Color.Blue);
+                bitmap.Save(FileIn("square.png"), ImageFormat.Png);
+            }
+            var image = Factory.Get<IPDFImage>();
+            image.Location = new PointF(10, 20);
+            image.Size = new SizeF(50, 50);
+            image.Position = Position.Center;
+            using (var other = Factory.Get<ITorderelPDFDocument>())
+            {
+                Assert.True(other.Open(FileIn("mixed.pdf")));
+                Assert.True(other.Images.AddImage(FileIn("square.png"), 1, 2, PageRangeSubset.AllPages, image));
+                // Centred on each page, moved by the caller's offset: (400 - 50) / 2 + 10 and + 20 on page 2.
+                Assert.Equal(new PointF(185, 195), other.Images.GetImages(2).Single().Location);
+            }
+            Assert.Equal(new PointF(10, 20), image.Location);
+        }
+
+        [Fact]
         public void WhiteBackgroundOfImagesTurnsTransparent()
         {
             using (var bitmap = new Bitmap(20, 20))

@@ -77,6 +77,12 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Image
 
                 Validation.PageRange(fromPage, optionalPageNumber, this.pdfDocument.PageCount);
 
+                // Snapshots of the caller's values: the loop writes the fitted size and the
+                // aligned location into pdfImage for each page, and these values are restored
+                // after the loop.
+                var orginalLocation = new PointF(pdfImage.Location.X, pdfImage.Location.Y); 
+                var orginalSize = pdfImage.Size; 
+
                 try
                 {
                     bool wasExecuted = false;
@@ -103,12 +109,6 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Image
                         }
                     }
 
-                    // Snapshots of the caller's values: the loop writes the fitted size and the
-                    // aligned location into pdfImage for each page, and these values are restored
-                    // after the loop.
-                    var orginalLocation = new PointF(pdfImage.Location.X, pdfImage.Location.Y); 
-                    var orginalSize = pdfImage.Size; 
-
                     Tracer.DumpObject(() => orginalSize);
                     Tracer.DumpObject(() => orginalLocation);
 
@@ -126,9 +126,9 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Image
 
                         if (fitToPagePosition)
                         {
-                            // The location currently held in pdfImage is added as an offset to the
+                            // The caller's original location is added as an offset to the
                             // aligned point on the page.
-                            pdfImage.Location = this.GetAbsoluteImagePosition(currentPage, pdfImage.Location, pdfImage.Size, pdfImage.Position);
+                            pdfImage.Location = this.GetAbsoluteImagePosition(currentPage, orginalLocation, pdfImage.Size, pdfImage.Position);
                         }
                         
                         // When every collected page has the same dimensions and orientation, one
@@ -153,15 +153,16 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Image
                 catch (COMException ex)
                 {
                     // One specific COM error code is rethrown as PDFSecurityException; any other
-                    // COMException is logged and the method returns false.
+                    // COMException is logged, wrapped and rethrown.
+                    pdfImage.Size = orginalSize;
+                    pdfImage.Location = orginalLocation;
                     if (ex.ErrorCode == -2147220968)
                     {
                         throw new PDFSecurityException(ex, "Wrong password or wrong User/Owner open mode.");
                     }
                     Tracer.ErrorException(ex);
+                    throw COMExceptionHandler.GetWrappingException(ex);
                 }
-
-                return false;
             }
         }
 
@@ -357,12 +358,12 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Image
             catch (COMException ex)
             {
                 // One specific COM error code on the first extraction is rethrown as
-                // PDFSecurityException; any other COM error there leaves imageFound false and the
-                // sequence empty.
+                // PDFSecurityException; any other COM error there is wrapped and rethrown.
                 if (ex.ErrorCode == -2147220970)
                 {
                     throw new PDFSecurityException(ex, "Wrong password or wrong User/Owner open mode.");
                 }
+                throw COMExceptionHandler.GetWrappingException(ex);
             }
 
             // The first image must carry a bitmap. Later images are yielded as GetImage returns
@@ -482,7 +483,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Image
                 }
                 catch (COMException ex)
                 {
-                    // Unlike in AddImage, COM failures here are never turned into false; they are
+                    // As in AddImage, COM failures here are never turned into false; they are
                     // always wrapped and rethrown.
                     throw COMExceptionHandler.GetWrappingException(ex);
                 }
