@@ -72,6 +72,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Outline
                 // GetBookmark hands back the control's current tree through the out parameter, so
                 // the field reflects the state at the last read.
                 returnValue |= pdfDocument.PDFControl.GetBookmark(out this.skyOutlineCollection) == 0;
+                if (!returnValue || this.skyOutlineCollection == null)
+                    return new List<OutlineItem>();
                 var numberOfTopLevelItems = skyOutlineCollection.NumberOfTopLevelItems;
 
                 Tracer.WriteLine("skyOutlineCollection.nTopLevelItems: " + numberOfTopLevelItems);
@@ -164,6 +166,11 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Outline
                     SPOutlineItem skyOutline;
                     returnValue |= this.skyOutlineCollection.GetTopItem(out skyOutline) == 0;
                     Tracer.WriteLine("GetTopItem: " + returnValue);
+                    if (skyOutline == null)
+                    {
+                        Tracer.SetMethodReturnValue(false);
+                        return false;
+                    }
 
                     this.rootId = skyOutline.ItemID;
                     Tracer.WriteLine("rootId: " + this.rootId);
@@ -180,8 +187,11 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Outline
                         // added.
                         if (i != 0)
                         {
-                            returnValue |= this.CreateNewItem(subRootId, false, outlineItem);
+                            var created = this.CreateNewItem(subRootId, false, outlineItem);
+                            returnValue |= created;
                             Tracer.WriteLine("CreateNewItem: " + returnValue);
+                            if (!created)
+                                continue;
                         }
 
                         // CreateNewItem does not return the new item's id, so it is found again by
