@@ -127,6 +127,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Text
             {
                 // If the cleaned name resolved to Microsoft Sans Serif but the raw name was
                 // something else, the raw name is tried instead, keeping the parsed style.
+                font.Dispose();
                 font = new Font(fontString, fontSize, fontStyle);
             }
 
