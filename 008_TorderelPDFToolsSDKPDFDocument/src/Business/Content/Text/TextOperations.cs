@@ -74,12 +74,14 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Text
             catch (COMException comException)
             {
                 // Only this error code becomes a PDFSecurityException; any other COMException is
-                // swallowed, which leaves xSpData null or the flag false, so the check below ends
+                // traced, which leaves xSpData null or the flag false, so the check below ends
                 // the sequence empty.
                 if (comException.ErrorCode == -2147220970)
                 {
                     throw new PDFSecurityException(comException, "Wrong password or wrong User/Owner open mode.");
                 }
+
+                Tracer.ErrorException(comException);
             }
             if (xSpData == null || !getTextReturnValue)
             {
@@ -199,6 +201,11 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Text
                 }
                 catch (COMException comException)
                 {
+                    if (pdfText.Position != Position.None)
+                    {
+                        pdfText.Location = originalPosition;
+                    }
+
                     // This code differs from the one GetText checks; every other COMException is
                     // traced and the method falls through to return false.
                     if (comException.ErrorCode == -2147220968)
