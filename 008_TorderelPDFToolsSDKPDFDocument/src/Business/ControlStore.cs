@@ -174,7 +174,11 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                     // Filename is put back after Close so it keeps the caller's name, while the
                     // open parameters now point at the temp copy.
                     this.pdfDocument.Filename = filename;
-                    // The temp path is kept here; this method never deletes it.
+                    // The earlier temp copy is no longer open, so it is deleted before the new temp path is kept.
+                    if (!string.IsNullOrEmpty(TmpSwitchFilename) && TmpSwitchFilename != newDocumentFilename && TempPathAndFile.FileExists(TmpSwitchFilename))
+                    {
+                        TempPathAndFile.FileDeleteWithDirectory(TmpSwitchFilename);
+                    }
                     TmpSwitchFilename = newDocumentFilename;
                 }
 
