@@ -112,7 +112,11 @@ namespace Torderel.Tests.PDFDocument
         public void UnlockWithAWrongPasswordFails()
         {
             using (var unlocked = Factory.GetUnlockedDocument(MakePdf("p.pdf", 1, 2, "user")))
+            {
                 Assert.Throws<PDFSecurityException>(() => unlocked.Unlock("wrong"));
+                // The document's own copy is still handed out.
+                Assert.Equal(new[] { 101, 102 }, Pages(unlocked.GetFilename(), "user"));
+            }
         }
 
         [Fact]

@@ -119,7 +119,12 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Document
                 // Any unlocked file from an earlier call is deleted first, so repeated Unlock
                 // calls leave at most one unlocked copy on disk.
                 if (!string.IsNullOrEmpty(unlockedFilename))
+                {
+                    CloseFileStream(pdfStream);
+                    if (TempPathAndFile.FileExists(OriginFilename) == true)
+                        pdfStream = new FileStream(OriginFilename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     TempPathAndFile.FileDeleteWithDirectory(unlockedFilename);
+                }
                 unlockedFilename = null;
 
                 // If the temp copy is gone, nothing else happens: unlockedFilename stays null and
@@ -153,6 +158,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Document
                         }
                         catch
                         {
+                            unlockedFilename = null;
                             throw;
                         }
                         finally
