@@ -3,7 +3,7 @@
  * or as lines split on CR, LF or CRLF, decoded as ASCII. Every read moves the wrapped stream's
  * position, so ReadLine and ReadLineNoLB continue from wherever the previous read or Seek left it.
  * Read errors are swallowed and come back as an empty string or a zero-filled array. Close closes
- * the stream, while Dispose only drops the references.
+ * the stream, while Dispose closes only a stream opened from a path and drops the references.
  */
 using System;
 using System.IO;
@@ -34,12 +34,14 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
         /// </summary>
         private Encoding encoding = new ASCIIEncoding();
         private bool disposed = false;
+        private bool ownsStream = false;
 
         #region Constructors
 
         public PDFStreamReader(string path, FileMode mode, FileAccess access, FileShare share)
         {
             pdfStreamReader = new FileStream(path, mode, access, share);
+            ownsStream = true;
             pdfStreamReader.Position = 0;
         }
 
@@ -116,7 +118,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                     {
                         // CRLF counts as one break, so both bytes are skipped; a lone CR skips
                         // only one.
-                        if (buffer[length + 1] == LineFeed)
+                        if ((length + 1 < intBuffer) ? buffer[length + 1] == LineFeed : pdfStreamReader.ReadByte() == LineFeed)
                         {
                             pdfStreamReader.Position = seek + length + 2;
                         }
@@ -174,7 +176,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                         break;
                     if (cur == CarriageReturn)
                     {
-                        cur = (Char)this.pdfStreamReader.ReadByte();
+                        int next = this.pdfStreamReader.ReadByte();
+                        cur = (Char)next;
                         if (cur == LineFeed)
                         {
                             sb.Append(cur);
@@ -183,7 +186,10 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                         // A lone CR is returned as CR followed by LF, and the byte read after it
                         // is pushed back by stepping the position back one.
                         sb.Append(LineFeed);
-                        this.pdfStreamReader.Position--;
+                        if (next != -1)
+                        {
+                            this.pdfStreamReader.Position--;
+                        }
                         break;
                     }
                 }
@@ -224,16 +230,16 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
 
         public void Close()
         {
-            // A zero-length stream is left open.
-            if (this.pdfStreamReader != null && this.pdfStreamReader.Length > 0)
+            // The wrapped stream is closed whatever its length.
+            if (this.pdfStreamReader != null)
             {
                 this.pdfStreamReader.Close();
             }
         }
 
         /// <summary>
-        /// Only drops the references; the stream itself is not closed here, so callers still need
-        /// Close.
+        /// Drops the references, first closing the stream only when it was opened from a path; a
+        /// caller's stream still needs Close.
         /// </summary>
         private void Dispose(bool disposing)
         {
@@ -243,6 +249,10 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
             }
             if (disposing)
             {
+                if (this.ownsStream && this.pdfStreamReader != null)
+                {
+                    this.pdfStreamReader.Close();
+                }
                 this.pdfStreamReader = null;
                 this.encoding = null;
             }
