@@ -30,6 +30,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Helper
             if (resetEvent != null)
             {
                 resetEvent.WaitOne();
+                resetEvent.Dispose();
             }
         }
     }
