@@ -15,9 +15,9 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Helper
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 image.Save(memoryStream, image.RawFormat);
-                // GetBuffer returns the stream's internal array without copying; that array's
-                // Length is the buffer capacity, which can exceed the stream's Length.
-                byte[] imageBytes = memoryStream.GetBuffer();
+                // ToArray copies only the bytes written to the stream, so the array's
+                // Length matches the stream's Length.
+                byte[] imageBytes = memoryStream.ToArray();
 
                 byteSize = (uint)imageBytes.Length;
                 imageByteObject = imageBytes;
