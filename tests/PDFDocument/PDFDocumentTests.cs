@@ -198,7 +198,7 @@ namespace Torderel.Tests.PDFDocument
                 Assert.Throws<ArgumentOutOfRangeException>(() => document.SavePages(PathOf("x.pdf"), 3, 2));
                 Assert.Throws<ArgumentOutOfRangeException>(() => document.SwapPages(2, 2));
                 Assert.Throws<ArgumentOutOfRangeException>(() => document.SavePages(PathOf("x.pdf"), new int[0]));
-                Assert.Throws<ArgumentNullException>(() => document.AddBlankPage(5));
+                Assert.Throws<ArgumentOutOfRangeException>(() => document.AddBlankPage(5));
                 Assert.True(document.SwapPages(1, 3));
             }
         }

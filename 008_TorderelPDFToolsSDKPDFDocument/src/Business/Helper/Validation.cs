@@ -190,7 +190,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Helper
             // becomes 5.
             if (insertPosition < 1 || insertPosition > (pageCount + 1))
             {
-                throw new ArgumentNullException(argName);
+                throw new ArgumentOutOfRangeException(argName);
             }
         }
 
