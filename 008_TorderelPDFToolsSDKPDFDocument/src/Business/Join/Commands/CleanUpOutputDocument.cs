@@ -29,8 +29,10 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join.Commands
                 {
                     if(((JoinParameterOutput)Parameter.Output).PDFAOutputSettings == PDFAOutputSettings.OutputIsNotPDFA)
                     {
-                        Tracer.TraceMethod("RemovePDFA");
-                        return pdfDocument.RemovePDFAAttribute();
+                        using (Tracer.TraceMethod("RemovePDFA"))
+                        {
+                            return pdfDocument.RemovePDFAAttribute();
+                        }
                     }
                     return true;
                 }
