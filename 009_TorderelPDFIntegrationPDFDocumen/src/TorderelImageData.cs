@@ -136,6 +136,8 @@ namespace Torderel.PDFIntegration.PDFDocument
                             {
                                 Width = image.Width;
                             }
+
+                            image.Dispose();
                         }
                     }
 
