@@ -208,8 +208,8 @@ namespace Torderel.PDFIntegration.PDFDocument
         /// <returns>True, wenn die Datenkonvertierung erfolgreich war, sonst false</returns>
         private bool TorderelTextDataToSkyTextData(out SPTextData skyTextData)
         {
-            // A null Text makes CorrectTextWithSpecialSigns throw. That exception is caught here
-            // like any other, so the method returns false and InsertData adds nothing.
+            // A null Text makes CorrectTextWithSpecialSigns throw. That exception is passed on
+            // like any other, so InsertData adds nothing and returns a failure code.
             bool isOk = false;
             skyTextData = null;
 
@@ -254,9 +254,11 @@ namespace Torderel.PDFIntegration.PDFDocument
             }
             catch (COMException)
             {
+                throw;
             }
             catch (Exception)
             {
+                throw;
             }
 
             return isOk;
@@ -283,9 +285,9 @@ public override int InsertData(GalmeZoControlClass pdfControl)
 {
     // Allgemeine Versorgung durchführen, letztendliches Einfügen im Controller
     int result = base.InsertData(pdfControl);
-    // The returned code comes from the AddText call for the last page in the range. If conversion
-    // fails, the base result is returned, which is 0 when the control and page range were valid.
-    // Exceptions inside the loop leave result at its last value.
+    // The returned code comes from the last AddText call in the range that did not return 0, or
+    // from the last page if all returned 0. If conversion or AddText throws, the HRESULT of the
+    // exception is returned.
     try
     {
         SPTextData skyTextData;
@@ -297,15 +299,19 @@ public override int InsertData(GalmeZoControlClass pdfControl)
                 // for each page.
                 skyTextData.PageNumber = seite;
 
-                result = pdfControl.AddText(skyTextData);
+                int pageResult = pdfControl.AddText(skyTextData);
+                if (seite == FirstPage || pageResult != 0)
+                    result = pageResult;
             }
         }
     }
-    catch (COMException)
+    catch (COMException ex)
     {
+        result = ex.ErrorCode;
     }
-    catch (Exception)
+    catch (Exception ex)
     {
+        result = Marshal.GetHRForException(ex);
     }
     return result;
 }
