@@ -68,12 +68,14 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
                 var item = lvPrinter.SelectedItems[0];
                 var printerData = item.Tag as PrinterItem;
 
-                RenamePrinterDlg dialog = new RenamePrinterDlg(printerData.PrinterName);
-                if (dialog.ShowDialog(Parent) == DialogResult.OK && !string.IsNullOrWhiteSpace(dialog.Tag as string))
+                using (RenamePrinterDlg dialog = new RenamePrinterDlg(printerData.PrinterName))
                 {
-                    printerData.PrinterName = dialog.Tag as string;
-                    printerData.Save();
-                    item.Text = printerData.PrinterName;
+                    if (dialog.ShowDialog(Parent) == DialogResult.OK && !string.IsNullOrWhiteSpace(dialog.Tag as string))
+                    {
+                        printerData.PrinterName = dialog.Tag as string;
+                        printerData.Save();
+                        item.Text = printerData.PrinterName;
+                    }
                 }
             }
         }
