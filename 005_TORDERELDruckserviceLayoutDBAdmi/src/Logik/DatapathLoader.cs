@@ -108,13 +108,24 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
         /// </summary>
         private void LoadItemsStateAsynchron(List<DatapathItem> itemsToAnalyse)
         {
-            new Action<List<DatapathItem>>((items) =>
+            Action<List<DatapathItem>> load = (items) =>
             {
                 System.Threading.Tasks.Parallel.ForEach(items, item =>
                 {
                     item.LoadState();
                 });
-            }).BeginInvoke(itemsToAnalyse, null, this);
+            };
+            load.BeginInvoke(itemsToAnalyse, ar =>
+            {
+                try
+                {
+                    load.EndInvoke(ar);
+                }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Trace.WriteLine(ex);
+                }
+            }, this);
         }
 
         private void OnItemsLoaded(List<DatapathItem> newLoadedItems)
