@@ -94,9 +94,9 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
                             // NEW in that place.
                             item.DataPath = item.DataPath.Replace(@"\\" + oldName + @"\", @"\\" + cbNewName.Text + @"\");
                         }
-                        // BeginInvoke runs LoadState on a pool thread at the same time as the two
-                        // lines below, not after them.
-                        new Action(item.LoadState).BeginInvoke(null, item);
+                        // LoadStateAsynchron runs LoadState on a pool thread at the same time as the
+                        // two lines below, not after them.
+                        item.LoadStateAsynchron();
                         item.MachineName = cbNewName.Text;
                         item.SaveToDatabase();
                     }
