@@ -107,8 +107,8 @@ namespace Torderel.PDFIntegration.PDFDocument
         private bool TorderelImageDataToSkyImageData(out SPImage skyImageData)
         {
             // isOk stays false unless every step below completes. Any exception, including the
-            // FileNotFoundException thrown below, is caught here and the method returns false,
-            // even if skyImageData was already created.
+            // FileNotFoundException thrown below, is passed on, so InsertData adds nothing and
+            // returns a failure code.
             bool isOk = false;
             skyImageData = null;
 
@@ -156,16 +156,17 @@ namespace Torderel.PDFIntegration.PDFDocument
                 }
                 else
                 {
-                    // Thrown only to reach the catch blocks below, so the caller gets false rather
-                    // than this exception.
+                    // Passed on through the catch blocks below to InsertData.
                     throw new FileNotFoundException("Datei nicht gefunden", ImageFileName);
                 }
             }
             catch (COMException)
             {
+                throw;
             }
             catch (Exception)
             {
+                throw;
             }
 
             return isOk;
@@ -182,9 +183,9 @@ namespace Torderel.PDFIntegration.PDFDocument
         {
             // Allgemeine Versorgung durchführen, letztendliches Einfügen im Controller
             errorCode = base.InsertData(pdfControl);
-            // The returned code comes from the AddImage call for the last page in the range. If
-            // conversion fails, the code from the base call is returned unchanged, and exceptions
-            // inside the loop leave errorCode at its last value.
+            // The returned code comes from the last AddImage call in the range that did not
+            // return 0, or from the last page if all returned 0. If conversion or AddImage throws,
+            // the HRESULT of the exception is returned.
             try
             {
                 SPImage skyImageData;
@@ -196,15 +197,19 @@ namespace Torderel.PDFIntegration.PDFDocument
                         // converted above.
                         skyImageData.PageNumber = seite;
 
-                        errorCode = pdfControl.AddImage(skyImageData);
+                        int pageResult = pdfControl.AddImage(skyImageData);
+                        if (seite == FirstPage || pageResult != 0)
+                            errorCode = pageResult;
                     }
                 }
             }
-            catch (COMException)
+            catch (COMException ex)
             {
+                errorCode = ex.ErrorCode;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                errorCode = Marshal.GetHRForException(ex);
             }
 
             return errorCode;

@@ -243,6 +243,10 @@ namespace Torderel.Tests.PDFIntegration
             string attachment = FilePath("report.txt");
             File.WriteAllText(attachment, "Anlage");
             Assert.Equal(1, document.AddAttachment(attachment, ""));
+            // Stamps that the control refuses, or whose image is missing, are reported as failed.
+            Assert.NotEqual(0, document.AddText(new TorderelTextData { Text = "Gestempelt", FontSize = 12, LocationX = 50, LocationY = 50 }));
+            Assert.NotEqual(0, document.AddImage(new TorderelImageData { ImageFileName = MakeImage(Color.Blue), LocationX = 50, LocationY = 50 }));
+            Assert.NotEqual(0, document.AddImage(new TorderelImageData { ImageFileName = FilePath("missing.png"), LocationX = 50, LocationY = 50 }));
         }
 
         [Fact]
