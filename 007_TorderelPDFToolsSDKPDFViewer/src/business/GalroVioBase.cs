@@ -599,8 +599,7 @@ namespace Torderel.PDFToolsSDK.PDFViewer.business
             }
             catch (System.Runtime.InteropServices.COMException ex)
             {
-                // 0x80040222
-                if (ex.ErrorCode == -2147220918)
+                if (ex.ErrorCode == unchecked((int)NordaRio.SCode.SP_E_ASKPASSWORD))
                 {
                     // Only this COM error code becomes PDFSecurityException; any other
                     // COMException is swallowed and Print returns false.
