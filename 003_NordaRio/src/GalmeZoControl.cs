@@ -104,7 +104,7 @@ public interface SPEnumVariant : stdole.IEnumVARIANT { }
 
 /// <summary>
 /// HRESULTs of the control that its callers test. SP_E_ASKPASSWORD (wrong or missing password) and SP_E_OPENFILE
-/// (file not found) are the codes 006-009 check by number; SP_E_BAD_FORMAT and SP_E_OPERATION_DENIED are the
+/// (file not found) are the codes 006-009 check; SP_E_BAD_FORMAT and SP_E_OPERATION_DENIED are the
 /// codes 008 names "not supported format" and "reject by security"; SP_E_OOMEM and SP_E_NOT_INITIALIZE have no
 /// known number and only stay distinct. Unsigned, as 006 compares them: (uint)SCode.X; a COMException takes
 /// unchecked((int)SCode.X).

@@ -909,7 +909,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                     var ex1 = ex as System.Runtime.InteropServices.COMException;
                     // Only this COM error code is turned into a PDFSecurityException. Every other
                     // exception is swallowed here and the method returns false.
-                    if (ex1 != null && ex1.ErrorCode == -2147220918)
+                    if (ex1 != null && ex1.ErrorCode == unchecked((int)SCode.SP_E_ASKPASSWORD))
                         throw new PDFSecurityException(ex,
                             "Wrong password or wrong User/Owner open mode.");
                 }
@@ -943,7 +943,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                 catch (Exception ex)
                 {
                     var ex1 = ex as System.Runtime.InteropServices.COMException;
-                    if (ex1 != null && ex1.ErrorCode == -2147220918)
+                    if (ex1 != null && ex1.ErrorCode == unchecked((int)SCode.SP_E_ASKPASSWORD))
                         throw new PDFSecurityException(ex,
                             "Wrong password or wrong User/Owner open mode.");
                 }
@@ -1534,7 +1534,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                 {
                     // Only this COM error code rethrows at once. Other COM errors are traced, and
                     // then the None check below throws the same kind of exception.
-                    if (ex.ErrorCode == -2147220918)
+                    if (ex.ErrorCode == unchecked((int)SCode.SP_E_ASKPASSWORD))
                         throw new PDFSecurityException(ex,
                             "Wrong password or wrong User/Owner open mode.");
                     else
@@ -1646,7 +1646,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                 }
                 catch (System.Runtime.InteropServices.COMException ex)
                 {
-                    if (ex.ErrorCode == -2147220918)
+                    if (ex.ErrorCode == unchecked((int)SCode.SP_E_ASKPASSWORD))
                     {
                         // With this error code, an encrypted request that set no password at all
                         // counts as success. Any other request with this code becomes a

@@ -60,7 +60,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Drawing
 					// This single COM error code is rethrown as a PDFSecurityException that wraps
 					// the original. Any other COMException is only traced, and BeginPath returns
 					// normally.
-					if (ex.ErrorCode == -2147220918)
+					if (ex.ErrorCode == unchecked((int)SCode.SP_E_ASKPASSWORD))
 					{
 						throw new PDFToolsSDK.PDFException.PDFSecurityException(ex, "Wrong password or wrong User/Owner open mode.");
 					}
@@ -98,7 +98,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Drawing
 				{
 					// Same translation as in BeginPath, but on a COM error both flags are left
 					// unchanged, so a later EndPath call tries again.
-					if (ex.ErrorCode == -2147220918)
+					if (ex.ErrorCode == unchecked((int)SCode.SP_E_ASKPASSWORD))
 					{
 						throw new PDFToolsSDK.PDFException.PDFSecurityException(ex, "Wrong password or wrong User/Owner open mode.");
 					}

@@ -156,7 +156,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Image
                     // COMException is logged, wrapped and rethrown.
                     pdfImage.Size = orginalSize;
                     pdfImage.Location = orginalLocation;
-                    if (ex.ErrorCode == -2147220968)
+                    if (ex.ErrorCode == unchecked((int)NordaRio.SCode.SP_E_OPERATION_DENIED))
                     {
                         throw new PDFSecurityException(ex, "Wrong password or wrong User/Owner open mode.");
                     }

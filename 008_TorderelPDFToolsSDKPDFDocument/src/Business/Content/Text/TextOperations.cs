@@ -208,7 +208,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Text
 
                     // This code differs from the one GetText checks; every other COMException is
                     // traced and the method falls through to return false.
-                    if (comException.ErrorCode == -2147220968)
+                    if (comException.ErrorCode == unchecked((int)SCode.SP_E_OPERATION_DENIED))
                     {
                         throw new PDFSecurityException(comException, "Wrong password or wrong User/Owner open mode.");
                     }
@@ -324,7 +324,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Text
                 {
                     // This uses the same error code as AddText; other COM failures are traced and
                     // the method returns false.
-                    if (comException.ErrorCode == -2147220968)
+                    if (comException.ErrorCode == unchecked((int)SCode.SP_E_OPERATION_DENIED))
                     {
                         throw new PDFSecurityException(comException, "Wrong password or wrong User/Owner open mode.");
                     }
@@ -421,7 +421,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Text
                 {
                     // This error code is specific to page numbering; anything else is traced and
                     // ends in false.
-                    if (comException.ErrorCode == -2147220918)
+                    if (comException.ErrorCode == unchecked((int)SCode.SP_E_ASKPASSWORD))
                     {
                         throw new PDFSecurityException(comException, "Wrong password or wrong User/Owner open mode.");
                     }
