@@ -246,7 +246,7 @@ namespace Torderel.PDFIntegration.PDFDocument
             }
             catch (COMException ex)
             {
-                if (ex.ErrorCode == -2147220918)
+                if (ex.ErrorCode == unchecked((int)SCode.SP_E_ASKPASSWORD))
                 {
                     errorCode = (int)ExceptionId.SDKPasswordError;
                 }
