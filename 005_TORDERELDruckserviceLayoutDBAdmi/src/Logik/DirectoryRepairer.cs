@@ -26,12 +26,12 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
                             Directory.CreateDirectory(a.DataPath_LDB);
                             var cdbinfoFilepath = Path.Combine(a.DataPath_LDB, "cdbinfo.ini");
                             // TYPE depends only on whether the analyser found a network path.
-                            var contend = "[DP_INFO]\r\n" +
+                            var content = "[DP_INFO]\r\n" +
                                 "CAT=DRUCKKOMPONENTEN\r\n" +
                                 String.Format("COMP_ID={0}\r\n", itemToRepair.ComponentID) +
                                 "DESC=Datenpfad für Druckdaten\r\n" +
                                 "TYPE=" + (a.IsNetworkPath ? "16" : "8");
-                            File.WriteAllText(cdbinfoFilepath, contend);
+                            File.WriteAllText(cdbinfoFilepath, content);
                             CdbAccess.Instance.ClearAllRuntimeStorages();
                         }
                     }

@@ -134,8 +134,8 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 				// IsItemAllowedByFiltered.
 				foreach (DatapathItem datapathItem in loadedItems)
 				{
-					ListViewItem newDatatahListViewItem = GetNewListViewItem(datapathItem);
-					listView.Items.Add(newDatatahListViewItem);
+					ListViewItem newDatapathListViewItem = GetNewListViewItem(datapathItem);
+					listView.Items.Add(newDatapathListViewItem);
 				}
 			}
 		}
@@ -210,21 +210,21 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 			// Column order follows the designer columns: path, application, machine, data path ID.
 			// SetItemStyle writes to SubItems[2] and [3], so these three adds must come before it
 			// is called.
-			ListViewItem newDatatahListViewItem = new ListViewItem(tag.DataPath);
-			newDatatahListViewItem.Tag = tag;
+			ListViewItem newDatapathListViewItem = new ListViewItem(tag.DataPath);
+			newDatapathListViewItem.Tag = tag;
 			// Falls back to the component ID in brackets when no product name is set. For example,
 			// an empty ProductName with ComponentID 12 shows "[12]".
-			newDatatahListViewItem.SubItems.Add(string.IsNullOrEmpty(tag.ProductName)
+			newDatapathListViewItem.SubItems.Add(string.IsNullOrEmpty(tag.ProductName)
 				? string.Format("[{0}]", tag.ComponentID)
 				: tag.ProductName);
-			newDatatahListViewItem.SubItems.Add(tag.MachineName);
-			newDatatahListViewItem.SubItems.Add(tag.DpId);
+			newDatapathListViewItem.SubItems.Add(tag.MachineName);
+			newDatapathListViewItem.SubItems.Add(tag.DpId);
 
-			newDatatahListViewItem.Font = new System.Drawing.Font("Tahoma", 8.0f, System.Drawing.FontStyle.Regular);
+			newDatapathListViewItem.Font = new System.Drawing.Font("Tahoma", 8.0f, System.Drawing.FontStyle.Regular);
 
-			SetItemStyle(newDatatahListViewItem);
+			SetItemStyle(newDatapathListViewItem);
 
-			return newDatatahListViewItem;
+			return newDatapathListViewItem;
 		}
 
 		/// <summary>
@@ -539,8 +539,8 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 				{
 					if (IsItemAllowedByFiltered(pair.Value))
 					{
-						ListViewItem newDatatahListViewItem = GetNewListViewItem(pair.Value);
-						newItemsList.Add(newDatatahListViewItem);
+						ListViewItem newDatapathListViewItem = GetNewListViewItem(pair.Value);
+						newItemsList.Add(newDatapathListViewItem);
 					}
 				}
 
