@@ -39,8 +39,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Document
                 // The source file is only read; the using block closes it once Init has copied it,
                 // so the original is not held open afterwards.
                 SourceFilename = filename;
-                using (var lSteam = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
-                    Init(lSteam);
+                using (var sourceStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    Init(sourceStream);
             }
 	    }		
         
