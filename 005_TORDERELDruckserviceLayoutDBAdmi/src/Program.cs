@@ -35,7 +35,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration
     /// Keyword for the rename case, compared case-insensitively: "RP alt neu" renames server alt to
     /// neu.
     /// </summary>
-    private const string RedoProfileParameter = "rp";
+    private const string RenameServernamesParameter = "rp";
 
     /// <summary>
     /// Keyword for the report case: "se 12 3" reports doc type 12 and layout variant 3.
@@ -221,7 +221,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration
         return false;
       }
 
-      if (!args[0].Equals(RedoProfileParameter, StringComparison.InvariantCultureIgnoreCase))
+      if (!args[0].Equals(RenameServernamesParameter, StringComparison.InvariantCultureIgnoreCase))
       {
         return false;
       }

@@ -420,8 +420,8 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
 
         /// <summary>
         /// Reads SELECT * by column position: 0 key, 1 DataPathId GUID as text, 2 path, 3 component
-        /// id, 4 description, 5 index, 6 insert date and 7 last-used date, so the table's column
-        /// order must match. Columns 0–3 must not be NULL. A NULL description becomes "", a NULL
+        /// id, 4 server name, 5 index, 6 insert date and 7 last-used date, so the table's column
+        /// order must match. Columns 0–3 must not be NULL. A NULL server name becomes "", a NULL
         /// index becomes 0 and NULL dates become null.
         /// </summary>
         List<DbItemApplication> IApplicationData.GetAllItems()
@@ -441,12 +441,12 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
                     string dpID = reader.GetGuid(1).ToString();
                     string dataPath = reader.GetString(2);
                     string compID = reader.GetString(3);
-                    string description = reader.IsDBNull(4) ? string.Empty : reader.GetString(4);
+                    string machineName = reader.IsDBNull(4) ? string.Empty : reader.GetString(4);
                     int index = reader.IsDBNull(5) ? 0 : reader.GetInt32(5);
                     DateTime? insertDate = reader.IsDBNull(6) ? null : (DateTime?)reader.GetDateTime(6);
                     DateTime? lastUsed = reader.IsDBNull(7) ? null : (DateTime?)reader.GetDateTime(7);
 
-                    DbItemApplication item = new DbItemApplication(key, dpID, dataPath, compID, index, description, insertDate, lastUsed);
+                    DbItemApplication item = new DbItemApplication(key, dpID, dataPath, compID, index, machineName, insertDate, lastUsed);
 
                     result.Add(item);
                 }

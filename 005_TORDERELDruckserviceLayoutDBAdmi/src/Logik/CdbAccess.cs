@@ -92,10 +92,10 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
         public void ClearAllRuntimeStorages()
         {
             String emptyParameter = "";
-            ExecCommandId emptyCommand = ExecCommandId.ccClearAllRuntimeStorages;
+            ExecCommandId clearCommand = ExecCommandId.ccClearAllRuntimeStorages;
             String returnFromCommand = "";
             String errorFromCommand = "";
-            CdbIntern.ExecCommand("", emptyCommand, ref emptyParameter, ref returnFromCommand, ref errorFromCommand);
+            CdbIntern.ExecCommand("", clearCommand, ref emptyParameter, ref returnFromCommand, ref errorFromCommand);
         }
     }
 }

@@ -140,27 +140,27 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
             }
 
             String symbol = "✔";
-            string n = analyser.DpId_LDB;
+            string dpId = analyser.DpId_LDB;
             if (analyser.ExistsAvailDir)
             {
                 if (analyser.DpIdException != null)
                 {
-                    n += String.Format(" ≠ <[{0}Fehler beim Ermitteln der DpId in der KonfigDB!]>",
+                    dpId += String.Format(" ≠ <[{0}Fehler beim Ermitteln der DpId in der KonfigDB!]>",
                             (analyser.DpIdException is IConfigException cfgException) ? (cfgException.Id + ": ") : "");
                     symbol = "!";
                 }
                 else if (!analyser.IsDpIdMatching)
                 {
-                    n += " ≠ " + analyser.DpId_CDB;
+                    dpId += " ≠ " + analyser.DpId_CDB;
                     symbol = "≠";
                 }
             }
             else
             {
-                n += " [Id kann nicht aufgelöst werden!]";
+                dpId += " [Id kann nicht aufgelöst werden!]";
                 symbol = "!";
             }
-            return String.Format("[{0}]       DpId: {1}", symbol, n);
+            return String.Format("[{0}]       DpId: {1}", symbol, dpId);
         }
     }
 

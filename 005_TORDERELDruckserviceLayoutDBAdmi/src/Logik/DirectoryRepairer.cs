@@ -12,25 +12,25 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
     {
         public static String Repair(DatapathItem itemToRepair)
         {
-            var a = itemToRepair.Analyser;
+            var analyser = itemToRepair.Analyser;
             try
             {
                 // Acts only with an available directory, no path lookup error and no directory on
                 // disk; on an exception its message is returned, otherwise the result is null.
-                if (a.ExistsAvailDir)
+                if (analyser.ExistsAvailDir)
                 {
-                    if (a.DataPathException == null)
+                    if (analyser.DataPathException == null)
                     {
-                        if (!Directory.Exists(a.DataPath_LDB))
+                        if (!Directory.Exists(analyser.DataPath_LDB))
                         {
-                            Directory.CreateDirectory(a.DataPath_LDB);
-                            var cdbinfoFilepath = Path.Combine(a.DataPath_LDB, "cdbinfo.ini");
+                            Directory.CreateDirectory(analyser.DataPath_LDB);
+                            var cdbinfoFilepath = Path.Combine(analyser.DataPath_LDB, "cdbinfo.ini");
                             // TYPE depends only on whether the analyser found a network path.
                             var content = "[DP_INFO]\r\n" +
                                 "CAT=DRUCKKOMPONENTEN\r\n" +
                                 String.Format("COMP_ID={0}\r\n", itemToRepair.ComponentID) +
                                 "DESC=Datenpfad für Druckdaten\r\n" +
-                                "TYPE=" + (a.IsNetworkPath ? "16" : "8");
+                                "TYPE=" + (analyser.IsNetworkPath ? "16" : "8");
                             File.WriteAllText(cdbinfoFilepath, content);
                             CdbAccess.Instance.ClearAllRuntimeStorages();
                         }

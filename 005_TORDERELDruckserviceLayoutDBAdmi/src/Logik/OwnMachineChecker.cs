@@ -65,17 +65,17 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
             }
             else if (useAliasName)
             {
-                bool resultByCangedMachineName = false;
+                bool isOwnMachineByAlias = false;
 
                 try
                 {
-                    resultByCangedMachineName = IsOwnMachineInternal(m_OwnMachineHost.GetIPHostEntryByAliasname(name2Check), false);
+                    isOwnMachineByAlias = IsOwnMachineInternal(m_OwnMachineHost.GetIPHostEntryByAliasname(name2Check), false);
                 }
                 catch (Exception)
                 {
                 }
 
-                return resultByCangedMachineName;
+                return isOwnMachineByAlias;
             }
 
             return false;

@@ -493,18 +493,18 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 		{
 			// Collects the DatapathItems of the selected rows. With no selection the tool opens
 			// with an empty list.
-			List<DatapathItem> datapathIds = new List<DatapathItem>();
+			List<DatapathItem> datapathItems = new List<DatapathItem>();
 			if (listView.HasSelection())
 			{
 				foreach (ListViewItem data in listView.SelectedItems)
 				{
-					datapathIds.Add(data.Tag as DatapathItem);
+					datapathItems.Add(data.Tag as DatapathItem);
 				}
 			}
 
 			// The nested initializer sets SmallImageList on the tool's own listView, so its rows
 			// can use the same icon keys. ShowDialog blocks until the tool closes.
-			using (UmzugsTool umzugsTool = new UmzugsTool(datapathIds) { listView = { SmallImageList = this.imageListCommon } })
+			using (UmzugsTool umzugsTool = new UmzugsTool(datapathItems) { listView = { SmallImageList = this.imageListCommon } })
 				umzugsTool.ShowDialog(this.ParentForm);
 		}
 

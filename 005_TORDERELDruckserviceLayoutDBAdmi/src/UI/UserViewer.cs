@@ -61,7 +61,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
         /// fires ItemSelectionChanged with nothing selected, which disables the actions before the
         /// rows are cleared.
         /// </summary>
-        private void RenameUserViewer_Load(object sender, EventArgs e)
+        private void UserViewer_Load(object sender, EventArgs e)
         {
             if (lvUser.SelectedItems.Count > 0)
             {
@@ -120,7 +120,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
 
         private void tsbUpdate_Click(object sender, EventArgs e)
         {
-            RenameUserViewer_Load(sender, e);
+            UserViewer_Load(sender, e);
         }
 
         /// <summary>
@@ -260,21 +260,20 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
         /// </summary>
         private void lvUser_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
-            bool singleSelection = false;
-            foreach (var item in lvUser.SelectedItems)
+            bool protectedUserSelected = false;
+            foreach (ListViewItem item in lvUser.SelectedItems)
             {
-                var item2 = item as ListViewItem;
-                UserItem forbbidenItem = item2.Tag as UserItem;
-                if (forbbidenItem != null && forbbidenItem.Type == UserType.KanzleiUser)
+                UserItem user = item.Tag as UserItem;
+                if (user != null && user.Type == UserType.KanzleiUser)
                 {
-                    singleSelection = true;
+                    protectedUserSelected = true;
                     break;
                 }
             }
 
-            tsbCopy.Enabled = tsmiCopy.Enabled = lvUser.SelectedItems.Count == 1 && !singleSelection;
-            tsbRename.Enabled = tsmiRename.Enabled = lvUser.SelectedItems.Count == 1 && !singleSelection;
-            tsbDelete.Enabled = tsmiDelete.Enabled = lvUser.SelectedItems.Count > 0 && !singleSelection;
+            tsbCopy.Enabled = tsmiCopy.Enabled = lvUser.SelectedItems.Count == 1 && !protectedUserSelected;
+            tsbRename.Enabled = tsmiRename.Enabled = lvUser.SelectedItems.Count == 1 && !protectedUserSelected;
+            tsbDelete.Enabled = tsmiDelete.Enabled = lvUser.SelectedItems.Count > 0 && !protectedUserSelected;
         }
 
         /// <summary>
@@ -552,7 +551,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.UI
             Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             Name = "UserViewer";
             Size = new Size(756, 466);
-            Load += new EventHandler(RenameUserViewer_Load);
+            Load += new EventHandler(UserViewer_Load);
             contextMenuStrip.ResumeLayout(false);
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
