@@ -328,20 +328,20 @@ namespace Torderel.Druckservice
 
                             colsToUpdateToMapping.Keys.ToList().ForEach(colName =>
                             {
-                                var colNameId = colsToUpdateToMapping[colName];
-                                if (colNameId.ContainsKey(oldId))
+                                var savedOldValues = colsToUpdateToMapping[colName];
+                                if (savedOldValues.ContainsKey(oldId))
                                 {
-                                    var oldIdColName = colNameId[oldId];
+                                    var oldValue = savedOldValues[oldId];
                                     // The saved parent must have a new id in the parent table's
                                     // mapping; otherwise the indexer throws and the whole run
                                     // rolls back.
-                                    var newIdColName = mapping.GetMapping(foreignTableName)[oldIdColName];
+                                    var newValue = mapping.GetMapping(foreignTableName)[oldValue];
 
-                                    Tracer.Information(TraceCategories.DsConv, "Special handling for " + colName + " in " + sqlTableName + " old Id: " + oldId + " old value of " + colName + " = " +oldIdColName + " new id: "+ newId + " new value of " + colName + " = " + newIdColName);
+                                    Tracer.Information(TraceCategories.DsConv, "Special handling for " + colName + " in " + sqlTableName + " old Id: " + oldId + " old value of " + colName + " = " +oldValue + " new id: "+ newId + " new value of " + colName + " = " + newValue);
                                     anyFound = true;
                                     // Each patched column is added to the SET list with a comma,
                                     // so one UPDATE writes Parent and DuplicateParent together.
-                                    builder.AddParam(colName, newIdColName, ",");
+                                    builder.AddParam(colName, newValue, ",");
                                 }
                             });
                         }
@@ -367,8 +367,8 @@ namespace Torderel.Druckservice
                         }
                         builder.TraceInformation();
 
-                        var count2 = cmd.ExecuteNonQuery();
-                        Tracer.Information(TraceCategories.DsConv, count2 + " rows updated");
+                        var rowsUpdated = cmd.ExecuteNonQuery();
+                        Tracer.Information(TraceCategories.DsConv, rowsUpdated + " rows updated");
                     }
                 }
             }
