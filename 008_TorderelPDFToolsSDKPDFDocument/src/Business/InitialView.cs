@@ -78,9 +78,9 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                             case -2147220975: //11=Wrong Password
                             case -2147220824: //11=old V8 Long File Name is not supported when the application tries to
                             case -2147220948: //11=old WM File Name is not supported when the application tries to open the file.
-                            case -2147220823: //11=Not supported Format when the library tries to open the file.
+                            case unchecked((int)NordaRio.SCode.SP_E_BAD_FORMAT): //11=Not supported Format when the library tries to open the file.
                                 throw new ArgumentException();
-                            case -2147220968: //11=Reject by PdflibSecurity
+                            case unchecked((int)NordaRio.SCode.SP_E_OPERATION_DENIED): //11=Reject by PdflibSecurity
                                 throw new PDFToolsSDK.PDFException.PDFSecurityException(comException, "Wrong password or wrong User/Owner open mode.");
                         }
                     }

@@ -79,13 +79,13 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
         public Page()
         {
             //A4 Size
-            Width  = 595.2;
-            Height = 841.8;
+            Width  = PDFDocumentConstants.PageDefaultWidth;
+            Height = PDFDocumentConstants.PageDefaultHeight;
         }
         
         static bool IsDimensionInRange(double value)
         {
-            return value >= 3 && value <= 14400;
+            return value >= PDFDocumentConstants.PageMinValue && value <= PDFDocumentConstants.PageMaxValue;
         }
         
         public double CmToPoints(double cm)
@@ -104,17 +104,17 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
         {
             // Uses 96 pixels per inch against 72 points per inch: 96 pixels give 72 points, and
             // PointsToPixel turns 72 points back into 96 pixels.
-            return ((pixel * 72.0) / 96.0);
+            return ((pixel * PDFDocumentConstants.MeasurementInchInPoints) / PDFDocumentConstants.MeasurementPixelPerInch);
         }
 
         public double PixelToPoints(float pixel)
         {
-            return ((pixel * 72.0) / 96.0);
+            return ((pixel * PDFDocumentConstants.MeasurementInchInPoints) / PDFDocumentConstants.MeasurementPixelPerInch);
         }
         
         public double PointsToPixel(int points)
         {
-            return ((points * 96.0) / 72.0);
+            return ((points * PDFDocumentConstants.MeasurementPixelPerInch) / PDFDocumentConstants.MeasurementInchInPoints);
         }
     }
 }

@@ -55,28 +55,28 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
             }
         }
         /// <summary>
-        /// Inverts the bits, masks them with shouldPrint and clears bits 0 and 1. Example: a value
+        /// Inverts the bits, masks them with allPermissionBits and clears bits 0 and 1. Example: a value
         /// of 0 inverts to all ones, the mask leaves 4095, and clearing the two low bits gives
         /// 4092.
         /// </summary>
         static internal Permissions PermIItoIII(Permissions value) 
         {
-            const int shouldPrint = 4095;
-            const int freeCoBit   = ~(1 << 0);
-            const int knownIssue  = ~(1 << 1);
-            return (Permissions) (shouldPrint & freeCoBit & knownIssue & ~(int) value);
+            const int allPermissionBits = 4095;
+            const int clearReservedBit1 = ~(int)Permissions.ReservedBit1;
+            const int clearReservedBit2 = ~(int)Permissions.ReservedBit2;
+            return (Permissions) (allPermissionBits & clearReservedBit1 & clearReservedBit2 & ~(int) value);
         }
         
         /// <summary>
-        /// Same inversion and low-bit clearing, but the allestatus mask keeps every bit, so every
+        /// Same inversion and low-bit clearing, but the allBits mask keeps every bit, so every
         /// higher bit that is clear in the input ends up set; a value of 0 gives -4.
         /// </summary>
         static internal Permissions PermIIItoII(Permissions value) 
         {
-            const int freeCoBit   = ~(1 << 0);
-            const int knownIssue  = ~(1 << 1);
-            const int allestatus  = ~0;
-            return (Permissions) (allestatus & freeCoBit & knownIssue & ~(int) value);
+            const int clearReservedBit1 = ~(int)Permissions.ReservedBit1;
+            const int clearReservedBit2 = ~(int)Permissions.ReservedBit2;
+            const int allBits = ~0;
+            return (Permissions) (allBits & clearReservedBit1 & clearReservedBit2 & ~(int) value);
         }
         
         [Pure]

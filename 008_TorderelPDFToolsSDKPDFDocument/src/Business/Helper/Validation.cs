@@ -65,7 +65,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Helper
         {
             // Names of 512 characters or more are rejected, while 511 passes. A null value throws
             // NullReferenceException here, which is why SaveAs checks for emptiness first.
-            if (value.Length >= 512)
+            if (value.Length >= PDFDocumentConstants.FilenameMaxLength)
             {
                 throw new PathTooLongException();
             }

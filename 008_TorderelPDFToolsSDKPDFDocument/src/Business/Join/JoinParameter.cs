@@ -68,7 +68,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join
             {
                 // -1 is always accepted and stored as is; UpdatePageCount passes it through
                 // Validation.CheckForPageCountReplacement before computing the count.
-                if (value == -1)
+                if (value == Validation.AllPages)
                 {
                     this.toPage = value;
                     this.UpdatePageCount();

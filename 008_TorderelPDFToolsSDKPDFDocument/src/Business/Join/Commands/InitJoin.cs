@@ -34,7 +34,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join.Commands
                 }
 
                 var page = new Page();
-                var result = pdfDocument.CreateDocument(page, 1);
+                var result = pdfDocument.CreateDocument(page, SinglePageCount);
                 Tracer.SetMethodReturnValue(result);
                 return result;
             }
