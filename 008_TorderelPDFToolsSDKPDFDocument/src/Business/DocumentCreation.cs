@@ -113,22 +113,22 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                 skyPage.NumberOfPages = numberOfPages;
                 skyPage.Width = page.Width;
 
-                Func<int> createDocFromImage = () =>
+                Func<int> createDocument = () =>
                                                PDFControl.CreateNewDocument(skyPage);
 
-                return CreateDocumentInvoker(createDocFromImage);
+                return CreateDocumentInvoker(createDocument);
             }
         }
 
-        private bool CreateDocumentInvoker(Func<int> createDocFromImage)
+        private bool CreateDocumentInvoker(Func<int> createDocument)
         {
-            using (Tracer.TraceMethod("CreateDocumentInvoker(Func<int> createDocFromImage)"))
+            using (Tracer.TraceMethod("CreateDocumentInvoker(Func<int> createDocument)"))
             {
                 try
                 {
                     // Any return other than 0 gives false without an exception; only COMException
                     // is wrapped below, other exceptions pass through.
-                    bool success = (createDocFromImage.Invoke() == 0);
+                    bool success = (createDocument.Invoke() == 0);
 
                     if (success)
                     {

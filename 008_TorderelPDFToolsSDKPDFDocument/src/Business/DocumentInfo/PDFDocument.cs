@@ -587,7 +587,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
 
             /// <summary>
             /// Maps the text of an entry's second field to the object ids and third-field values
-            /// that DefladeXrefs recorded under it; GetObjectStreamText walks it.
+            /// that ReadXRefEntry recorded under it; GetObjectStreamText walks it.
             /// </summary>
             private IDictionary<string, Dictionary<string, int>> ObjectStreamsDict{get;set;}
             #region *** Properties ****
@@ -629,7 +629,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
             
             /// <summary>
             /// Undoes PNG row prediction on a decompressed cross-reference stream and hands each
-            /// row to DefladeXrefs. Each row is one filter-type byte followed by bytesPerRow data
+            /// row to ReadXRefEntry. Each row is one filter-type byte followed by bytesPerRow data
             /// bytes, where bytesPerRow is /Columns. Returns the index in inp where decoding
             /// stopped.
             /// </summary>
@@ -763,7 +763,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                     
                     // The decoded row is parsed before the buffers swap. After the swap, prior_row
                     // holds this row and curr_row is the old buffer that the next row overwrites.
-                    DefladeXrefs(curr_row, PredictorWidth, objIdStart.ToString());
+                    ReadXRefEntry(curr_row, PredictorWidth, objIdStart.ToString());
                     objIdStart++;
                     byte[] tmp = prior_row;
                     prior_row = curr_row;
@@ -777,7 +777,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
             /// a zero type width leaves the type at 1. With widths [1 2 1] and bytes 01 00 1A 00,
             /// the type is 1 and f1 is 0x001A = 26.
             /// </summary>
-            private void DefladeXrefs(byte[] curr, int[] width, string objId)
+            private void ReadXRefEntry(byte[] curr, int[] width, string objId)
             {
                 int type = 1;
                 int offCurr = 0;

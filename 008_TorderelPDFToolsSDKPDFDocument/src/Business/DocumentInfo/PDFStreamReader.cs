@@ -28,7 +28,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
         /// break is computed from it.
         /// </summary>
         private long seek;
-        private Stream pdfStreamReader;
+        private Stream baseStream;
         /// <summary>
         /// ASCIIEncoding turns bytes above 127 into '?', so decoded text is 7-bit only.
         /// </summary>
@@ -40,9 +40,9 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
 
         public PDFStreamReader(string path, FileMode mode, FileAccess access, FileShare share)
         {
-            pdfStreamReader = new FileStream(path, mode, access, share);
+            baseStream = new FileStream(path, mode, access, share);
             ownsStream = true;
-            pdfStreamReader.Position = 0;
+            baseStream.Position = 0;
         }
 
         /// <summary>
@@ -51,8 +51,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
         /// </summary>
         public PDFStreamReader(ref Stream stream)
         {
-            pdfStreamReader = stream;
-            pdfStreamReader.Position = 0;
+            baseStream = stream;
+            baseStream.Position = 0;
         }
         #endregion
 
@@ -63,7 +63,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
 
         public bool EndOfStream
         {
-            get { return this.pdfStreamReader.Position >= this.pdfStreamReader.Length; }
+            get { return this.baseStream.Position >= this.baseStream.Length; }
         }
 
         /// <summary>
@@ -76,8 +76,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
             try
             {
                 Byte[] buffer = new Byte[size];
-                this.pdfStreamReader.Seek(seekPos, SeekOrigin.Begin);
-                this.pdfStreamReader.Read(buffer, 0, size);
+                this.baseStream.Seek(seekPos, SeekOrigin.Begin);
+                this.baseStream.Read(buffer, 0, size);
                 ret = encoding.GetString(buffer);
             }
             catch { }
@@ -90,8 +90,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
             byte[] ret = new Byte[size];
             try
             {
-                this.pdfStreamReader.Seek(seekPos, SeekOrigin.Begin);
-                this.pdfStreamReader.Read(ret, 0, size);
+                this.baseStream.Seek(seekPos, SeekOrigin.Begin);
+                this.baseStream.Read(ret, 0, size);
             }
             catch { }
             return ret;
@@ -109,22 +109,22 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
             length = 0;
             try
             {
-                seek = pdfStreamReader.Position;
+                seek = baseStream.Position;
                 byte[] buffer = new byte[intBuffer];
-                pdfStreamReader.Read(buffer, 0, intBuffer);
+                baseStream.Read(buffer, 0, intBuffer);
                 while (length < intBuffer)
                 {
                     if (buffer[length] == CarriageReturn)
                     {
                         // CRLF counts as one break, so both bytes are skipped; a lone CR skips
                         // only one.
-                        if ((length + 1 < intBuffer) ? buffer[length + 1] == LineFeed : pdfStreamReader.ReadByte() == LineFeed)
+                        if ((length + 1 < intBuffer) ? buffer[length + 1] == LineFeed : baseStream.ReadByte() == LineFeed)
                         {
-                            pdfStreamReader.Position = seek + length + 2;
+                            baseStream.Position = seek + length + 2;
                         }
                         else
                         {
-                            pdfStreamReader.Position = seek + length + 1;
+                            baseStream.Position = seek + length + 1;
                         }
                         if (length > 0)
                         {
@@ -143,7 +143,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                     }
                     else if (buffer[length] == LineFeed)
                     {
-                        pdfStreamReader.Position = seek + length + 1;
+                        baseStream.Position = seek + length + 1;
                         while (buffer[length - 1] == 32)
                         {
                             length--;
@@ -170,13 +170,13 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                 StringBuilder sb = new StringBuilder();
                 while (!EndOfStream)
                 {
-                    Char cur = (Char)this.pdfStreamReader.ReadByte();
+                    Char cur = (Char)this.baseStream.ReadByte();
                     sb.Append(cur);
                     if (cur == LineFeed)
                         break;
                     if (cur == CarriageReturn)
                     {
-                        int next = this.pdfStreamReader.ReadByte();
+                        int next = this.baseStream.ReadByte();
                         cur = (Char)next;
                         if (cur == LineFeed)
                         {
@@ -188,7 +188,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                         sb.Append(LineFeed);
                         if (next != -1)
                         {
-                            this.pdfStreamReader.Position--;
+                            this.baseStream.Position--;
                         }
                         break;
                     }
@@ -201,39 +201,39 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
 
         public void Flush()
         {
-            this.pdfStreamReader.Flush();
+            this.baseStream.Flush();
         }
 
         public long Length
         {
-            get { return this.pdfStreamReader.Length; }
+            get { return this.baseStream.Length; }
         }
         public long Position
         {
-            get { return this.pdfStreamReader.Position; }
-            set { this.pdfStreamReader.Position = value; }
+            get { return this.baseStream.Position; }
+            set { this.baseStream.Position = value; }
         }
         public int Read(byte[] buffer, int offset, int count)
         {
-            return this.pdfStreamReader.Read(buffer, offset, count);
+            return this.baseStream.Read(buffer, offset, count);
         }
 
         public long Seek(long offset, SeekOrigin origin)
         {
-            return this.pdfStreamReader.Seek(offset, origin);
+            return this.baseStream.Seek(offset, origin);
         }
 
         public void SetLength(long value)
         {
-            this.pdfStreamReader.SetLength(value);
+            this.baseStream.SetLength(value);
         }
 
         public void Close()
         {
             // The wrapped stream is closed whatever its length.
-            if (this.pdfStreamReader != null)
+            if (this.baseStream != null)
             {
-                this.pdfStreamReader.Close();
+                this.baseStream.Close();
             }
         }
 
@@ -249,11 +249,11 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
             }
             if (disposing)
             {
-                if (this.ownsStream && this.pdfStreamReader != null)
+                if (this.ownsStream && this.baseStream != null)
                 {
-                    this.pdfStreamReader.Close();
+                    this.baseStream.Close();
                 }
-                this.pdfStreamReader = null;
+                this.baseStream = null;
                 this.encoding = null;
             }
             disposed = true;

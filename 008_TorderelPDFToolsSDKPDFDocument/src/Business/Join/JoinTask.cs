@@ -136,7 +136,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join
         {
             using (Tracer.TraceMethod("CalculateTotalStepCosts()"))
             {
-                var commands = new JoinCommand[] {
+                var commandAttributes = new JoinCommand[] {
                     this.initJoin,
                     this.addBlankPage,
                     this.addPDF,
@@ -149,19 +149,19 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join
                 // Single requires exactly one command with this state pair among the seven. The
                 // duplex cost is then charged once for every input except the last that has an odd
                 // page count.
-                var duplexCosts = commands.Where(x => x.CurrentState == JoinExecuteState.Running && x.CurrentStateDetailed == JoinExecuteStateDetail.RunningAddingDuplexPage).Single().Costs;
+                var duplexCosts = commandAttributes.Where(x => x.CurrentState == JoinExecuteState.Running && x.CurrentStateDetailed == JoinExecuteStateDetail.RunningAddingDuplexPage).Single().Costs;
                 var outputDuplexCosts = this.Parameter.Output.UseDuplex ?
                     this.Parameter.Input.Values.Take(this.Parameter.Input.Count() - 1).Where(x => x.DocumentInfo.PageCount % 2 != 0).Count() * duplexCosts :
                     0;
-                var securityCosts = commands.Where(x => x.CurrentState == JoinExecuteState.Finish && x.CurrentStateDetailed == JoinExecuteStateDetail.FinishSettingSecurity).Single().Costs;
+                var securityCosts = commandAttributes.Where(x => x.CurrentState == JoinExecuteState.Finish && x.CurrentStateDetailed == JoinExecuteStateDetail.FinishSettingSecurity).Single().Costs;
                 // Security is charged only when settings exist and the inputs are not all PDF/A at
                 // the output level.
                 var outputSecurityCosts = ((JoinParameterOutput)this.Parameter.Output).TargetSecuritySettings != null && !this.Parameter.AreAllDocumentsPDFAAndPDFALevelsEqualsOutputPDFALevel ? securityCosts : 0;
                 // Security and duplex costs are taken out of these sums so they are counted only
                 // through the conditional terms above.
-                var frequencyOnceCosts = commands.Where(x => x.Frequence == Frequency.Once).Sum(x => x.Costs) - securityCosts;
-                var frequencyEnumerationCosts = commands.Where(x => x.Frequence == Frequency.Enumeration).Sum(x => x.Costs) - duplexCosts;
-                var frequencyPageEnumerationCosts = commands.Where(x => x.Frequence == Frequency.EnumerationPerPage).Sum(x => x.Costs);
+                var frequencyOnceCosts = commandAttributes.Where(x => x.Frequence == Frequency.Once).Sum(x => x.Costs) - securityCosts;
+                var frequencyEnumerationCosts = commandAttributes.Where(x => x.Frequence == Frequency.Enumeration).Sum(x => x.Costs) - duplexCosts;
+                var frequencyPageEnumerationCosts = commandAttributes.Where(x => x.Frequence == Frequency.EnumerationPerPage).Sum(x => x.Costs);
                 var totalExpectedPageCount = this.GetExpectedTotalPageCount();
                 // Example: once-costs of 10 including security 2, per-input costs of 5 including
                 // duplex 1, a per-page cost of 1, and duplex inputs of 3, 4 and 2 pages with
@@ -415,13 +415,13 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Join
         /// </summary>
         internal override void PostFinalStateChangedEvent()
         {
-            var document = new JoinEventArgs(
+            var eventArgs = new JoinEventArgs(
                 string.Empty,
                 this.CurrentStepCounter,
                 this.TotalStepCosts,
                 JoinExecuteState.Done,
                 JoinExecuteStateDetail.None);
-            this.PostStateChangedEvent(document, JoinExecuteState.Done);
+            this.PostStateChangedEvent(eventArgs, JoinExecuteState.Done);
         }
 
         /// <summary>

@@ -248,9 +248,9 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Outline
 
                 // Non-short-circuit &: true only when both the creation and the write-back
                 // returned 0.
-                var boolean = returnValue & createResult;
-                Tracer.SetMethodReturnValue(boolean);
-                return boolean;
+                var success = returnValue & createResult;
+                Tracer.SetMethodReturnValue(success);
+                return success;
             }
         }
 
