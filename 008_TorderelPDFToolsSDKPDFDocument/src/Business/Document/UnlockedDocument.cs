@@ -131,8 +131,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Document
                 // IsUnlocked keeps its value.
                 if (TempPathAndFile.FileExists(OriginFilename) == true)
                 {				
-                    string dir = string.Empty;
-                    unlockedFilename = TempPathAndFile.GetTempFullFilename("pdf", true, dir, "");
+                    unlockedFilename = TempPathAndFile.GetTempFullFilename("pdf", true, "", "");
 
                     using (var sdoc = new TorderelPDFDocument())
                     {
@@ -147,7 +146,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Document
                             // Either way, LoadUnlockedFile then switches to the new file.
                             if (sdoc.RemovePDFSecuritySettings() == false)
                             {                                           
-                                sdoc.SavePages(unlockedFilename, 1, -1);
+                                sdoc.SavePages(unlockedFilename, Validation.FirstPageNum, Validation.AllPages);
                                 LoadUnlockedFile();
                             }
                             else if (password != null)

@@ -155,7 +155,6 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentOutput
                         this.PostFinalStateChangedEvent();
                     }
 
-                    // URI-#137054438 #112136950
                     // Restore CancelMode-Value to enable other threads.
                     this.Cancel = false;
                 }
@@ -248,7 +247,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentOutput
         protected virtual bool NeedsBlankPageForDuplex()
         {
             // Is the current document NOT the last source-document?
-            bool documentIsCorrect = !this.Parameter.Input[this.CurrentDocumentKey].Equals(this.Parameter.Input.Last().Value);
+            bool isNotLastDocument = !this.Parameter.Input[this.CurrentDocumentKey].Equals(this.Parameter.Input.Last().Value);
 
             // Is the current PDF-Document even-numbered?
             bool evenPageCount = (this.PDFDocument.PageCount - 1) % 2 != 0;
@@ -256,7 +255,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentOutput
             // Example: a source document that is not the last one, with 4 pages, gives (4 - 1) % 2
             // = 1, so true; with 3 pages it gives 0, so false. A document whose Input value equals
             // the last entry always gives false.
-            return documentIsCorrect && evenPageCount;
+            return isNotLastDocument && evenPageCount;
         }
 
         #endregion
@@ -265,7 +264,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentOutput
 
         internal void PostStateChangedEvent(OutputEventArgs eventArgs, Enum currentState)
         {
-            // URI-#110026635 #111770715 Use previous stateValue in this case
+            // Use previous stateValue in this case
             if (!this.LastState.Equals(currentState))
             {
                 // Posted through the control's AsyncOperation with its WaitForAsync setting;

@@ -87,7 +87,6 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Image
                 {
                     bool wasExecuted = false;
 
-                    // URI-#138250535 #132212551
                     // A document could be consists of different page-orientation and page-sizes. 
                     // The goal is to scale the image on each page, with the same ratio.
                     var pagesFromDocument = this.GetPages(fromPage, toPage, pageRange);
@@ -190,11 +189,10 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Image
             newSPImageObject.EndPage = toPage;
             newSPImageObject.ApplyTo = (NordaRio.TargetPages)pageRange;
 
-            NordaRio.SPImage newImage = newSPImageObject;
 
             // A return of 0 means success; WasManipulated is ORed, so a failed call never clears
             // an earlier change.
-            bool wasExecuted = this.pdfDocument.PDFControl.AddImage(newImage) == 0;
+            bool wasExecuted = this.pdfDocument.PDFControl.AddImage(newSPImageObject) == 0;
             this.pdfDocument.WasManipulated |= wasExecuted;
 
             Tracer.SetMethodReturnValue(wasExecuted);
@@ -449,7 +447,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.Content.Image
             {
                 // Delegates to the ranged overload starting at page 1; a toPage of -1 passes
                 // validation through the page-count replacement.
-                return this.RemoveWhiteBackground(fromPage: 1, toPage: -1); // -1 means AllPages
+                return this.RemoveWhiteBackground(fromPage: Validation.FirstPageNum, toPage: Validation.AllPages);
             }
         }
 
