@@ -81,17 +81,17 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         /// </summary>
         private static string FindOutExceptionMessageText(ExceptionId excepId)
         {
-            string resId = "ErrorText";
+            string messageText = "ErrorText";
             try
             {
-                string numerId = ((int)excepId).ToString("d05", currentCulture);
-                resId = resManager.GetString("Torderel_PDFIntegration_PDFAdministration_PdfPrintManager_resExcp" + numerId);
+                string paddedId = ((int)excepId).ToString("d05", currentCulture);
+                messageText = resManager.GetString("Torderel_PDFIntegration_PDFAdministration_PdfPrintManager_resExcp" + paddedId);
             }
             catch
             {
                 throw;
             }
-            return resId;
+            return messageText;
         }
 
         #endregion Private Methods
