@@ -272,7 +272,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                 devModeByteArray = devMode;
                 if (devMode != null)
                 {
-                    isDevModeUsed = Convert.ToBoolean((devModeByteArray.GetLength(0) > 0) ? true : false);
+                    isDevModeUsed = devModeByteArray.GetLength(0) > 0;
                 }
             }
             catch
@@ -361,14 +361,14 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
             DialogResult retVal = DialogResult.None;
             try
             {
-                using (DocumentsPassword passW = new DocumentsPassword())
+                using (DocumentsPassword passwordDialog = new DocumentsPassword())
                 {
-                    passW.MasterPassword = password;
-                    passW.PdfFileName = fileName;
-                    retVal = passW.ShowDialog();
+                    passwordDialog.MasterPassword = password;
+                    passwordDialog.PdfFileName = fileName;
+                    retVal = passwordDialog.ShowDialog();
                     if (retVal == DialogResult.OK)
                     {
-                        password = passW.MasterPassword;
+                        password = passwordDialog.MasterPassword;
                     }
                 }
             }
@@ -503,17 +503,17 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         {
             if (jobPrintStarted == false)
             {
-                return 615; //Print job is not initially started
+                return (int)ExceptionId.SDKJobNotStartedError; //Print job is not initially started
             }
 
             if (pdfControl == null)
             {
-                return 617; //No print data exists
+                return (int)ExceptionId.SDKPdfControlNullError; //No print data exists
             }
 
             if (pdfControl.NumberOfPages < 1)
             {
-                return 617; //No print data exists
+                return (int)ExceptionId.SDKDocumentNoPagesError; //No print data exists
             }
 
             return 0; //Success action
@@ -544,7 +544,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                 {
                     // Preset so that an exception thrown before a result is known leaves the
                     // start-failure code.
-                    errorCode = 603; //Problem starting a print job
+                    errorCode = (int)ExceptionId.SDKJobStartInitError; //Problem starting a print job
 
                     if (jobPrintPostStarted == false)
                     {
@@ -571,8 +571,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                                 IntPtr lpDevmode = GlobalLock(ptrDevModeParam);
                                 Marshal.Copy(devModeByteArray, 0, lpDevmode, sizeDevModeParam);
 
-                                uint lngDevMode = (uint)lpDevmode.ToInt32();
-                                printData.Devmode = lngDevMode;
+                                printData.Devmode = (uint)lpDevmode.ToInt32();
 
                                 GlobalUnlock(ptrDevModeParam);
                             }
@@ -586,7 +585,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                         }
                         else
                         {
-                            errorCode = 604; //Problem calling in initial function
+                            errorCode = (int)ExceptionId.SDKJobStartError; //Problem calling in initial function
                         }
 
                     }
@@ -630,7 +629,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
             // runs.
             if (jobPrintStarted)
             {
-                errorCode = 616; //Print job already initially started
+                errorCode = (int)ExceptionId.SDKJobAlreadyStartedError; //Print job already initially started
                 res = 1;
             }
             else
@@ -728,7 +727,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
             }
             else
             {
-                errorCode = 615; //Print job is not initially started
+                errorCode = (int)ExceptionId.SDKJobNotStartedError; //Print job is not initially started
             }
             
             return res;
@@ -760,7 +759,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                 try
                 {
                     // Preset so that a result is defined before Open returns.
-                    res = 617; //No PDF data exists
+                    res = (int)ExceptionId.SDKDocumentNoPagesError; //No PDF data exists
                     if (pdf == null)
                         pdf = InitGalmeZoControl();
                     // A missing file raises FileNotFoundException, which is not a COMException, so
@@ -776,19 +775,19 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                     if ((uint)cex.ErrorCode == (uint)SCode.SP_E_ASKPASSWORD & passDialog == true)
                     {
                         //Passwort im Fehlerfall erfragen
-                        res = 614; //PDF SDK error
+                        res = (int)ExceptionId.SDKPasswordError; //PDF SDK error
                         // After OK, res stays 614, so the loop repeats Open with the newly entered
                         // password.
                         if (GetPasswordFromUser(ref password, pdfFile) != DialogResult.OK)
                         {
-                            res = 31;
+                            res = (int)ExceptionId.UserPasswordCanceled;
                             throw new PDFPrintException(ExceptionId.UserPasswordCanceled);
                         }
                     }
                     else if ((uint)cex.ErrorCode == (uint)SCode.SP_E_ASKPASSWORD)
                     {
                         // Without the dialog, a password request ends the attempt at once.
-                        res = 614; //PDF SDK error
+                        res = (int)ExceptionId.SDKPasswordError; //PDF SDK error
                         throw new PDFPrintException(ExceptionId.SDKPasswordError);
                     }
                     else if ((uint)cex.ErrorCode == (uint)SCode.SP_E_OPENFILE
@@ -814,7 +813,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                 {
                     throw;
                 }
-            } while (res == 614 & passDialog == true);
+            } while (res == (int)ExceptionId.SDKPasswordError & passDialog == true);
             return res;
         }
 
@@ -830,7 +829,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
             {
                 try
                 {
-                    res = 617; //No PDF data exists
+                    res = (int)ExceptionId.SDKDocumentNoPagesError; //No PDF data exists
                     if (pdf == null)
                         pdf = InitGalmeZoControl();
                     if (System.IO.File.Exists(prnDocData.PdfFileName))
@@ -843,14 +842,14 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                     //Datei ist durch Passwort geschützt
                     if ((uint)cex.ErrorCode == (uint)SCode.SP_E_ASKPASSWORD && prnDocData.PasswordDialog == true)
                     {
-                        res = 614; //PDF SDK error
+                        res = (int)ExceptionId.SDKPasswordError; //PDF SDK error
 
                         if (prnDocData.PasswordDialog)
                         {
                             string password = prnDocData.Password;
                             if (GetPasswordFromUser(ref password, prnDocData.PdfFileName) != DialogResult.OK)
                             {
-                                res = 31;
+                                res = (int)ExceptionId.UserPasswordCanceled;
                                 throw new PDFPrintException(ExceptionId.UserPasswordCanceled);
                             }
 
@@ -865,7 +864,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                     }
                     else if ((uint)cex.ErrorCode == (uint)SCode.SP_E_ASKPASSWORD)
                     {
-                        res = 614; //PDF SDK error
+                        res = (int)ExceptionId.SDKPasswordError; //PDF SDK error
                         throw new PDFPrintException(ExceptionId.SDKPasswordError);
                     }
                     else if ((uint)cex.ErrorCode == (uint)SCode.SP_E_OPENFILE
@@ -888,7 +887,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                 {
                     throw;
                 }
-            } while (res == 614 && prnDocData.PasswordDialog == true);
+            } while (res == (int)ExceptionId.SDKPasswordError && prnDocData.PasswordDialog == true);
             return res;
         }
 
@@ -905,7 +904,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         {
             // 615 is both the result when no job is started and the non-zero value that makes the
             // dialog retry below run when the silent open throws.
-            errorCode = 615;
+            errorCode = (int)ExceptionId.SDKJobNotStartedError;
             if (jobPrintStarted)
             {
                 SwapPages(prnDocData);
@@ -973,11 +972,11 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                                 //Datei ist durch Passwort geschützt
                                 if ((uint)cex.ErrorCode == (uint)SCode.SP_E_ASKPASSWORD)
                                 {
-                                    errorCode = 620;
+                                    errorCode = (int)ExceptionId.SDKPageExtractionPasswordError;
                                     throw new PDFPrintException(ExceptionId.SDKPageExtractionPasswordError);
                                 }
 
-                                errorCode = 619;
+                                errorCode = (int)ExceptionId.SDKPageExtractionError;
                                 throw new PDFPrintException(ExceptionId.SDKPageExtractionError);
                             }
                             catch
@@ -995,7 +994,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                             && prnDocData.Copies > 1)
                         {
                             // If SaveAs fails, 618 remains and the method returns 1.
-                            errorCode = 618;
+                            errorCode = (int)ExceptionId.SDKSaveTempFileError;
                             if (pdfControl.SaveAs(path, SaveOption.ReconstructLinearized) == 0)
                             {
                                 int i;
@@ -1100,15 +1099,15 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         public int RemovePage(int firstPage, int lastPage)
         {
             // Preset so that any path that reaches no result reads as a cutting failure.
-            errorCode = 610; //Failed to cut the pageform PDF Data
+            errorCode = (int)ExceptionId.SDKRemovePageError; //Failed to cut the pageform PDF Data
 
             if (pdfControl == null)
             {
-                errorCode = 617; //No PDF data exists
+                errorCode = (int)ExceptionId.SDKPdfControlNullError; //No PDF data exists
             }
             else if (pdfControl.NumberOfPages < 1)
             {
-                errorCode = 617; //No PDF data exists
+                errorCode = (int)ExceptionId.SDKDocumentNoPagesError; //No PDF data exists
             }
             else
             {
@@ -1138,7 +1137,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                             //Datei ist durch Passwort geschützt
                             if ((uint)cex.ErrorCode == (uint)SCode.SP_E_ASKPASSWORD)
                             {
-                                errorCode = 614; //Interner PDF SDK Fehler
+                                errorCode = (int)ExceptionId.SDKPasswordError; //Interner PDF SDK Fehler
                                 throw new PDFPrintException(ExceptionId.SDKPasswordError);
                             }
                             else
@@ -1173,7 +1172,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
         {
             string locFile = "";
             string locTempFile = "";
-            errorCode = 603; //Problem starting a print job
+            errorCode = (int)ExceptionId.SDKJobStartInitError; //Problem starting a print job
             try
             {
                 // The job must be started or updated before saving, so the destination is current;
@@ -1183,7 +1182,7 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
                 {
                     try
                     {
-                        errorCode = 618; //Problem with the PDF SDK
+                        errorCode = (int)ExceptionId.SDKSaveTempFileError; //Problem with the PDF SDK
                         // Saving first means JobPrint works from a file while pdfControl itself
                         // stays unchanged.
                         locFile = Path.GetTempPath() + Path.GetRandomFileName();
@@ -1331,11 +1330,11 @@ namespace Torderel.PDFIntegration.PDFPrintmanager
             // Needs only a loaded document, not a started job, and leaves the job state as it is.
             if (pdfControl == null)
             {
-                errorCode = 617;// No PDF data exists
+                errorCode = (int)ExceptionId.SDKPdfControlNullError;// No PDF data exists
             }
             else if (pdfControl.NumberOfPages < 1)
             {
-                errorCode = 617;// No PDF data exists
+                errorCode = (int)ExceptionId.SDKDocumentNoPagesError;// No PDF data exists
             }
             else
             { 
