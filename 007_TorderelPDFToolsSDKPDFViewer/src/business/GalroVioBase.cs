@@ -145,14 +145,14 @@ namespace Torderel.PDFToolsSDK.PDFViewer.business
                     else
                     {
                         // Fallback - try to use the default ImageFilename propertie files from SDK path
-                        string dll_paths = PDFException.ComponentInfo.ToolsSDKProgramDirectory;
+                        string sdkProgramDirectory = PDFException.ComponentInfo.ToolsSDKProgramDirectory;
                         // When no SDK directory is known, the search ends here and the bar gets no
                         // image.
-                        if(!string.IsNullOrEmpty(dll_paths))
+                        if(!string.IsNullOrEmpty(sdkProgramDirectory))
                         {
                             // If this lookup also fails validation, the bar gets no image and no
                             // error is raised.
-                            buttonImageFilename = Path.Combine(dll_paths, ToolBarButtonDefaultImageFolder, tb.DefaultButtonImageFilename);
+                            buttonImageFilename = Path.Combine(sdkProgramDirectory, ToolBarButtonDefaultImageFolder, tb.DefaultButtonImageFilename);
                             if (tb.TryValidateButtonImageFilename(buttonImageFilename, out ex))
                             {
                                 this.SetToolBarImage(tb.Value, buttonImageFilename);
@@ -170,11 +170,11 @@ namespace Torderel.PDFToolsSDK.PDFViewer.business
         /// </summary>
         private void UpdateNavigationBars()
         {
-            var vis = this.Navigations.ValueSum;
+            var navigatorMode = this.Navigations.ValueSum;
 
             try
             {
-                if (vis <= 0)
+                if (navigatorMode <= 0)
                 {
                     this.pdfControl.ViewNavigator(false);
                 }
@@ -182,7 +182,7 @@ namespace Torderel.PDFToolsSDK.PDFViewer.business
                 {
                     // The mode is set before the navigator is shown, so it opens with the selected
                     // panes.
-                    this.pdfControl.NavigatorMode = vis;
+                    this.pdfControl.NavigatorMode = navigatorMode;
                     this.pdfControl.ViewNavigator(true);
                 }
             }
