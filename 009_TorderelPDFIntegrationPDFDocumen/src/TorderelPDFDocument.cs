@@ -254,7 +254,7 @@ namespace Torderel.PDFIntegration.PDFDocument
                 {
                     errorCode = (int)ExceptionId.datExc_ReadOnlyDatei;
                 }
-                else if ((ex.ErrorCode == -2147220992) || (ex.ErrorCode == -2147220878))
+                else if ((ex.ErrorCode == unchecked((int)SCode.SP_E_OPENFILE)) || (ex.ErrorCode == -2147220878))
                 {
                     errorCode = (int)ExceptionId.FileNotFound;
                 }
