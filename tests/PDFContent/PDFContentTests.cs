@@ -86,16 +86,11 @@ namespace Torderel.Tests.PDFContent
         [Fact]
         public void ImageIsAddedAndExtracted()
         {
-            using (var bitmap = new Bitmap(60, 40))
-            {
-                using (var graphics = Graphics.FromImage(bitmap))
-                    graphics.Clear(Color.Blue);
-                bitmap.Save(FileIn("blue.png"), ImageFormat.Png);
-            }
+            string blue = ImageFile("blue.png", 60, 40, Color.Blue);
             var image = Factory.Get<IPDFImage>();
             image.Location = new PointF(100, 150);
             image.Size = new SizeF(120, 80);
-            Assert.True(doc.Images.AddImage(FileIn("blue.png"), 1, image));
+            Assert.True(doc.Images.AddImage(blue, 1, image));
 
             var extracted = doc.Images.GetImages(1).Single();
             Assert.Equal(new PointF(100, 150), extracted.Location);
@@ -116,12 +111,7 @@ namespace Torderel.Tests.PDFContent
             small.Width = 400;
             small.Height = 400;
             mixed.Save(FileIn("mixed.pdf"));
-            using (var bitmap = new Bitmap(50, 50))
-            {
-                using (var graphics = Graphics.FromImage(bitmap))
-                    graphics.Clear(Color.Blue);
-                bitmap.Save(FileIn("square.png"), ImageFormat.Png);
-            }
+            string square = ImageFile("square.png", 50, 50, Color.Blue);
             var image = Factory.Get<IPDFImage>();
             image.Location = new PointF(10, 20);
             image.Size = new SizeF(50, 50);
@@ -129,7 +119,7 @@ namespace Torderel.Tests.PDFContent
             using (var other = Factory.Get<ITorderelPDFDocument>())
             {
                 Assert.True(other.Open(FileIn("mixed.pdf")));
-                Assert.True(other.Images.AddImage(FileIn("square.png"), 1, 2, PageRangeSubset.AllPages, image));
+                Assert.True(other.Images.AddImage(square, 1, 2, PageRangeSubset.AllPages, image));
                 // Centred on each page, moved by the caller's offset: (400 - 50) / 2 + 10 and + 20 on page 2.
                 Assert.Equal(new PointF(185, 195), other.Images.GetImages(2).Single().Location);
             }
@@ -139,19 +129,14 @@ namespace Torderel.Tests.PDFContent
         [Fact]
         public void WhiteBackgroundOfImagesTurnsTransparent()
         {
-            using (var bitmap = new Bitmap(20, 20))
-            {
-                using (var graphics = Graphics.FromImage(bitmap))
-                    graphics.Clear(Color.White);
-                bitmap.Save(FileIn("white.png"), ImageFormat.Png);
-            }
+            string white = ImageFile("white.png", 20, 20, Color.White);
             var image = Factory.Get<IPDFImage>();
             image.Location = new PointF(100, 100);
             image.Size = new SizeF(100, 100);
             doc.Draw.BeginPath(1);
             Assert.True(doc.Draw.FillRectangle(new Pen(Color.Red), 0, 0, 595, 842));
             doc.Draw.EndPath();
-            Assert.True(doc.Images.AddImage(FileIn("white.png"), 1, image));
+            Assert.True(doc.Images.AddImage(white, 1, image));
             using (var page = RenderedPage(1))
                 Assert.Equal(Color.White.ToArgb(), page.GetPixel(150, 842 - 150).ToArgb());
 
@@ -340,6 +325,18 @@ namespace Torderel.Tests.PDFContent
         }
 
         private string FileIn(string name) => Path.Combine(folder, name);
+
+        /// <summary>A PNG of one colour in the test folder.</summary>
+        private string ImageFile(string name, int width, int height, Color color)
+        {
+            using (var bitmap = new Bitmap(width, height))
+            {
+                using (var graphics = Graphics.FromImage(bitmap))
+                    graphics.Clear(color);
+                bitmap.Save(FileIn(name), ImageFormat.Png);
+            }
+            return FileIn(name);
+        }
 
         /// <summary>The text of the document saved as it stands, as pdftotext reads it (pages end with \f).</summary>
         private string SavedText()
