@@ -156,18 +156,26 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
             // Delegate BeginInvoke runs LoadState on a thread-pool thread and the call returns at
             // once; the result is never waited for, so subscribers must marshal to the UI thread
             // themselves.
-            Action load = new Action(LoadState);
-            load.BeginInvoke(ar =>
+            RunAsynchron(LoadState);
+        }
+
+        /// <summary>
+        /// Runs the action on a thread-pool thread through delegate BeginInvoke and returns at
+        /// once; EndInvoke collects its end, and an exception it threw is traced.
+        /// </summary>
+        internal static void RunAsynchron(Action action)
+        {
+            action.BeginInvoke(ar =>
             {
                 try
                 {
-                    load.EndInvoke(ar);
+                    action.EndInvoke(ar);
                 }
                 catch (Exception ex)
                 {
                     System.Diagnostics.Trace.WriteLine(ex);
                 }
-            }, this);
+            }, null);
         }
 
         public void LoadState()

@@ -103,29 +103,18 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Logik
         }
 
         /// <summary>
-        /// Returns at once: BeginInvoke runs the loop on a pool thread, and Parallel.ForEach calls
+        /// Returns at once: RunAsynchron runs the loop on a pool thread, and Parallel.ForEach calls
         /// LoadState for several items at the same time.
         /// </summary>
         private void LoadItemsStateAsynchron(List<DatapathItem> itemsToAnalyse)
         {
-            Action<List<DatapathItem>> load = (items) =>
+            DatapathItem.RunAsynchron(() =>
             {
-                System.Threading.Tasks.Parallel.ForEach(items, item =>
+                System.Threading.Tasks.Parallel.ForEach(itemsToAnalyse, item =>
                 {
                     item.LoadState();
                 });
-            };
-            load.BeginInvoke(itemsToAnalyse, ar =>
-            {
-                try
-                {
-                    load.EndInvoke(ar);
-                }
-                catch (Exception ex)
-                {
-                    System.Diagnostics.Trace.WriteLine(ex);
-                }
-            }, this);
+            });
         }
 
         private void OnItemsLoaded(List<DatapathItem> newLoadedItems)
