@@ -150,8 +150,8 @@ namespace Torderel.Druckservice
                         TransferTable("DBGeneral", null, new List<string>() { "VersionDB", "VersionApp" }, false, false);
                         TransferTable("Integrity", null);
                         TransferTable("User", "UserID", new List<string>() { "Name" }, true, true);
-                        TransferTable("Printer", "PrinterID", new List<string>() { "Printer" }, true, true);
                         TransferTable("DuplicateText", "DuplicateTextID", new List<string>() { "DuplicateText" }, true, true);
+                        TransferTable("Printer", "PrinterID", new List<string>() { "Printer" }, true, true);
                         TransferTable("DocType", "DocTypeID", new List<string>() { "DocType" }, true, true);
                         // LayoutVariant's unique key includes DocTypeID, which holds the new
                         // DocType id by the time of the lookup, so DocType must be copied first.
