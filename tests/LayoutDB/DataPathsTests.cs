@@ -193,6 +193,8 @@ namespace Torderel.Tests.LayoutDB
 
                     Assert.Equal("00000000-0000-0000-0000-000000000002|DIR/dp2|2\n00000000-0000-0000-0000-000000000005|DIR/dp5|5".Replace("DIR", folder.Dir),
                         folder.Sqlite("SELECT DataPathId, DataPath, IndexKonfig FROM u_ps_Application WHERE AppId IN (2, 5)"));
+                    // The saved rows keep their missing InsertDate and get a LastUsed date.
+                    Assert.Equal("0|2", folder.Sqlite("SELECT COUNT(InsertDate), COUNT(LastUsed) FROM u_ps_Application WHERE AppId IN (2, 5)"));
                     Assert.Equal("dp1:Registered dp2:Registered dp3:Error \\\\farsrv\\print:Unreachable dp5:Registered", States(viewer));
                     foreach (var dp in new[] { "dp2", "dp5" })
                     {

@@ -465,7 +465,7 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
             if (item.Key == 0)
             {
                 _connection.CreateCommandProcedure("INSERT INTO[TORDEREL].[u_ps_Application] ([DataPathId], [DataPath], [KomponentId], [ServerName], [IndexKonfig], [InsertDate], [LastUsed]) " +
-                                                   "VALUES  (@dpId, @dataPath, @compId, @machineName, '" + item.InternalIndex + "', '" + DateTime.Now + "', '" + DateTime.Now + "')");
+                                                   "VALUES  (@dpId, @dataPath, @compId, @machineName, '" + item.InternalIndex + "', @now, @now)");
             }
             else
             {
@@ -475,17 +475,20 @@ namespace TORDEREL.Druckservice.LayoutDBAdministration.Database
                                                     ",[KomponentId] = @compId" +
                                                     ",[ServerName] = @machineName" +
                                                     ",[IndexKonfig] = '" + item.InternalIndex + "'" +
-                                                    ",[InsertDate] = '" + item.InsertDate + "'" +
-                                                    ",[LastUsed] = '" + DateTime.Now + "'" +
+                                                    ",[InsertDate] = @insertDate" +
+                                                    ",[LastUsed] = @now " +
                                                     "WHERE [AppId] = '" + item.Key + "'");
             }
 
             // Added after either command has been created, because the INSERT and the UPDATE use
-            // the same four parameter names; null values are stored as empty strings.
+            // the same parameter names; null texts are stored as empty strings, a null InsertDate as
+            // NULL. The dates go as values, so the server's date format does not matter.
             _connection.AddParameter("@dpId", item.DpId ?? string.Empty);
             _connection.AddParameter("@dataPath", item.DataPath ?? string.Empty);
             _connection.AddParameter("@compId", item.CompId ?? string.Empty);
             _connection.AddParameter("@machineName", item.MachineName ?? string.Empty);
+            _connection.AddParameter("@insertDate", (object)item.InsertDate ?? DBNull.Value);
+            _connection.AddParameter("@now", DateTime.Now);
 
             _connection.Execute();
             _connection.ClearParameters();
