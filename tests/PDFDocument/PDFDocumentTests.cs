@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Security;
+using System.Text;
+using System.Text.RegularExpressions;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using Torderel.PDFToolsSDK.PDFDocument;
@@ -95,6 +97,20 @@ namespace Torderel.Tests.PDFDocument
             Assert.NotNull(info.PDFVersion);
             // Protected with an owner password only: readable without a password, still encrypted.
             Assert.True(Factory.Get<ITorderelPDFDocument>().GetDocumentInfo(MakePdf("o.pdf", 1, 1, "")).IsEncrypted);
+
+            // An incremental update that adds a third page (object 8) to the page tree (object 3): the newest
+            // section, which the last startxref names, counts.
+            var latin1 = Encoding.GetEncoding(28591);
+            var text = latin1.GetString(File.ReadAllBytes(PathOf("p.pdf")));
+            var pagesObject = "3 0 obj\n<</Type/Pages/Count 3/Kids[4 0 R 5 0 R 8 0 R]>>\nendobj\n";
+            var pageObject = "8 0 obj\n<</Type/Page/MediaBox[0 0 103 842]/Parent 3 0 R>>\nendobj\n";
+            var start = text.Length;
+            text += pagesObject + pageObject + "xref\n0 1\n0000000000 65535 f \n3 1\n" + start.ToString("D10") + " 00000 n \n8 1\n" +
+                (start + pagesObject.Length).ToString("D10") + " 00000 n \ntrailer\n<<" +
+                Regex.Match(text, @"trailer\s*<<(.*?)>>", RegexOptions.Singleline).Groups[1].Value.Replace("/Size 8", "/Size 9") +
+                "/Prev " + Regex.Match(text, @"startxref\s*(\d+)").Groups[1].Value + ">>\nstartxref\n" + (start + pagesObject.Length + pageObject.Length) + "\n%%EOF\n";
+            File.WriteAllBytes(PathOf("p.pdf"), latin1.GetBytes(text));
+            Assert.Equal(3, Factory.Get<ITorderelPDFDocument>().GetDocumentInfo(PathOf("p.pdf")).PageCount);
         }
 
         [Fact]
@@ -170,6 +186,8 @@ namespace Torderel.Tests.PDFDocument
             Assert.Equal(4, parameter.DocumentInfo.PageCount);
             parameter.ToPage = 6;
             Assert.Equal(5, parameter.ToPage);
+            parameter.ToPage = -1;
+            Assert.Equal(4, parameter.DocumentInfo.PageCount);
         }
 
         [Fact]

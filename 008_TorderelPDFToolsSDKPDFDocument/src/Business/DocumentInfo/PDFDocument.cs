@@ -795,19 +795,16 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                     int f1 = 0;
                     for (int j = 0; j < width[1]; j++)
                         f1 = (f1 << 8) + (curr[offCurr++] & 0xff);
-                    // For a new object id, an in-file entry stores f1. An object-stream entry
-                    // reads the third field into f2, stores it under objId and also files objId in
-                    // ObjectStreamsDict under f1. Other types, and any field read past the row
-                    // end, are ignored.
+                    // For a new object id, an in-file entry stores f1 and an object-stream entry
+                    // stores the stream number f1 with a leading minus; an id already present came
+                    // from a newer section and is kept. An object-stream entry also reads the third
+                    // field into f2 and files objId in ObjectStreamsDict under f1. Other types, and
+                    // any field read past the row end, are ignored.
                     switch (type)
                     {
                         //if(inuse) = in file
                         case PdfEncodings.XREF_IN_FILE:
-                            if (Dict.ContainsKey(objId))
-                            {
-                                Dict[objId] = string.Concat("-", f1);
-                            }
-                            else   
+                            if (!Dict.ContainsKey(objId))
                             {
                                 Dict.Add(objId, f1.ToString());
                             }
@@ -818,14 +815,9 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                             int f2 = 0;
                             for (int j = 0; j < width[2]; j++)
                                 f2 = (f2 << 8) + (curr[offCurr++] & 0xff);
-                            //if new obj = f2
-                            if (Dict.ContainsKey(objId))
+                            if (!Dict.ContainsKey(objId))
                             {
-                                Dict[objId] = f2.ToString();
-                            }
-                            else
-                            {
-                                Dict.Add(objId, string.Concat("-", f2));
+                                Dict.Add(objId, string.Concat("-", f1));
                             }
                             //if objstm 
                             if (this.ObjectStreamsDict.ContainsKey(f1.ToString()))
@@ -1039,7 +1031,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                                             break;
                                         /* If Not Free Entry, output Not Free type and object reference stream data */
                                         case PdfEncodings.XREF_IN_STREAM:
-                                            if (field3 > 0 && field2 > 0)
+                                            if (field2 > 0)
                                             {
                                                 Dict.Add(start.ToString(), "-" + field2.ToString());
                                             }
@@ -1360,13 +1352,13 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
             }
             /// <summary>
             /// Reads /R straight into the document's revision field, but only while that field is
-            /// below zero; otherwise the stored value is returned unchanged.
+            /// not above zero; otherwise the stored value is returned unchanged.
             /// </summary>
             public int Revision()
             {
                 try
                 {
-                    if (base.GetPDFDocument.revision < 0)
+                    if (base.GetPDFDocument.revision <= 0)
                         base.GetValueFromDict<int>(R, ref base.GetPDFDocument.revision);
                 }
                 catch (Exception)
@@ -1733,8 +1725,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
         /// <param name="xRefSeek">The X Ref seek.</param>
         private bool StartXref(out long xRefSeek)
         {
-            // Reads the last min(length, 1024) bytes and takes the offset after the first
-            // "startxref" found there. An offset of 14 or less is rejected. Errors and a missing
+            // Reads the last min(length, 1024) bytes and takes the offset after the last
+            // "startxref" found there, the newest section's. An offset of 14 or less is rejected. Errors and a missing
             // keyword set DocumentInfoError to Unknown.
             bool retValue = false;
             xRefSeek = 0;
@@ -1746,7 +1738,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
                 long len = pdfStreamReader.Length < PDFHeaderMaxSize ? pdfStreamReader.Length : PDFHeaderMaxSize;
 
                 strFooter = pdfStreamReader.ReadString(pdfStreamReader.Length - len, (int)len);
-                Regex footer = new Regex(@"startxref\s*(?<zahl>[0-9]+)");
+                Regex footer = new Regex(@"startxref\s*(?<zahl>[0-9]+)", RegexOptions.RightToLeft);
                 Match match = footer.Match(strFooter);
                 if (match.Success)
                 {
