@@ -978,7 +978,7 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business
                 {
                     // A zero return from Pdf2Image means the image file was written. COM
                     // exceptions become library exceptions instead of a false result.
-                    return PDFControl.Pdf2Image(filename, pageNumber, zoomLevel) == 0;
+                    return PDFControl.Pdf2Image(filename, page, zoomLevel) == 0;
                 }
                 catch (System.Runtime.InteropServices.COMException ex)
                 {
