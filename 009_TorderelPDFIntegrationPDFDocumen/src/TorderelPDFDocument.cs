@@ -323,9 +323,10 @@ namespace Torderel.PDFIntegration.PDFDocument
                     // Bei Erfolg speichern des Files
                     if (errorCode == 0)
                     {
-                        // Close precedes the copy. If the copy still fails, the empty catch below
-                        // ignores it and the original stays unchanged.
+                        // Close precedes the copy. If the copy still fails, the original stays
+                        // unchanged and the copy's error becomes Save's result.
                         errorCode = pdfControl.Close();
+                        int copyResult = 0;
 
                         // Erst jetzt die Datei freigeben
                         if (errorCode == 0)
@@ -334,9 +335,10 @@ namespace Torderel.PDFIntegration.PDFDocument
                             {
                                 File.Copy(tempFile, documentName, true);
                             }
-                            catch
+                            catch (Exception ex)
                             {
-                                // Im PDFControl gesperrt, nichts machen
+                                // Im PDFControl gesperrt: nicht gespeichert
+                                copyResult = Marshal.GetHRForException(ex);
                             }
                             finally
                             {
@@ -350,8 +352,12 @@ namespace Torderel.PDFIntegration.PDFDocument
 
                         // Reopens documentName so the object stays usable. This runs even when
                         // Close failed, and its code becomes Save's result, replacing the codes
-                        // from SaveAs, Close and the copy.
+                        // from SaveAs and Close; a failed copy is kept when the reopen succeeds.
                         errorCode = Open();
+                        if (errorCode == 0)
+                        {
+                            errorCode = copyResult;
+                        }
                     }
                 }
                 catch (COMException)
