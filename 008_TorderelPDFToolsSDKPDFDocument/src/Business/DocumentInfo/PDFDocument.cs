@@ -1726,8 +1726,8 @@ namespace Torderel.PDFToolsSDK.PDFDocument.Business.DocumentInfo
         private bool StartXref(out long xRefSeek)
         {
             // Reads the last min(length, 1024) bytes and takes the offset after the last
-            // "startxref" found there, the newest section's. An offset of 14 or less is rejected. Errors and a missing
-            // keyword set DocumentInfoError to Unknown.
+            // "startxref" found there, the newest section's. An offset of 14 or less is rejected.
+            // Errors and a missing keyword set DocumentInfoError to Unknown.
             bool retValue = false;
             xRefSeek = 0;
 
